@@ -1,0 +1,8 @@
+namespace LanvoRo
+{
+    public enum AccountOperations : int
+    {
+        IS,
+        P
+    }
+}

@@ -1,0 +1,9 @@
+namespace LanvoRo
+{
+    public enum Actions : int
+    {
+        A,
+        C,
+        L
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanvoRo
+{
+    public partial class DBC
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace LanvoRo {
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class PridalinEnums {
+    }
+}
