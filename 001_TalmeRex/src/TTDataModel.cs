@@ -15,7 +15,7 @@ namespace TalmeRex {
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://vendor.example", TypeName="TTServerDataModel")]
     [System.Xml.Serialization.XmlRootAttribute("TTServerDataModel", Namespace="http://vendor.example", IsNullable=true)]
-    public class TTServerDataModel : System.ComponentModel.INotifyPropertyChanged {
+    public partial class TTServerDataModel : System.ComponentModel.INotifyPropertyChanged {
         
         private System.Collections.Generic.List<TTQuery> queries;
         

@@ -47,6 +47,9 @@ namespace TalmeRex {
         
         [System.Xml.Serialization.XmlEnumAttribute("l3")]
         l3,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("NA")]
+        NA,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
@@ -165,6 +168,69 @@ namespace TalmeRex {
         
         [System.Xml.Serialization.XmlEnumAttribute("claim_internal_reference")]
         claim_internal_reference,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("QueryWordZipNameFile")]
+        QueryWordZipNameFile,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("LinkObjectId")]
+        LinkObjectId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("LinkObjectIdTable")]
+        LinkObjectIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("UserId")]
+        UserId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("UserIdTable")]
+        UserIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("PersonId")]
+        PersonId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("PersonIdTable")]
+        PersonIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("OperationId")]
+        OperationId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("OperationIdTable")]
+        OperationIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("ProjectId")]
+        ProjectId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("ProjectIdTable")]
+        ProjectIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("TaskId")]
+        TaskId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("TaskIdTable")]
+        TaskIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("IndividualDocumentId")]
+        IndividualDocumentId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("IndividualDocumentIdTable")]
+        IndividualDocumentIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("GlobalClaimRequestId")]
+        GlobalClaimRequestId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("GlobalClaimRequestIdTable")]
+        GlobalClaimRequestIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("CarOrCompanyId")]
+        CarOrCompanyId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("CarOrCompanyIdTable")]
+        CarOrCompanyIdTable,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("IndividualDoucmentDetailId")]
+        IndividualDoucmentDetailId,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("IndividualDoucmentDetailIdTable")]
+        IndividualDoucmentDetailIdTable,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]

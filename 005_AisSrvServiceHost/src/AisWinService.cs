@@ -201,7 +201,7 @@ namespace AisSrvServiceHost
                     string initialCatalog = "";
                     try
                     {
-                        DatabaseConfiguration defaultConnection = AisConfigurationSection_Databases.GetDefaultConfig();
+                        DatabaseConfiguration defaultConnection = PridalinConfigurationSection_Databases.GetDefaultConfig();
                         // Expects the path and catalog as the first two parts, e.g. "Data
                         // Source=C:\\db\\a.fdb;Initial Catalog=Main" gives "C:\db\a.fdb" and
                         // "Main". Any other shape is swallowed and leaves both empty.
@@ -307,7 +307,7 @@ namespace AisSrvServiceHost
             // Config Paths
             try
             {
-                ConfigurationParams.Instance.ConfigPaths = AisConfigurationSection_Paths.GetConfig("AisConfiguration_Paths");
+                ConfigurationParams.Instance.ConfigPaths = PridalinConfigurationSection_Paths.GetConfig("AisConfiguration_Paths");
             }
             catch (System.Exception ex)
             {
@@ -317,7 +317,7 @@ namespace AisSrvServiceHost
             // Config Commands
             try
             {
-                ConfigurationParams.Instance.ConfigCommands = AisConfigurationSection_Commands.GetConfig("AisConfiguration_Commands");
+                ConfigurationParams.Instance.ConfigCommands = PridalinConfigurationSection_Commands.GetConfig("AisConfiguration_Commands");
             }
             catch (System.Exception ex)
             {
@@ -327,7 +327,7 @@ namespace AisSrvServiceHost
             // Config Databases
             try
             {
-                ConfigurationParams.Instance.ConfigDatabases = AisConfigurationSection_Databases.GetConfig("AisConfiguration_Databases");
+                ConfigurationParams.Instance.ConfigDatabases = PridalinConfigurationSection_Databases.GetConfig("AisConfiguration_Databases");
             }
             catch (System.Exception ex)
             {

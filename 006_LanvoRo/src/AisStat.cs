@@ -18,7 +18,7 @@ namespace LanvoRo {
         
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("Parameter", IsNullable=false)]
-        public AisStatParameter[] Parameters;
+        public PridalinStatParameter[] Parameters;
         
         /// <remarks/>
         public string SQL;

@@ -134,7 +134,7 @@ namespace LanvoRo
                         }
                         // Manque de paramètre
                         if(!bFoundName && !name1.Equals("@RETURN_VALUE", StringComparison.InvariantCultureIgnoreCase))
-                            throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "ERR_MISSING_PARAMETERS", name1);
+                            throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "ERR_MISSING_PARAMETERS", name1);
                     }
                 }
             }
@@ -268,7 +268,7 @@ namespace LanvoRo
             DBDatabase.ExecutionTypeEnum executionType;
             // FillSchema selects the execution types that also load schema.
             if(_fillSchema)
-                executionType = DBDatabase.ExecutionTypeEnum.ExecuteDataTableSchema;
+                executionType = DBDatabase.ExecutionTypeEnum.ExecuteDataTableWithSchema;
             else
                 executionType = DBDatabase.ExecutionTypeEnum.ExecuteDataTable;
 
@@ -290,7 +290,7 @@ namespace LanvoRo
         {
             DBDatabase.ExecutionTypeEnum executionType;
             if(_fillSchema)
-                executionType = DBDatabase.ExecutionTypeEnum.ExecuteDataSetSchema;
+                executionType = DBDatabase.ExecutionTypeEnum.ExecuteDataSetWithSchema;
             else
                 executionType = DBDatabase.ExecutionTypeEnum.ExecuteDataSet;
 

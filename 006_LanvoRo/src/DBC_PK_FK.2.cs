@@ -3,10 +3,7 @@ using System.Xml.Serialization;
 
 using NLog;
 
-using PridalinCore;
-using PridalinCore.IConsole;
 
-using Maticsoft.FastSerializer;
 
 namespace LanvoRo
 {

@@ -338,7 +338,7 @@ namespace LanvoRo
                 if (commandHasFieldsToUpdate)
                 { //some fields might not be updatable
                     //we need to position default values
-                    sourceRow.SetAisDefaultValuesIfNull();
+                    sourceRow.SetPridalinDefaultValuesIfNull();
 
                     // Defaults were set just above, so the values read here include them. Every
                     // parameter, key and rowversion ones too, reads this same row version through
@@ -365,7 +365,7 @@ namespace LanvoRo
             // Only the update statement can produce -2, meaning the key matched but the stored
             // rowversion differed.
             if (crudOperation == CrudOperationEnum.Edit && rowsAffected == LINE_MODIFIED_BY_SOMEONE_ELSE)
-                throw new AisException(LanvoRoErrorTypesEnum.BUSINESS, "ERR_LINE_MODIFIED_BY_SOMEONE_ELSE", "Table: " + destinationTablename + ", this line was modified by someone else!");
+                throw new PridalinException(LanvoRoErrorTypesEnum.BUSINESS, "ERR_LINE_MODIFIED_BY_SOMEONE_ELSE", "Table: " + destinationTablename + ", this line was modified by someone else!");
 
             return rowsAffected;
         }

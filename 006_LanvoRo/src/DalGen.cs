@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Runtime.Serialization.Formatters.Binary;
-using Ais.AisException;
 
 
 namespace LanvoRo
@@ -508,7 +507,7 @@ namespace LanvoRo
 			// String.Equals is ordinal and case-sensitive, so a table named "RIS_VARIABLES" is
 			// rejected here.
 			if( !table.TableName.Equals("ris_variables") ){
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, string.Format("Wrong table parameter : {0} !", "ris_variables"));
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, string.Format("Wrong table parameter : {0} !", "ris_variables"));
 			}
 
 			Table= table;
@@ -595,7 +594,7 @@ namespace LanvoRo
 			// Runs after every argument is set and before the row joins the table, so it sees the
 			// caller's nulls. Any column constraint or key on the table is checked when Rows.Add
 			// runs next.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
             // Rows.Add throws if the row breaks a unique key or a non-null column, and then the
             // row stays detached.
             Table.Rows.Add(row);
@@ -740,7 +739,7 @@ namespace LanvoRo
 				table = DBC.GetTableTypeInstance("ris_variables_taxes");
 			}
 			if( !table.TableName.Equals("ris_variables_taxes") ){
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, string.Format("Wrong table parameter : {0} !", "ris_variables_taxes"));
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, string.Format("Wrong table parameter : {0} !", "ris_variables_taxes"));
 			}
 
 			Table= table;
@@ -791,7 +790,7 @@ namespace LanvoRo
 
 			// Applied after all arguments are set, so it sees only the columns still null at this
 			// point.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
             // Rows.Add enforces the table's constraints and throws on a duplicate key or a
             // disallowed null.
             Table.Rows.Add(row);
@@ -972,7 +971,7 @@ namespace LanvoRo
 				table = DBC.GetTableTypeInstance("usr_profils");
 			}
 			if( !table.TableName.Equals("usr_profils") ){
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, string.Format("Wrong table parameter : {0} !", "usr_profils"));
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, string.Format("Wrong table parameter : {0} !", "usr_profils"));
 			}
 
 			Table= table;
@@ -1028,7 +1027,7 @@ namespace LanvoRo
 			rowEx.PrShortCodeAsNullable = prShortCode;
 
 			// Applied after the arguments, before the row is attached.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
             // Rows.Add enforces the table's constraints and throws on a duplicate key or a
             // disallowed null.
             Table.Rows.Add(row);

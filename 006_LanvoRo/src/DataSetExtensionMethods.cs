@@ -1,4 +1,3 @@
-using Pridalin.Core.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -37,6 +36,30 @@ namespace LanvoRo
         public static void UpdateTablesFKChildren<TFieldType>(this DataSet ds, string baseTableName, string baseFieldName, Dictionary<TFieldType, TFieldType> dictValues) where TFieldType : IConvertible
         {
             ds.Tables.Cast<DataTable>().AsEnumerable().UpdateTablesFKChildren(baseTableName, baseFieldName, dictValues);
+        }
+
+        /// <summary>
+        /// In the given tables that reference baseTableName/baseFieldName (at any level, see
+        /// DBC.GetChildrenForeignKeysTablesFields), replaces each old value found in dictValues by
+        /// its new value.
+        /// </summary>
+        public static void UpdateTablesFKChildren<TFieldType>(this IEnumerable<DataTable> tables, string baseTableName, string baseFieldName, Dictionary<TFieldType, TFieldType> dictValues) where TFieldType : IConvertible
+        {
+            Dictionary<string, string> childrenTablesFields = DBC.GetChildrenForeignKeysTablesFields(baseTableName, baseFieldName);
+            string fieldName;
+            foreach (DataTable table in tables)
+            {
+                if (!childrenTablesFields.TryGetValue(table.TableName, out fieldName) || !table.Columns.Contains(fieldName))
+                    continue;
+                foreach (DataRow row in table.Rows)
+                {
+                    if (row.RowState == DataRowState.Deleted || row.IsNull(fieldName))
+                        continue;
+                    TFieldType oldValue = (TFieldType)Convert.ChangeType(row[fieldName], typeof(TFieldType));
+                    if (dictValues.ContainsKey(oldValue))
+                        row[fieldName] = dictValues[oldValue];
+                }
+            }
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Runtime.Serialization;
-using Pridalin.Model;
 using FastSerializer;
 
 namespace LanvoRo

@@ -888,7 +888,7 @@ namespace LanvoRo
 
         public static List<string> GetListFromColumn(this DataTable sourceTable, string columnName)
         {
-            if (!sourceTable.Columns.Contains(columnName)) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "ERR_INCORRECT_PARAMS", "Incorrect column name");
+            if (!sourceTable.Columns.Contains(columnName)) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "ERR_INCORRECT_PARAMS", "Incorrect column name");
 
             List<string> result = new List<string>();
 
@@ -907,7 +907,7 @@ namespace LanvoRo
 
         public static List<int> GetListIntFromColumn(this DataTable sourceTable, string columnName)
         {
-            if (!sourceTable.Columns.Contains(columnName)) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "ERR_INCORRECT_PARAMS", "Incorrect column name");
+            if (!sourceTable.Columns.Contains(columnName)) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "ERR_INCORRECT_PARAMS", "Incorrect column name");
 
             List<int> result = new List<int>();
             // Unlike GetListFromColumn, a Deleted row in the table makes this throw.
@@ -920,7 +920,7 @@ namespace LanvoRo
             DataRow newRow = sourceTable.NewRow();
             if (setDefaultValuesIfNull)
             {
-                newRow.SetAisDefaultValuesIfNull();
+                newRow.SetPridalinDefaultValuesIfNull();
             }
             sourceTable.Rows.Add(newRow);
 

@@ -15,7 +15,7 @@ namespace LanvoRo
         public static string CompleteMessage(this Exception ex)
         {
             // Takes the message, then inner exceptions recursively, each on a new line, then one
-            // line per error of an AisException. Any exception here is swallowed and the text
+            // line per error of an PridalinException. Any exception here is swallowed and the text
             // gathered so far is returned, so a null ex gives "".
             string message = "";
             try
@@ -27,9 +27,9 @@ namespace LanvoRo
                     message += "\n" + ex.InnerException.CompleteMessage();
 
 
-                if (ex is AisException)
+                if (ex is PridalinException)
                 {
-                    AisException aisex = (AisException)ex;
+                    PridalinException aisex = (PridalinException)ex;
                     if (aisex.Exceptions != null)
                     {
                         foreach (LanvoRo_Error err in aisex.Exceptions)

@@ -180,6 +180,42 @@ namespace LanvoRo
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         TECHNICAL = 6,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        NOT_IMPLEMENTED = 7,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        INTERNAL_ERROR = 8,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        BadInput = 9,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        InvalidInputParameters = 10,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Input = 11,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        WrongCode = 12,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        NotFound = 13,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        DataModification = 14,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Execution = 15,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UnableToCompleteOperation = 16,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PRIDALIN_XML_DOCUMENT_FIELDS_ERROR = 17,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PRIDALIN_XML_DOCUMENT_DATA_RELATION_ERROR = 18,
     }
 
     [global::System.Runtime.Serialization.DataContractAttribute(Name = "LanvoRoExchangeFormatTypesEnum", Namespace = "http://LanvoRo")]
@@ -545,5 +581,81 @@ namespace LanvoRo
 
         [global::System.Xml.Serialization.XmlEnumAttribute(Name = "readwrite")]
         readwrite,
+    }
+
+    /// <summary>
+    /// Text encoding of the files of a configured path (ConfigPath encoding attribute).
+    /// </summary>
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://LanvoRo", TypeName = "PathEncodingsEnum")]
+    [global::System.SerializableAttribute()]
+    public enum PathEncodingsEnum : int
+    {
+        [global::System.Xml.Serialization.XmlEnumAttribute(Name = "utf8")]
+        utf8,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute(Name = "ascii")]
+        ascii,
+
+        [global::System.Xml.Serialization.XmlEnumAttribute(Name = "unicode")]
+        unicode,
+    }
+
+    /// <summary>
+    /// Acts of the policy life (nm_pol_operations.nmpop_act_code).
+    /// </summary>
+    public enum PolicyAct
+    {
+        AMADM,
+        AMEND,
+        POL,
+        QUOT,
+        REGUL,
+        REINST,
+        RENEW,
+        RESIL,
+        SUSP
+    }
+
+    /// <summary>
+    /// Policy operations (nm_pol_operations.nmpop_operation_code); DBC.PolicyOperationsDict gives
+    /// the act of each.
+    /// </summary>
+    public enum PolicyOperation
+    {
+        AMADM,
+        AMEND,
+        POL,
+        QUOT,
+        REGUL,
+        REINST,
+        RENEW,
+        RESIL,
+        SUSP
+    }
+
+    /// <summary>
+    /// Renew type and split of a policy, named "renew type code_renew split code"
+    /// (nm_pol_renew_types_split).
+    /// </summary>
+    public enum PolicyRenewTypeSplit
+    {
+    }
+
+    public enum SequenceTypes
+    {
+        BC,
+        BI,
+        BTX
+    }
+
+    /// <summary>
+    /// SQL Server table types; the member name is the type name given to DBC.GetTableTypeInstance.
+    /// </summary>
+    public enum UserDefinedTableTypes
+    {
+        AisInt32Array,
+        AisStringNvarcharArray,
+        IntTable,
+        type_table_id_txt
     }
 }

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
-using Pridalin.Helper;
 using System.Collections;
-using Pridalin.DBDatabaseProcess;
 
 namespace LanvoRo
 {

@@ -31,7 +31,7 @@ namespace LanvoRo
             // String.Equals is ordinal and case-sensitive, so a table named "ACC_ACCOUNTS" is
             // rejected. The check also covers the instance returned by GetTableTypeInstance.
             if (!table.TableName.Equals("acc_accounts"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_accounts"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_accounts"));
 
             Table = table;
         }
@@ -86,7 +86,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Rows.Add enforces the table's constraints, such as a primary key or a column that
             // disallows nulls, so the default filling above has to run first.

@@ -31,7 +31,7 @@ namespace LanvoRo
             // The name check is ordinal and case-sensitive. It applies both to a passed table and
             // to the instance returned by GetTableTypeInstance.
             if (!table.TableName.Equals("acc_advances"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_advances"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_advances"));
 
             Table = table;
         }
@@ -77,7 +77,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Rows.Add checks the table's constraints, so defaults are filled on the detached row
             // before it.

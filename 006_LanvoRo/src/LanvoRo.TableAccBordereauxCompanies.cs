@@ -31,7 +31,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive comparison. It also rejects a table from
             // GetTableTypeInstance whose name differs.
             if (!table.TableName.Equals("acc_bordereaux_companies"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_bordereaux_companies"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_bordereaux_companies"));
 
             Table = table;
         }
@@ -67,7 +67,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Defaults are set before this call because Rows.Add enforces the table's constraints.
             Table.Rows.Add(dr);

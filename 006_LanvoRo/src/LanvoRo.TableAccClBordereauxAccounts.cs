@@ -31,7 +31,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive comparison, applied alike to a passed table and to one from
             // GetTableTypeInstance.
             if (!table.TableName.Equals("acc_cl_bordereaux_accounts"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_accounts"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_accounts"));
 
             Table = table;
         }
@@ -72,7 +72,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Rows.Add enforces the table's constraints, so the default filling above runs first.
             Table.Rows.Add(dr);

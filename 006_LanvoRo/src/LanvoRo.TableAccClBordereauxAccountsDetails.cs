@@ -31,7 +31,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive check on the name, including a table from
             // GetTableTypeInstance.
             if (!table.TableName.Equals("acc_cl_bordereaux_accounts_details"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_accounts_details"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_accounts_details"));
 
             Table = table;
         }
@@ -72,7 +72,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Defaults come before this call because Rows.Add enforces the table's constraints.
             Table.Rows.Add(dr);

@@ -31,7 +31,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive name check, also applied to the table from
             // GetTableTypeInstance.
             if (!table.TableName.Equals("acc_cl_bordereaux_companies"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_companies"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_companies"));
 
             Table = table;
         }
@@ -67,7 +67,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Rows.Add enforces the table's constraints. If a key covers the bordereau and company
             // ids, a repeated pair throws ConstraintException here.

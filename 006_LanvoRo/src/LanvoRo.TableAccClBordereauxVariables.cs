@@ -31,7 +31,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive check that also applies to the table from
             // GetTableTypeInstance.
             if (!table.TableName.Equals("acc_cl_bordereaux_variables"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_variables"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_cl_bordereaux_variables"));
 
             Table = table;
         }
@@ -67,7 +67,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Rows.Add enforces the table's constraints, so defaults are filled on the detached
             // row before it.

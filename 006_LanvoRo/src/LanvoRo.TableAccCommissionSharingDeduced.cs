@@ -31,7 +31,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive name check, also applied to the table from
             // GetTableTypeInstance.
             if (!table.TableName.Equals("acc_commission_sharing_deduced"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_commission_sharing_deduced"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, String.Empty, String.Format("Wrong table parameter : {0} !", "acc_commission_sharing_deduced"));
 
             Table = table;
         }
@@ -71,7 +71,7 @@ namespace LanvoRo
             };
 
             //set all default values
-            dr.SetAisDefaultValuesIfNull();
+            dr.SetPridalinDefaultValuesIfNull();
 
             // Rows.Add enforces the table's constraints, so defaults are filled first.
             Table.Rows.Add(dr);

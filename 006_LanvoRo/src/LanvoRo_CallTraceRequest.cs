@@ -7,7 +7,6 @@ namespace LanvoRo
     using System.Linq.Expressions;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Ais.Core.Extensions;
 
     /// <summary>
     /// Tracing options for one call. All three members are required, so a message missing any of

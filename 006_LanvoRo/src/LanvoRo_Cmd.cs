@@ -9,8 +9,6 @@ namespace LanvoRo
     using System.Linq;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using FastSerializer.Serialization;
-    using Ais.Core.Extensions;
     using System.CodeDom.Compiler;
     using System.Data.SqlClient;
 
@@ -462,7 +460,7 @@ namespace LanvoRo
                         case LanvoRoExchangeFormatTypesEnum.DATASETBINARY:
                             return FastSerializer.Serialization.AdoNetHelper.DeserializeDataSet(this.databinary);
                         case LanvoRoExchangeFormatTypesEnum.DATASETXML:
-                            throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "DATASETXML not implemented !");
+                            throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "DATASETXML not implemented !");
                         default:
                             return null;
                     }
@@ -501,9 +499,9 @@ namespace LanvoRo
                         }
                         break;
                     case LanvoRoExchangeFormatTypesEnum.DATASETXML:
-                        throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "DATASETXML not implemented !");
+                        throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "DATASETXML not implemented !");
                     default:
-                        throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "DataFormat not implemented !");
+                        throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "DataFormat not implemented !");
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace LanvoRo {
         
         private string nameField;
         
-        private PridalinCommandTypesEnum typeField;
+        private AisCommandTypesEnum typeField;
         
         private bool isokField;
         
@@ -63,7 +63,7 @@ namespace LanvoRo {
         }
         
         [DataMemberAttribute(IsRequired=true)]
-        public PridalinCommandTypesEnum type {
+        public AisCommandTypesEnum type {
             get {
                 return this.typeField;
             }

@@ -7,7 +7,6 @@ namespace LanvoRo
     using System.Linq.Expressions;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Ais.Core.Extensions;
 
     /// <summary>
     /// One sort criterion: a field name and its direction. No parameterless constructor is needed,

@@ -7,7 +7,6 @@ namespace LanvoRo
     using System.Linq.Expressions;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Ais.Core.Extensions;
 
     /// <summary>
     /// Page number and page size for a command's results. Both members are required, so an incoming

@@ -35,7 +35,7 @@ namespace LanvoRo
                     // exception once the day reaches 0.
                     if(termDay == 0)
                     {
-                        throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, "", "Trouble finding complete term date");
+                        throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "", "Trouble finding complete term date");
                     }
 
                     // Try with new day, ...
@@ -100,7 +100,7 @@ namespace LanvoRo
                 {
                     if(throwExceptionIfNotFound)
                     {
-                        throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Format("Renew type code {0}, split code {1} not found in {2}", renewTypeCode, renewSplitCode, "nm_pol_renew_types_split"));
+                        throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Format("Renew type code {0}, split code {1} not found in {2}", renewTypeCode, renewSplitCode, "nm_pol_renew_types_split"));
                     }
                 }
             }
@@ -108,7 +108,7 @@ namespace LanvoRo
             {
                 if(throwExceptionIfNotFound)
                 {
-                    throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Format("Renew type code {0} not found in {1}", renewTypeCode, "nm_pol_renew_types_split"));
+                    throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Format("Renew type code {0} not found in {1}", renewTypeCode, "nm_pol_renew_types_split"));
                 }
             }
 

@@ -28,7 +28,7 @@ namespace LanvoRo {
         
         public PridalinMultilanguageString Description;
         
-        public PridalinStat Stat;
+        public AisStat Stat;
         
         public string GetKeyFromFileName(string fileName)
         {

@@ -113,8 +113,8 @@ namespace LanvoRo {
          get { return (string)this["name"]; }
       }
       [ConfigurationProperty("type", IsRequired = true)]
-      public PridalinCommandTypesEnum type {
-         get { return (PridalinCommandTypesEnum)this["type"]; }
+      public AisConfigurationCommandTypesEnum type {
+         get { return (AisConfigurationCommandTypesEnum)this["type"]; }
       }
       [ConfigurationProperty("description", IsRequired = false)]
       public string description {

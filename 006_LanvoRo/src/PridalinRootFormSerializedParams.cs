@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Xml.Schema;
 using System.Runtime.Serialization;
 using LanvoRo;
-using LanvoRo.Model;
 using NLog;
 using System.Resources;
 using Ionic.Zip;

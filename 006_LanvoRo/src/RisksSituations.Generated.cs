@@ -515,7 +515,7 @@ public class TableRisRisksSituations
         if (table==null) table = DBC.GetTableTypeInstance("ris_risks_situations");
         // The name check guards against wrapping a table of another type, whose columns would not
         // match the names the row wrapper uses; the comparison is case-sensitive and ordinal.
-        if (!table.TableName.Equals("ris_risks_situations")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "ris_risks_situations"));
+        if (!table.TableName.Equals("ris_risks_situations")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "ris_risks_situations"));
         Table = table;
     }
     
@@ -582,7 +582,7 @@ public class TableRisRisksSituations
         r.RissReimboursementInvoiceEndDateAsNullable = rissReimboursementInvoiceEndDate;
         // Runs after all assignments so that only columns still empty get default values and none
         // of the values set above are overwritten.
-        DataRowExtensionMethods.SetAisDefaultValuesIfNull(row);
+        DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(row);
         // Added last so that column constraints of the table are checked against the completed
         // row, not one half filled; a key clash throws here and the row is left out of the table.
         Table.Rows.Add(row);            

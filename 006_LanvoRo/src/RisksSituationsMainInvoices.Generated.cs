@@ -46,7 +46,7 @@ public class TableRisRisksSituationsMainInvoices
     public TableRisRisksSituationsMainInvoices(System.Data.DataTable table)
     {
         if (table==null) table = DBC.GetTableTypeInstance("ris_risks_situations_main_invoices");
-        if (!table.TableName.Equals("ris_risks_situations_main_invoices")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "ris_risks_situations_main_invoices"));
+        if (!table.TableName.Equals("ris_risks_situations_main_invoices")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "ris_risks_situations_main_invoices"));
         Table = table;
     }
     
@@ -67,7 +67,7 @@ public class TableRisRisksSituationsMainInvoices
         r.RismiInvoiceId = rismiInvoiceId;
         // Fills defaults for any other columns the table type may add, after both ids are set and
         // before the row joins the table.
-        DataRowExtensionMethods.SetAisDefaultValuesIfNull(row);
+        DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(row);
         Table.Rows.Add(row);            
         return r;
     }                

@@ -19,7 +19,7 @@ namespace LanvoRo
             if (table == null) table = DBC.GetTableTypeInstance("usr_users");
             // A table whose name is not exactly "usr_users" is rejected, since the row wrapper
             // reads and writes columns by that table's names; the comparison is case-sensitive.
-            if (!table.TableName.Equals("usr_users")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "usr_users"));
+            if (!table.TableName.Equals("usr_users")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "usr_users"));
             _table = table;
         }
 
@@ -81,7 +81,7 @@ namespace LanvoRo
 
             // Runs after the wrapper's setters and before the row joins the table, so only columns
             // left null are filled and the values just assigned stay as given.
-            row.SetAisDefaultValuesIfNull();
+            row.SetPridalinDefaultValuesIfNull();
 
             // The row is detached until this point; if adding fails, for example on a constraint,
             // no row is kept and nothing is returned.
@@ -127,7 +127,7 @@ namespace LanvoRo
             if (table == null) table = DBC.GetTableTypeInstance("usr_users_options");
             // Same name check as for "usr_users": only a table named exactly "usr_users_options"
             // is accepted.
-            if (!table.TableName.Equals("usr_users_options")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "usr_users_options"));
+            if (!table.TableName.Equals("usr_users_options")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "usr_users_options"));
             _table = table;
         }
 
@@ -152,7 +152,7 @@ namespace LanvoRo
             };
 
             // Defaults fill only the columns still null after the four setters above.
-            row.SetAisDefaultValuesIfNull();
+            row.SetPridalinDefaultValuesIfNull();
 
             Table.Rows.Add(row);
 

@@ -34,7 +34,7 @@ namespace LanvoRo
 
             // The name comparison is exact and case-sensitive; any other table, including one
             // loaded under a different name, is rejected before it is stored.
-            if (!table.TableName.Equals("acc_cts_bordereaux")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux"));
+            if (!table.TableName.Equals("acc_cts_bordereaux")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux"));
 
             this.Table = table;
 		}
@@ -70,7 +70,7 @@ namespace LanvoRo
 			
 			// Defaults are filled before the row is attached, so columns left unset by the
 			// arguments are not null when the table's constraints check the row.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
 			// Only here does the row join the table; until then NewRow only gives it the table's
 			// schema.
 			this.Table.Rows.Add(row);

@@ -34,7 +34,7 @@ namespace LanvoRo
 
             // Only a table named exactly acc_cts_bordereaux_accounts is accepted; any other name
             // throws.
-            if (!table.TableName.Equals("acc_cts_bordereaux_accounts")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux_accounts"));
+            if (!table.TableName.Equals("acc_cts_bordereaux_accounts")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux_accounts"));
 
             this.Table = table;
 		}
@@ -63,7 +63,7 @@ namespace LanvoRo
 			
 			// Defaults are filled before the row joins the table, so constraints do not see null
 			// columns.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
 			// The row is only part of the table from here on.
 			this.Table.Rows.Add(row);
             return accRow;

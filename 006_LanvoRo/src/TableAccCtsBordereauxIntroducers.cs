@@ -33,7 +33,7 @@ namespace LanvoRo
             if (table == null) table = DBC.GetTableTypeInstance("acc_cts_bordereaux_introducers");
 
             // Only a table named exactly acc_cts_bordereaux_introducers is accepted.
-            if (!table.TableName.Equals("acc_cts_bordereaux_introducers")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux_introducers"));
+            if (!table.TableName.Equals("acc_cts_bordereaux_introducers")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux_introducers"));
 
             this.Table = table;
         }
@@ -60,7 +60,7 @@ namespace LanvoRo
             accRow.CtsbiIntroducerId = ctsbiIntroducerId;
 
             // Defaults are filled before the row joins the table.
-            row.SetAisDefaultValuesIfNull();
+            row.SetPridalinDefaultValuesIfNull();
             this.Table.Rows.Add(row);
             return accRow;
         }

@@ -33,7 +33,7 @@ namespace LanvoRo
             if (table == null) table = DBC.GetTableTypeInstance("acc_cts_bordereaux_policies");
 
             // Only a table named exactly acc_cts_bordereaux_policies is accepted.
-            if (!table.TableName.Equals("acc_cts_bordereaux_policies")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux_policies"));
+            if (!table.TableName.Equals("acc_cts_bordereaux_policies")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_cts_bordereaux_policies"));
 
             this.Table = table;
 		}
@@ -66,7 +66,7 @@ namespace LanvoRo
 			
 			// Defaults are filled before the row joins the table; they may replace the nulls set
 			// just above.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
 			this.Table.Rows.Add(row);
             return accRow;
 		}

@@ -32,7 +32,7 @@ namespace LanvoRo
             if (table == null) table = DBC.GetTableTypeInstance("acc_invoices");
 
             // Only a table named exactly acc_invoices is accepted; any other name throws.
-            if (!table.TableName.Equals("acc_invoices")) throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices"));
+            if (!table.TableName.Equals("acc_invoices")) throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices"));
 
             this.Table = table;
 		}
@@ -85,7 +85,7 @@ namespace LanvoRo
 			
 			// Defaults are filled before the row joins the table, so columns left null above may
 			// be replaced.
-			row.SetAisDefaultValuesIfNull();
+			row.SetPridalinDefaultValuesIfNull();
 			// The row is only part of the table from here on; a constraint failure throws here and
 			// leaves the table unchanged.
 			this.Table.Rows.Add(row);

@@ -34,7 +34,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive comparison; a table named in different case is rejected.
             if (!table.TableName.Equals("acc_trn_bordereaux"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "acc_trn_bordereaux"));
 			}
 			Table = table;
@@ -73,7 +73,7 @@ namespace LanvoRo
             returnValue.TrnbSequenceCodeAsNullable = trnbSequenceCode;
             // Runs after every setter and before Rows.Add, so the defaults fill only columns still
             // null and reach the row before table constraints check it.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             // Column constraints such as keys or non-null checks fire here and throw, leaving the
             // row unattached.
             Table.Rows.Add(rowEntry);

@@ -32,7 +32,7 @@ namespace LanvoRo
             }
             if (!table.TableName.Equals("acc_trn_bordereaux_accounts"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "acc_trn_bordereaux_accounts"));
 			}
 			Table = table;
@@ -55,7 +55,7 @@ namespace LanvoRo
             // no DBNull mapping; the defaults step below runs afterwards.
             returnValue.TrnbaccAccountNumber = trnbaccAccountNumber;
             // Fills only columns still null, after the setters and before the row joins the table.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             Table.Rows.Add(rowEntry);
             return returnValue;
         }

@@ -33,7 +33,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive comparison of the table name.
             if (!table.TableName.Equals("acc_trn_bordereaux_companies"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "acc_trn_bordereaux_companies"));
 			}
 			Table = table;
@@ -55,7 +55,7 @@ namespace LanvoRo
             returnValue.TrnbcieCompanyId = trnbcieCompanyId;
             // Defaults are filled only where columns are still null, before constraints run at
             // Rows.Add.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             Table.Rows.Add(rowEntry);
             return returnValue;
         }

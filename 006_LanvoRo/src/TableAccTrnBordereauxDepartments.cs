@@ -32,7 +32,7 @@ namespace LanvoRo
             }
             if (!table.TableName.Equals("acc_trn_bordereaux_departments"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "acc_trn_bordereaux_departments"));
 			}
 			Table = table;
@@ -56,7 +56,7 @@ namespace LanvoRo
             // defaults step below runs afterwards.
             returnValue.TrnbdepDepartmentCode = trnbdepDepartmentCode;
             // Defaults go in after the setters and before constraints are checked at Rows.Add.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             Table.Rows.Add(rowEntry);
             return returnValue;
         }

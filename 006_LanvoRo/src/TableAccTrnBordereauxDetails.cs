@@ -32,7 +32,7 @@ namespace LanvoRo
             }
             if (!table.TableName.Equals("acc_trn_bordereaux_details"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "acc_trn_bordereaux_details"));
 			}
 			Table = table;
@@ -57,7 +57,7 @@ namespace LanvoRo
             returnValue.TrnbdAmountCrAsNullable = trnbdAmountCr;
             // Fills only columns still null, so amounts left as DBNull take whatever default it
             // sets.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             Table.Rows.Add(rowEntry);
             return returnValue;
         }

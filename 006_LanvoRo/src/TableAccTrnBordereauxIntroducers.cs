@@ -33,7 +33,7 @@ namespace LanvoRo
             // Ordinal, case-sensitive comparison of the table name.
             if (!table.TableName.Equals("acc_trn_bordereaux_introducers"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "acc_trn_bordereaux_introducers"));
 			}
 			Table = table;
@@ -54,7 +54,7 @@ namespace LanvoRo
             returnValue.TrnbintBordereauId = trnbintBordereauId;
             returnValue.TrnbintIntroducerId = trnbintIntroducerId;
             // Defaults fill only columns still null, before constraints run at Rows.Add.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             Table.Rows.Add(rowEntry);
             return returnValue;
         }

@@ -32,7 +32,7 @@ namespace LanvoRo
             }
             if (!table.TableName.Equals("ais_options"))
 			{
-				throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
+				throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty,
 				                       string.Format("Wrong table parameter : {0} !", "ais_options"));
 			}
 			Table = table;
@@ -53,7 +53,7 @@ namespace LanvoRo
             returnValue.OptDbVersion = optDbVersion;
             returnValue.OptAllowUpdateVariables = optAllowUpdateVariables;
             // Defaults fill only columns still null, before constraints run at Rows.Add.
-            rowEntry.SetAisDefaultValuesIfNull();
+            rowEntry.SetPridalinDefaultValuesIfNull();
             Table.Rows.Add(rowEntry);
             return returnValue;
         }

@@ -34,7 +34,7 @@ namespace LanvoRo
       // The name check is exact and case-sensitive, so a table loaded under another name or casing
       // is rejected rather than wrapped.
       if( !table.TableName.Equals("claim_variables_accounts") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "claim_variables_accounts"));
       // The table is kept by reference, not copied, so rows added here appear in the caller's
@@ -93,7 +93,7 @@ namespace LanvoRo
       };
       // Defaults are applied after the caller's values, so they only fill columns still null and
       // never overwrite an argument.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       // The row joins the table only now, after all values are set, so column constraints are
       // checked against the finished row.
       Table.Rows.Add(newRow);

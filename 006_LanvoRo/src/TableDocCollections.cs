@@ -33,7 +33,7 @@ namespace LanvoRo
       // Only a table named exactly doc_collections is accepted; any other table throws before it
       // is stored.
       if( !table.TableName.Equals("doc_collections") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "doc_collections"));
       this.Table = table;
@@ -77,7 +77,7 @@ namespace LanvoRo
       ,DcObsAsNullable = dcObs
       };
       // Runs after the initializer, so defaults fill only columns the caller left null.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       // The row is added last, once fully populated, so table constraints see the final values.
       Table.Rows.Add(newRow);
       return ret;

@@ -33,7 +33,7 @@ namespace LanvoRo
       // An exact match on doc_collections_docs is required, otherwise construction throws and no
       // table is kept.
       if( !table.TableName.Equals("doc_collections_docs") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "doc_collections_docs"));
       this.Table = table;
@@ -115,7 +115,7 @@ namespace LanvoRo
       };
       // Defaults are applied only after every argument is written, so they fill gaps and never
       // overwrite caller values.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       // The row becomes part of the table only here, after it is complete.
       Table.Rows.Add(newRow);
       return ret;

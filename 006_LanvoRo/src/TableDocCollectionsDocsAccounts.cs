@@ -33,7 +33,7 @@ namespace LanvoRo
       // Only doc_collections_docs_accounts is accepted; another table name throws instead of being
       // wrapped.
       if( !table.TableName.Equals("doc_collections_docs_accounts") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "doc_collections_docs_accounts"));
       this.Table = table;
@@ -64,7 +64,7 @@ namespace LanvoRo
       ,DcdaAccountId = dcdaAccountId
       };
       // Called after the ids are set, so it fills only other columns still null.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       Table.Rows.Add(newRow);
       return ret;
     }

@@ -29,7 +29,7 @@ namespace LanvoRo
 
       // Only a table named exactly dyn_forms_used_fields passes; any other name throws.
       if( !table.TableName.Equals("dyn_forms_used_fields") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "dyn_forms_used_fields"));
       this.Table = table;
@@ -63,7 +63,7 @@ namespace LanvoRo
       ,FrmufFieldName = frmufFieldName
       };
       // Defaults are filled after the caller's values and never replace them.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       Table.Rows.Add(newRow);
       return ret;
     }

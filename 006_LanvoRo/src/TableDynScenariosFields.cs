@@ -29,7 +29,7 @@ namespace LanvoRo
 
       // Only a table named exactly dyn_scenarios_fields is accepted; any other throws.
       if( !table.TableName.Equals("dyn_scenarios_fields") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "dyn_scenarios_fields"));
       this.Table = table;
@@ -85,7 +85,7 @@ namespace LanvoRo
       ,ScfHdPolicyRequired = scfHdPolicyRequired
       };
       // Applied after the arguments, so defaults fill only still-null columns.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       // The row joins the table only once every column has been set.
       Table.Rows.Add(newRow);
       return ret;

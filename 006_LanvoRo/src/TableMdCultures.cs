@@ -32,7 +32,7 @@ namespace LanvoRo
 
       // Only a table named exactly md_cultures is accepted; any other throws.
       if( !table.TableName.Equals("md_cultures") )
-        throw new AisException( LanvoRoErrorTypesEnum.TECHNICAL
+        throw new PridalinException( LanvoRoErrorTypesEnum.TECHNICAL
           , String.Empty
           , String.Format("Wrong table parameter : {0} !", "md_cultures"));
       this.Table = table;
@@ -79,7 +79,7 @@ namespace LanvoRo
       ,CltThousandsSeparator = cltThousandsSeparator
       };
       // Runs after the initializer, so defaults reach only columns still null, clt_lx among them.
-      newRow.SetAisDefaultValuesIfNull();
+      newRow.SetPridalinDefaultValuesIfNull();
       // The row is added only after every column is set or defaulted.
       Table.Rows.Add(newRow);
       return ret;

@@ -21,7 +21,7 @@ namespace LanvoRo
             // The name comparison is ordinal and case-sensitive, so a table named "MD_FIELDS" is
             // rejected.
             if (!table.TableName.Equals("md_fields"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_fields"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_fields"));
             Table = table;
         }
 
@@ -65,7 +65,7 @@ namespace LanvoRo
                         };
             // Defaults must fill remaining nulls before the row is attached, so non-null
             // constraints are checked against the completed row when it is added.
-            dataRow.SetAisDefaultValuesIfNull();
+            dataRow.SetPridalinDefaultValuesIfNull();
             // The row is added whole; a duplicate key or constraint violation throws here and
             // leaves the table unchanged.
             Table.Rows.Add(dataRow);

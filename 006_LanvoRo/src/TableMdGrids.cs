@@ -19,9 +19,9 @@ namespace LanvoRo
             if (table == null)
                 table = DBC.GetTableTypeInstance("md_grids");
             // The exact case-sensitive table name is required; any other table throws a technical
-            // AisException.
+            // PridalinException.
             if (!table.TableName.Equals("md_grids"))
-                    throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_grids"));
+                    throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_grids"));
             Table = table;
         }
 
@@ -54,7 +54,7 @@ namespace LanvoRo
                                 GrdDisplayComboExpressionAsNullable = grdDisplayComboExpression
                         };
             // Fills nulls before the row is attached, so required columns do not fail the add.
-            dataRow.SetAisDefaultValuesIfNull();
+            dataRow.SetPridalinDefaultValuesIfNull();
             // Constraint violations such as a duplicate grid name throw here.
             Table.Rows.Add(dataRow);
             return row;

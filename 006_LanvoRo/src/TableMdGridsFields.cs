@@ -19,7 +19,7 @@ namespace LanvoRo
                 table = DBC.GetTableTypeInstance("md_grids_fields");
             // Rejects any table whose name is not exactly "md_grids_fields".
             if (!table.TableName.Equals("md_grids_fields"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_grids_fields"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_grids_fields"));
             Table = table;
         }
 
@@ -44,7 +44,7 @@ namespace LanvoRo
                                 GrdfCalculatedColumnExpressionAsNullable = grdfCalculatedColumnExpression
                         };
             // Defaults are applied before attaching so non-null columns are populated.
-            dataRow.SetAisDefaultValuesIfNull();
+            dataRow.SetPridalinDefaultValuesIfNull();
             // Throws on key or constraint violations; the table is left unchanged in that case.
             Table.Rows.Add(dataRow);
             return row;

@@ -19,7 +19,7 @@ namespace LanvoRo
                 table = DBC.GetTableTypeInstance("md_grids_summaries");
             // Exact, case-sensitive name match; anything else throws.
             if (!table.TableName.Equals("md_grids_summaries"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_grids_summaries"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_grids_summaries"));
             Table = table;
         }
 
@@ -45,7 +45,7 @@ namespace LanvoRo
                                 GrdsL3AsNullable = grdsL3
                         };
             // Fills remaining nulls before the add so required columns pass.
-            dataRow.SetAisDefaultValuesIfNull();
+            dataRow.SetPridalinDefaultValuesIfNull();
             // A duplicate key throws here and nothing is added.
             Table.Rows.Add(dataRow);
             return row;

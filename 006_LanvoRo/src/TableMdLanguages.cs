@@ -19,7 +19,7 @@ namespace LanvoRo
                 table = DBC.GetTableTypeInstance("md_languages");
             // Only a table named exactly "md_languages" is accepted.
             if (!table.TableName.Equals("md_languages"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_languages"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "md_languages"));
             Table = table;
         }
 
@@ -42,7 +42,7 @@ namespace LanvoRo
                                 LngConst = lngConst
                         };
             // Applies defaults to null columns before the row joins the table.
-            dataRow.SetAisDefaultValuesIfNull();
+            dataRow.SetPridalinDefaultValuesIfNull();
             // A duplicate language code or other constraint breach throws here.
             Table.Rows.Add(dataRow);
             return row;

@@ -23,7 +23,7 @@ namespace LanvoRo
             // right name but other columns passes, and the column names used by the row wrapper
             // then decide what fails.
             if (!table.TableName.Equals("acc_invoices_operations"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_operations"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_operations"));
 
             Table = table;
         }
@@ -74,7 +74,7 @@ namespace LanvoRo
             // Defaults are applied after every caller value is written, so only columns the caller
             // left null are touched; moving this above the assignments would let the assignments
             // overwrite the defaults or leave nulls behind.
-            DataRowExtensionMethods.SetAisDefaultValuesIfNull(newDataRow);
+            DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(newDataRow);
 
             // The row joins the table last, once it is complete, because ADO.NET checks column and
             // key constraints at this point; a duplicate key or a disallowed null throws here and
@@ -412,9 +412,9 @@ namespace LanvoRo
             if (table == null) table = DBC.GetTableTypeInstance("acc_invoices_policies_variables");
 
             // Exact, case-sensitive name match; any other table name throws a technical
-            // AisException.
+            // PridalinException.
             if (!table.TableName.Equals("acc_invoices_policies_variables"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables"));
 
             Table = table;
         }
@@ -463,7 +463,7 @@ namespace LanvoRo
             row.InvpolvCommissionTiAsNullable = invpolvCommissionTi;
             row.InvpolvCommissionPercentAsNullable = invpolvCommissionPercent;
             // Runs after all assignments so that only columns still null receive defaults.
-            DataRowExtensionMethods.SetAisDefaultValuesIfNull(newDataRow);
+            DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(newDataRow);
 
             // Constraint or duplicate key errors surface here, and the row is then not in the
             // table.
@@ -612,9 +612,9 @@ namespace LanvoRo
             // A null table is replaced by DBC's typed instance for this name.
             if (table == null) table = DBC.GetTableTypeInstance("acc_invoices_policies_variables_commission_taxes");
 
-            // Exact, case-sensitive name match; otherwise a technical AisException is thrown.
+            // Exact, case-sensitive name match; otherwise a technical PridalinException is thrown.
             if (!table.TableName.Equals("acc_invoices_policies_variables_commission_taxes"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables_commission_taxes"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables_commission_taxes"));
 
             Table = table;
         }
@@ -656,7 +656,7 @@ namespace LanvoRo
             // defaults are applied.
             row.InvpolvctTaxValueAsNullable = invpolvctTaxValue;
             // After all assignments, so caller values are kept and only nulls are filled.
-            DataRowExtensionMethods.SetAisDefaultValuesIfNull(newDataRow);
+            DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(newDataRow);
 
             // Constraint errors, such as a duplicate of the four key ids, are raised here.
             Table.Rows.Add(newDataRow);
@@ -812,9 +812,9 @@ namespace LanvoRo
             // A null table is replaced by DBC's typed instance for this name.
             if (table == null) table = DBC.GetTableTypeInstance("acc_invoices_policies_variables_introducers");
 
-            // Exact, case-sensitive name match; otherwise a technical AisException is thrown.
+            // Exact, case-sensitive name match; otherwise a technical PridalinException is thrown.
             if (!table.TableName.Equals("acc_invoices_policies_variables_introducers"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables_introducers"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables_introducers"));
 
             Table = table;
         }
@@ -856,7 +856,7 @@ namespace LanvoRo
             row.InvpolviValueAsNullable = invpolviValue;
             row.InvpolviCommissionSharingDeduced = invpolviCommissionSharingDeduced;
             // After all assignments, so only columns still null are defaulted.
-            DataRowExtensionMethods.SetAisDefaultValuesIfNull(newDataRow);
+            DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(newDataRow);
 
             // Constraint errors are raised here and the row is then not added.
             Table.Rows.Add(newDataRow);
@@ -1000,9 +1000,9 @@ namespace LanvoRo
             // A null table is replaced by DBC's typed instance for this name.
             if (table == null) table = DBC.GetTableTypeInstance("acc_invoices_policies_variables_taxes");
 
-            // Exact, case-sensitive name match; otherwise a technical AisException is thrown.
+            // Exact, case-sensitive name match; otherwise a technical PridalinException is thrown.
             if (!table.TableName.Equals("acc_invoices_policies_variables_taxes"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables_taxes"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_policies_variables_taxes"));
 
             Table = table;
         }
@@ -1043,7 +1043,7 @@ namespace LanvoRo
             // A null tax value stays DBNull until the default step.
             row.InvpolvtTaxValueAsNullable = invpolvtTaxValue;
             // After all assignments, so caller values are kept.
-            DataRowExtensionMethods.SetAisDefaultValuesIfNull(newDataRow);
+            DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(newDataRow);
 
             // Constraint errors are raised here and the row is then not added.
             Table.Rows.Add(newDataRow);
@@ -1191,9 +1191,9 @@ namespace LanvoRo
             // A null table is replaced by DBC's typed instance for this name.
             if (table == null) table = DBC.GetTableTypeInstance("acc_invoices_risks_situations");
 
-            // Exact, case-sensitive name match; otherwise a technical AisException is thrown.
+            // Exact, case-sensitive name match; otherwise a technical PridalinException is thrown.
             if (!table.TableName.Equals("acc_invoices_risks_situations"))
-                throw new AisException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_risks_situations"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, string.Empty, string.Format("Wrong table parameter : {0} !", "acc_invoices_risks_situations"));
 
             Table = table;
         }
@@ -1235,7 +1235,7 @@ namespace LanvoRo
             row.InvrisEndDateAsNullable = invrisEndDate;
             // After the assignments, so supplied dates are kept and only missing ones are
             // defaulted.
-            DataRowExtensionMethods.SetAisDefaultValuesIfNull(newDataRow);
+            DataRowExtensionMethods.SetPridalinDefaultValuesIfNull(newDataRow);
 
             // Constraint errors are raised here and the row is then not added.
             Table.Rows.Add(newDataRow);

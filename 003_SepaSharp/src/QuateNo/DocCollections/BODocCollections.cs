@@ -34,7 +34,7 @@ namespace QuateNo.DocCollections
                     break;
 
                 default:
-                    throw new AisException(LanvoRoErrorTypesEnum.Execution, string.Empty, "BODocCollections op type not implemented");
+                    throw new PridalinException(LanvoRoErrorTypesEnum.Execution, string.Empty, "BODocCollections op type not implemented");
             }
 
             return boResult;

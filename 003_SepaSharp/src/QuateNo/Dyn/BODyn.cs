@@ -68,10 +68,10 @@ namespace QuateNo.Dyn
         private void VerifyData(DBDatabase db, DataSet dsInput)
         {
             if (!dsInput.Tables.Contains("dyn_forms"))
-                throw new AisException(LanvoRoErrorTypesEnum.Input, "ERR_INVALID_DATA", string.Format("DataTable {0} is missing !", "dyn_forms"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.Input, "ERR_INVALID_DATA", string.Format("DataTable {0} is missing !", "dyn_forms"));
 
             if (!(dsInput.Tables["dyn_forms"].Rows.Count == 1))
-                throw new AisException(LanvoRoErrorTypesEnum.Input, "ERR_INVALID_DATA", string.Format("Save one form only !"));
+                throw new PridalinException(LanvoRoErrorTypesEnum.Input, "ERR_INVALID_DATA", string.Format("Save one form only !"));
 
             if (dsInput.Tables.Contains("dyn_forms_used_fields"))
             {
@@ -92,7 +92,7 @@ namespace QuateNo.Dyn
                     if (dtResult.Rows.Count > 0)
                     {
                         List<string> lstWrongFields = dtResult.GetListFromColumn("name");
-                        throw new AisException(LanvoRoErrorTypesEnum.Input, "ERR_INVALID_DATA", string.Join(";", lstWrongFields));
+                        throw new PridalinException(LanvoRoErrorTypesEnum.Input, "ERR_INVALID_DATA", string.Join(";", lstWrongFields));
                     }
                 }
             }

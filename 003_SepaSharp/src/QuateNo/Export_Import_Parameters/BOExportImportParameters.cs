@@ -36,7 +36,7 @@ namespace QuateNo.Export_Import_Parameters
             }
             else
             {
-                throw new AisException(LanvoRoErrorTypesEnum.Execution, "ERR_OPERATION_NOT_ALLOWED", "Export and Import cannont be empty in the same time");
+                throw new PridalinException(LanvoRoErrorTypesEnum.Execution, "ERR_OPERATION_NOT_ALLOWED", "Export and Import cannont be empty in the same time");
             }
 
             AisBOResult result = new AisBOResult()
@@ -71,7 +71,7 @@ namespace QuateNo.Export_Import_Parameters
         /// </summary>
         public static string GetBasePath(PathType pathType)
         {
-            PathConfiguration pathConfiguration = AisConfigurationSection_Paths.GetConfigByName("SAVE");
+            PathConfiguration pathConfiguration = PridalinConfigurationSection_Paths.GetConfigByName("SAVE");
             string basePath = Path.Combine(pathConfiguration.url, "ParametersExportImport");
 
             if (!Directory.Exists(basePath))

@@ -60,7 +60,7 @@ namespace QuateNo.FileSystem
                 // The root itself is not allowed as a save target; only paths strictly inside it
                 // are accepted.
                 if (!IsInsideBasePath(filePath, false))
-                    throw new AisException(LanvoRoErrorTypesEnum.InvalidInputParameters, "INVALID_RELATIVE_PATH", "The relative path must point inside the base folder");
+                    throw new PridalinException(LanvoRoErrorTypesEnum.InvalidInputParameters, "INVALID_RELATIVE_PATH", "The relative path must point inside the base folder");
                 
                 string folderPath = Path.GetDirectoryName(filePath);
                 if (!Directory.Exists(folderPath))
@@ -71,7 +71,7 @@ namespace QuateNo.FileSystem
                 if (File.Exists(filePath))
                 {
                     if (!request.OverWrite)
-                        throw new AisException(LanvoRoErrorTypesEnum.InvalidInputParameters, "FILE_ALREADY_EXISTS", "File already exists, use parameter OverWrite");
+                        throw new PridalinException(LanvoRoErrorTypesEnum.InvalidInputParameters, "FILE_ALREADY_EXISTS", "File already exists, use parameter OverWrite");
 
                     // The existing file is deleted and then rewritten. If the write fails, the old
                     // content is lost.
@@ -174,9 +174,9 @@ namespace QuateNo.FileSystem
 
         private void GetFolderContent(FileSystemRequestDataModel request, FileSystemItemDataModel parentItem)
         {
-            // This rebuilds the absolute path from the relative path, which keeps a leading
-            // separator; Path.Combine then treats that path as rooted and may ignore _basePath.
-            string folderPath = Path.Combine(_basePath, parentItem.RelativePath);
+            // The relative path keeps a leading separator, which is dropped so that Path.Combine
+            // keeps _basePath.
+            string folderPath = Path.Combine(_basePath, parentItem.RelativePath.TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar));
             
             // SearchPattern filters only files; subfolders are always listed with "*" when
             // Recursive is set.

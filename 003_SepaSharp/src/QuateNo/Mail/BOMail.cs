@@ -21,7 +21,7 @@ namespace QuateNo.Mail
                     break;
 
                 default:
-                    throw new AisException(LanvoRoErrorTypesEnum.BadInput, string.Empty, string.Format("BOMail op type not implemented: {0}", cmd.op.ToString()));
+                    throw new PridalinException(LanvoRoErrorTypesEnum.BadInput, string.Empty, string.Format("BOMail op type not implemented: {0}", cmd.op.ToString()));
             }
 
             return boRes;

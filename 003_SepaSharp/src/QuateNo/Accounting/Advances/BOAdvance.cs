@@ -31,7 +31,7 @@ namespace QuateNo.Accounting.Advances
 					}
 					break;
 				default:
-					throw new AisException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, string.Empty, "BOAdvance op type not implemented");
+					throw new PridalinException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, string.Empty, "BOAdvance op type not implemented");
 			}
 
 			return null;

@@ -39,7 +39,7 @@ namespace QuateNo.Accounting.Affectations {
 					}
 					break;
 				default:
-					throw new AisException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, string.Empty, "AFFECTATIONS op type not implemented");
+					throw new PridalinException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, string.Empty, "AFFECTATIONS op type not implemented");
 			}
 
 			return ret;

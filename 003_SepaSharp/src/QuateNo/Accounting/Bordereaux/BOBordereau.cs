@@ -203,7 +203,7 @@ namespace QuateNo.Accounting.Bordereaux
 			// which may be empty.
 			PridalinBOResult r = new PridalinBOResult();
 			r.DataSet = new DataSet();
-			DataTable tUT = DBC.GetTableTypeInstance(UserDefinedTableTypes.table_id_txt.ToString());
+			DataTable tUT = DBC.GetTableTypeInstance(UserDefinedTableTypes.type_table_id_txt.ToString());
 			DataRow drUT = tUT.AddEmptyRow(true);
 			drUT["id"] = accountId;
 			drUT["txt"] = refNum;

@@ -25,7 +25,7 @@ namespace QuateNo.Accounting.BordereauxCl {
 					try { ret = new AisBOResult(DeleteBordereau(db, cmd.DataSet, customData.User)); } finally { if (db != null) { db.Dispose(); } }
 					break;
 				default:
-					throw new AisException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, string.Empty, "BOBordereauCl op type not implemented");
+					throw new PridalinException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, string.Empty, "BOBordereauCl op type not implemented");
 			}
 
 			return ret;

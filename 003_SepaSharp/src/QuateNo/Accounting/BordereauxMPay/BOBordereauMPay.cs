@@ -78,7 +78,7 @@ namespace QuateNo.Accounting.BordereauxMPay
                     break;
 
                 default:
-                    throw new AisException(LanvoRoErrorTypesEnum.WrongCode, string.Empty,
+                    throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, string.Empty,
                         "BOBordereauMPay op type not implemented");
             }
 
@@ -142,7 +142,7 @@ namespace QuateNo.Accounting.BordereauxMPay
             // The reply holds only the new id and its reference, for example id 42 with reference
             // taken from the sequence.
             DataSet dsRet = new DataSet();
-            DataTable dtId = DBC.GetTableTypeInstance(UserDefinedTableTypes.ID_TEXT.ToString());
+            DataTable dtId = DBC.GetTableTypeInstance(UserDefinedTableTypes.type_table_id_txt.ToString());
             DataRow rId = dtId.AddEmptyRow();
             rId["id"] = bdrId;
             rId["txt"] = txtBdrRef;
@@ -163,7 +163,7 @@ namespace QuateNo.Accounting.BordereauxMPay
             if (!bdrStatus.EqualsICIC(MPayBordereauxStatuses.P.ToString()) &&
                 !bdrStatus.EqualsICIC(MPayBordereauxStatuses.S.ToString()))
             {
-                throw new AisException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
+                throw new PridalinException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
             }
 
             db.BeginTransaction();
@@ -193,7 +193,7 @@ namespace QuateNo.Accounting.BordereauxMPay
 
             if (!bdrStatus.EqualsICIC(MPayBordereauxStatuses.P.ToString()))
             {
-                throw new AisException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
+                throw new PridalinException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
             }
 
             db.BeginTransaction();
@@ -223,7 +223,7 @@ namespace QuateNo.Accounting.BordereauxMPay
 
             if (!bdrStatus.EqualsICIC(MPayBordereauxStatuses.S.ToString()))
             {
-                throw new AisException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
+                throw new PridalinException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
             }
 
             db.BeginTransaction();
@@ -336,7 +336,7 @@ namespace QuateNo.Accounting.BordereauxMPay
 
             if (!bdrStatus.EqualsICIC(MPayBordereauxStatuses.C.ToString()))
             {
-                throw new AisException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
+                throw new PridalinException(LanvoRoErrorTypesEnum.DataModification, "MSG_ERR_BDR_WRONG_STATUS");
             }
 
             db.BeginTransaction();
@@ -359,7 +359,7 @@ namespace QuateNo.Accounting.BordereauxMPay
                 new[] { "bordereau_id", "return_details" }, new object[] { bdrId, getDetails });
 
             if (!dsBdr.Tables[0].AsEnumerable().Any())
-                throw new AisException(LanvoRoErrorTypesEnum.WrongCode, "MSG_ERR_ITEM_NOT_FOUND");
+                throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, "MSG_ERR_ITEM_NOT_FOUND");
 
             return dsBdr;
         }
@@ -378,7 +378,7 @@ namespace QuateNo.Accounting.BordereauxMPay
 
             var msgDt = dsSepa.Tables[0];
             if (msgDt.Rows.Count < 1)
-                throw new AisException(LanvoRoErrorTypesEnum.WrongCode, "MSG_ERR_ITEM_NOT_FOUND");
+                throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, "MSG_ERR_ITEM_NOT_FOUND");
 
             var msgHead = msgDt.Rows[0];
 

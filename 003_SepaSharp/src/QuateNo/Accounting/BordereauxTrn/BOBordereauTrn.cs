@@ -32,7 +32,7 @@ namespace QuateNo.Accounting.BordereauxTrn
                                 break;
 
                             default:
-                                throw new AisException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
+                                throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
                         }
                     }
                     break;
@@ -47,7 +47,7 @@ namespace QuateNo.Accounting.BordereauxTrn
                                 break;
 
                             default:
-                                throw new AisException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
+                                throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
                         }
                     }
                     break;
@@ -62,13 +62,13 @@ namespace QuateNo.Accounting.BordereauxTrn
                                 break;
 
                             default:
-                                throw new AisException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
+                                throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
                         }
                     }
                     break;
 
                 default:
-                    throw new AisException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, "BOBordereauTrn op type not implemented");
+                    throw new PridalinException(LanvoRoErrorTypesEnum.WrongCode, string.Empty, "BOBordereauTrn op type not implemented");
             }
 
             return result;
@@ -131,7 +131,7 @@ namespace QuateNo.Accounting.BordereauxTrn
 
             AisBOResult result = new AisBOResult();
             result.DataSet = new DataSet();
-            DataTable dtId = DBC.GetTableTypeInstance(UserDefinedTableTypes.ID_TEXT.ToString());
+            DataTable dtId = DBC.GetTableTypeInstance(UserDefinedTableTypes.type_table_id_txt.ToString());
             DataRow rId = dtId.AddEmptyRow();
             rId["id"] = bordereauId;
             rId["txt"] = txtBdrRef;

@@ -29,7 +29,7 @@ namespace QuateNo.Accounting.Invoices
                     // "Unknown invoice operation" branch of ChangeInvoicesOperation.
                     if (!Enum.TryParse(cmd.name, out invoicesOp))
                     {
-                        throw new AisException(LanvoRoErrorTypesEnum.BadInput,
+                        throw new PridalinException(LanvoRoErrorTypesEnum.BadInput,
                                                "inv_operation_code__last",
                                                "Incorrect value, please check 'InvoicesOperations' enum");
                     }
@@ -90,7 +90,7 @@ namespace QuateNo.Accounting.Invoices
                     return PatchInvoicesMissingIntroducer(cmd, customData);
 
                 default:
-                    throw new AisException(LanvoRoErrorTypesEnum.BadInput, string.Empty, "BOInvoice op type not implemented");
+                    throw new PridalinException(LanvoRoErrorTypesEnum.BadInput, string.Empty, "BOInvoice op type not implemented");
             }
 
             return null;
@@ -500,7 +500,7 @@ namespace QuateNo.Accounting.Invoices
         /// </summary>
         public AisBOResult Search(DBDatabase db, DataSet ds)
         {
-            if (ds.Tables.Count == 0) throw new AisException(LanvoRoErrorTypesEnum.BadInput, string.Empty, "Empty dataset !");
+            if (ds.Tables.Count == 0) throw new PridalinException(LanvoRoErrorTypesEnum.BadInput, string.Empty, "Empty dataset !");
 
             InvoicesOp invoicesOp = new InvoicesOp(db, null);
             DataSet invoiceDs = invoicesOp.GetInvoices(ds.Tables[0]);
@@ -522,7 +522,7 @@ namespace QuateNo.Accounting.Invoices
                 typeTable.TableName = "type_table_id";
             }
 
-            if (!typeTable.Columns.Contains("id")) throw new AisException(LanvoRoErrorTypesEnum.NotFound, string.Empty,
+            if (!typeTable.Columns.Contains("id")) throw new PridalinException(LanvoRoErrorTypesEnum.NotFound, string.Empty,
                     string.Format("Cannot find the table parameter {0} in the current dataset !", "type_table_id"));
             InvoicesOp invOp = new InvoicesOp(db, user);
             switch (newOperation)
@@ -554,7 +554,7 @@ namespace QuateNo.Accounting.Invoices
                     invOp.ToRMB(typeTable, ds.Tables["acc_transactions"], obs, true);
                     break;
                 default:
-                    throw new AisException(LanvoRoErrorTypesEnum.NotFound, string.Empty, "Unknown invoice operation!");
+                    throw new PridalinException(LanvoRoErrorTypesEnum.NotFound, string.Empty, "Unknown invoice operation!");
             }
         }
 

@@ -1,0 +1,121 @@
+using System;
+using System.ServiceModel;
+using LanvoRo;
+using NLog;
+using QuateNo.FileSystem;
+
+namespace QuateNo.Service
+{
+    /// <summary>
+    /// Contract of the endpoint: one call carries the commands of the client and gets one
+    /// response per command.
+    /// </summary>
+    [ServiceContract(Namespace = "http://LanvoRo")]
+    public interface IAisService
+    {
+        [OperationContract]
+        LanvoRo_CallResponse Call(LanvoRo_CallRequest request);
+    }
+
+    /// <summary>
+    /// Service hosted by AisServiceHost: finds the calling user, hands each command to the
+    /// business object of its type and gathers the responses.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerCall, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    public class AisService : IAisService
+    {
+        private static Logger Logger_Err { get { return LogManager.GetLogger("error"); } }
+
+        public LanvoRo_CallResponse Call(LanvoRo_CallRequest request)
+        {
+            LanvoRo_CallResponse response = new LanvoRo_CallResponse()
+            {
+                cmds = new LanvoRo_CmdsResponse(),
+                server_localdatetime = DateTime.Now,
+                server_utcdatetime = DateTime.UtcNow,
+                server_timezone = TimeZoneInfo.Local.Id
+            };
+
+            try
+            {
+                if (request == null || request.header == null)
+                    throw new PridalinException(LanvoRoErrorTypesEnum.BAD_COMMAND, STRC.SRV_ERR_INCOMPLETE_CALL, "Header missing");
+
+                AisCustomData customData = new AisCustomData();
+                customData.DefaultDatabaseConfig = PridalinConfigurationSection_Databases.GetDefaultConfig();
+
+                if (request.HasCmds)
+                {
+                    foreach (LanvoRo_Cmd cmd in request.cmds)
+                        response.cmds.Add(ExecuteCmd(cmd, customData, request.dataformat_response));
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger_Err.Error(ex.CompleteMessage());
+                response.errors = GetErrors(ex);
+            }
+
+            return response;
+        }
+
+        /// <summary>
+        /// The business object serving the command type, a new one for each command; null when
+        /// no business object serves it.
+        /// </summary>
+        internal static IAisBusinessObject GetBusinessObject(AisCommandTypesEnum type)
+        {
+            switch (type)
+            {
+                case AisCommandTypesEnum.FILE_SYSTEM:
+                    return new BOFileSystem();
+                default:
+                    return null;
+            }
+        }
+
+        private static LanvoRo_CmdResponse ExecuteCmd(LanvoRo_Cmd cmd, AisCustomData customData, LanvoRoExchangeFormatTypesEnum dataformat)
+        {
+            LanvoRo_CmdResponse cmdResponse = new LanvoRo_CmdResponse() { name = cmd.name, type = cmd.type };
+            try
+            {
+                IAisBusinessObject bo = GetBusinessObject(cmd.type);
+                if (bo == null)
+                    throw new PridalinException(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, STRC.SRV_ERR_COMMAND_NOT_IMPLEMENTED, "Command type not implemented", cmd.type.ToString());
+
+                // The DataSet is deserialized once, so the business objects share the same instance.
+                cmd.DataSet = cmd.DataSet;
+                bo.VerifyInputAndConfiguration(cmd);
+                AisBOResult result = bo.Execute(cmd, customData);
+
+                if (result != null)
+                {
+                    if (result.DataSet != null)
+                    {
+                        if (dataformat != LanvoRoExchangeFormatTypesEnum.UNKNOWN && dataformat != LanvoRoExchangeFormatTypesEnum.DATASETBINARY)
+                            throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "DataFormat not implemented !");
+                        cmdResponse.databinary = FastSerializer.Serialization.AdoNetHelper.SerializeDataSet(result.DataSet);
+                    }
+                    if (result.XmlObject != null)
+                        cmdResponse.SetXmlResponse(result.XmlObject);
+                }
+                cmdResponse.isok = true;
+            }
+            catch (Exception ex)
+            {
+                Logger_Err.Error(ex.CompleteMessage());
+                cmdResponse.isok = false;
+                cmdResponse.errors = GetErrors(ex);
+            }
+            return cmdResponse;
+        }
+
+        private static LanvoRo_Errors GetErrors(Exception ex)
+        {
+            PridalinException pex = ex as PridalinException ?? new PridalinException(ex);
+            LanvoRo_Errors errors = new LanvoRo_Errors();
+            errors.AddRange(pex.Exceptions);
+            return errors;
+        }
+    }
+}

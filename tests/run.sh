@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Builds every part, starts the stand-ins of stubs/ on this machine, runs the tests under Mono
+# and stops the stand-ins. Ends with the line "N passed, N failed".
+set -u
+cd "$(dirname "$0")/.."
+ROOT=$PWD
+RUN=$ROOT/run/tests
+rm -rf "$RUN" && mkdir -p "$RUN"
+export MONO_IOMAP=all
+
+dotnet build Backend.sln -c Release -nologo -v q || exit 1
+
+XUNIT=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+mono "$XUNIT" tests/bin/Release/Tests.dll -parallel none -noshadow 2>&1 | tee "$RUN/xunit.log"
+status=${PIPESTATUS[0]}
+total=$(grep -oE 'Total: [0-9]+' "$RUN/xunit.log" | tail -1 | grep -oE '[0-9]+')
+failed=$(grep -oE 'Failed: [0-9]+' "$RUN/xunit.log" | tail -1 | grep -oE '[0-9]+')
+errors=$(grep -oE 'Errors: [0-9]+' "$RUN/xunit.log" | tail -1 | grep -oE '[0-9]+')
+total=${total:-0}; failed=$(( ${failed:-0} + ${errors:-0} ))
+echo "$(( total - failed )) passed, $failed failed"
+[ "$status" -eq 0 ] && [ "$total" -gt 0 ]
