@@ -10,6 +10,14 @@ export MONO_IOMAP=all
 
 dotnet build Backend.sln -c Release -nologo -v q || exit 1
 
+wait_port() { for i in $(seq 1 150); do (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.2; done; echo "port $1 not open"; return 1; }
+
+# SMTP stand-in on 2525, writing each mail under run/tests/mails (nm_smtp_servers rows point at it)
+dotnet stubs/Smtp/bin/Release/Smtp.dll 2525 "$RUN/mails" > "$RUN/smtp.log" 2>&1 &
+PIDS="$!"
+trap 'kill $PIDS 2>/dev/null' EXIT
+wait_port 2525 || exit 1
+
 XUNIT=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mono "$XUNIT" tests/bin/Release/Tests.dll -parallel none -noshadow 2>&1 | tee "$RUN/xunit.log"
 status=${PIPESTATUS[0]}

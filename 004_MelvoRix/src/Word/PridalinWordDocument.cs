@@ -16,7 +16,6 @@ using Aspose.Words.Replacing;
 using Aspose.Words.Settings;
 using Aspose.Words.Tables;
 using System.Text.RegularExpressions;
-using TalmeRex = TalmeRex;
 
 namespace MelvoRix.Word
 {
@@ -1064,7 +1063,7 @@ namespace MelvoRix.Word
                 // Timeout of 300 seconds, i.e. five minutes, for queries on large data.
                 cmd.CommandTimeout = 300;
                 cmd.Connection = wordParams.Database.DBConnection;
-                cmd.CommandType = sqlType == TalmeRex.TTQuerySqlType.Sp ? CommandType.StoredProcedure : CommandType.Text;
+                cmd.CommandType = sqlType == TalmeRex.TTQuerySqlType.StoredProcedure ? CommandType.StoredProcedure : CommandType.Text;
 
                 if (parameters != null)
                 {
@@ -1093,8 +1092,8 @@ namespace MelvoRix.Word
                                 case TalmeRex.TTQueryParameterType.LinkObjectIdTable:
                                     tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.LinkObjectId, wordParams.ParamsValues);
                                     break;
-                                case TalmeRex.TTQueryParameterType.CompanyIdTable:
-                                    tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.CompanyId, wordParams.ParamsValues);
+                                case TalmeRex.TTQueryParameterType.companies_table:
+                                    tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.company_id, wordParams.ParamsValues);
                                     break;
                                 case TalmeRex.TTQueryParameterType.UserIdTable:
                                     tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.UserId, wordParams.ParamsValues);
@@ -1114,8 +1113,8 @@ namespace MelvoRix.Word
                                 case TalmeRex.TTQueryParameterType.IndividualDocumentIdTable:
                                     tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.IndividualDocumentId, wordParams.ParamsValues);
                                     break;
-                                case TalmeRex.TTQueryParameterType.InvoiceIdTable:
-                                    tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.InvoiceId, wordParams.ParamsValues);
+                                case TalmeRex.TTQueryParameterType.invoices_table:
+                                    tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.invoice_id, wordParams.ParamsValues);
                                     break;
                                 case TalmeRex.TTQueryParameterType.GlobalClaimRequestIdTable:
                                     tableId = ConstructTableIdFromId(TalmeRex.TTQueryParameterType.GlobalClaimRequestId, wordParams.ParamsValues);
@@ -1794,11 +1793,11 @@ namespace MelvoRix.Word
             DataRow row = dataTable.NewRow();
             dataTable.Rows.Add(row);
 
-            SetDocInputFieldValueFromParameters(row, "dif_effect_date", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.EffectDate);
-            SetDocInputFieldValueFromParameters(row, "dif_end_date", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.EndDate);
-            SetDocInputFieldValueFromParameters(row, "dif_start_date", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.StartDate);
-            SetDocInputFieldValueFromParameters(row, "dif_barcode", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.DocBarcode);
-            SetDocInputFieldValueFromParameters(row, "dif_document_number", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.DocumentNumber);
+            SetDocInputFieldValueFromParameters(row, "dif_effect_date", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.effect_date);
+            SetDocInputFieldValueFromParameters(row, "dif_end_date", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.end_date);
+            SetDocInputFieldValueFromParameters(row, "dif_start_date", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.start_date);
+            SetDocInputFieldValueFromParameters(row, "dif_barcode", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.barcode);
+            SetDocInputFieldValueFromParameters(row, "dif_document_number", wordParams.ParamsValues, TalmeRex.TTQueryParameterType.document_number);
 
             row["dif_currency_code"] = DBNull.Value;
             row["dif_currency_label"] = DBNull.Value;

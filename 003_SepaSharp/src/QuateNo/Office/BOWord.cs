@@ -20,11 +20,11 @@ namespace QuateNo.Office
             TTServerResponse response = null;
             switch (request.Type)
             {
-                case TTServerRequestType.GetQueryDescriptions:
-                case TTServerRequestType.GetQueryDescriptionsStatic:
+                case TTServerRequestType.GetQueries:
+                case TTServerRequestType.UpdateFromDatabaseAndGetQueries:
                     response = ExecuteQuery(request, customData);
                     break;
-                case TTServerRequestType.FusionWordDocuments:
+                case TTServerRequestType.FusionDocuments:
                     response = Fusion(request, customData);
                     break;
             }
@@ -36,20 +36,20 @@ namespace QuateNo.Office
         {
             TTServerRequest request = new TTServerRequest()
             {
-                Type = TTServerRequestType.FusionWordDocuments,
+                Type = TTServerRequestType.FusionDocuments,
                 Documents = new List<TTWordDocumentRequest>()
             };
             List<TTWordParameter> parameters = new List<TTWordParameter>() {
-                                    new TTWordParameter(TTQueryParameterType.QueryClientId, queryParams.ClientId),
-                                    new TTWordParameter(TTQueryParameterType.QueryBranchId, queryParams.BranchId),
-                                    new TTWordParameter(TTQueryParameterType.QueryPoliciesTable, queryParams.PoliciesTable),
-                                    new TTWordParameter(TTQueryParameterType.QueryPoliciesSituationsTable, queryParams.PoliciesSituationsTable),
-                                    new TTWordParameter(TTQueryParameterType.QueryRisksTable, queryParams.RisksTable),
-                                    new TTWordParameter(TTQueryParameterType.QueryRiskSituationsTable, queryParams.RiskSituationsTable),
-                                    new TTWordParameter(TTQueryParameterType.QueryInvoicesTable, queryParams.InvoicesTable),
-                                    new TTWordParameter(TTQueryParameterType.QueryAdvancesTable, queryParams.AdvancesTable),
-                                    new TTWordParameter(TTQueryParameterType.QueryBarCode, queryParams.BarCode),
-                                    new TTWordParameter(TTQueryParameterType.QueryNumber, queryParams.Number)
+                                    new TTWordParameter(TTQueryParameterType.client_id, queryParams.ClientId),
+                                    new TTWordParameter(TTQueryParameterType.branch_id, queryParams.BranchId),
+                                    new TTWordParameter(TTQueryParameterType.policies_table, queryParams.PoliciesTable),
+                                    new TTWordParameter(TTQueryParameterType.policies_situations_table, queryParams.PoliciesSituationsTable),
+                                    new TTWordParameter(TTQueryParameterType.risks_table, queryParams.RisksTable),
+                                    new TTWordParameter(TTQueryParameterType.risk_situations_table, queryParams.RiskSituationsTable),
+                                    new TTWordParameter(TTQueryParameterType.invoices_table, queryParams.InvoicesTable),
+                                    new TTWordParameter(TTQueryParameterType.advances_table, queryParams.AdvancesTable),
+                                    new TTWordParameter(TTQueryParameterType.barcode, queryParams.BarCode),
+                                    new TTWordParameter(TTQueryParameterType.document_number, queryParams.Number)
                                 };
 
             TTWordDocumentRequest wordDocumentRequest = new TTWordDocumentRequest()
@@ -84,7 +84,7 @@ namespace QuateNo.Office
                             break;
                     }
                     
-                    if (item.Type == TTQueryParameterType.QueryPolicySituationId)
+                    if (item.Type == TTQueryParameterType.policy_situation_id)
                     {
                         policySituationId = item.IntValueSpecified ? item.IntValue : 0;
                     }
@@ -136,7 +136,7 @@ namespace QuateNo.Office
 
                     string cultureCode = doc.CultureSettings == null ? parameters.CultureSettings.CultureCode : doc.CultureSettings.CultureCode;
                     if (String.IsNullOrEmpty(cultureCode)) cultureCode = "en-US";
-                    if (!values.ContainsKey(TTQueryParameterType.QueryCultureCode)) values.Add(TTQueryParameterType.QueryCultureCode, cultureCode);
+                    if (!values.ContainsKey(TTQueryParameterType.culture_code)) values.Add(TTQueryParameterType.culture_code, cultureCode);
 
                     const char charRepleacement = '_';
                     var policyNumber = GetPolicyNumberFromParams(doc.Parameters, Database);
@@ -147,7 +147,7 @@ namespace QuateNo.Office
                     parameters.DocOutputFilePath = outputWordFilePath;
                     parameters.InputFilePath = inputWordFilePath;
                     parameters.ParamsValues = values;
-                    parameters.SaveFormat = doc.SaveFormat == TTWordSaveFormat.DOCUMENT ? AisWordDocumentParams.AisWordSaveFormat.DOCUMENT : AisWordDocumentParams.AisWordSaveFormat.PDF;
+                    parameters.SaveFormat = doc.SaveFormat == TTWordSaveFormat.WORD ? AisWordDocumentParams.AisWordSaveFormat.DOCUMENT : AisWordDocumentParams.AisWordSaveFormat.PDF;
                     if (doc.CultureSettings != null)
                     {
                         parameters.CultureSettings.CultureCode = cultureCode;
@@ -156,7 +156,7 @@ namespace QuateNo.Office
 
                     AisWord word = new AisWord();
                     word.MailMergeTTServer(parameters);
-                    string outputFilePath = doc.SaveFormat == TTWordSaveFormat.DOCUMENT ? parameters.DocOutputFilePath : parameters.PdfOutputFilePath;
+                    string outputFilePath = doc.SaveFormat == TTWordSaveFormat.WORD ? parameters.DocOutputFilePath : parameters.PdfOutputFilePath;
 
                     TTWordDocumentResponse docResponse = new TTWordDocumentResponse()
                     {
@@ -175,7 +175,7 @@ namespace QuateNo.Office
         {
             string fileNameResult = Path.Combine(RessourcesFactory.GetBasePath(FileSystemBasePathType.Temp, "WordQueries", false), "CrystalQueriesFields.xml");
             TTServerResponse response = new TTServerResponse() { Type = request.Type };
-            if (request.Type.Equals(TTServerRequestType.GetQueryDescriptions) && File.Exists(fileNameResult))
+            if (request.Type.Equals(TTServerRequestType.GetQueries) && File.Exists(fileNameResult))
             {
                 lock (_syncRoot)
                 {
