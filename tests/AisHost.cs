@@ -23,8 +23,38 @@ namespace Tests
             {
                 if (_host != null) return;
                 _host = new AisHost();
-                _host.OnStart(new string[0]);
+                // Started on a thread of its own, as mono-service does, so that no ambient
+                // transaction of the host's opening stays on the test thread.
+                System.Threading.Thread start = new System.Threading.Thread(() => _host.OnStart(new string[0]));
+                start.Start();
+                start.Join();
                 AppDomain.CurrentDomain.DomainUnload += (s, e) => _host.OnStop();
+                AddUser();
+            }
+        }
+
+        /// <summary>
+        /// A connection to the database of the host's configuration.
+        /// </summary>
+        public static DBDatabase Open()
+        {
+            return new DBDatabase(PridalinConfigurationSection_Databases.GetDefaultConfig());
+        }
+
+        /// <summary>
+        /// The branch 1, its department D1 and the user of the calls.
+        /// </summary>
+        private static void AddUser()
+        {
+            using (DBDatabase db = Open())
+            {
+                if (db.ExecuteScalar("select count(*) from usr_users where usr_user_code = '" + User + "'").ToString() != "0")
+                    return;
+                db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
+                db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
+                db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
+                db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values ('" + User + "', 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')");
+                db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values ('" + User + "', 1, 'D1')");
             }
         }
 

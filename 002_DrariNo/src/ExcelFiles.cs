@@ -4,7 +4,6 @@ using System.Linq;
 using LanvoRo;
 using System.Data;
 using System.IO;
-using PridalinCore;
 
 namespace DrariNo
 {

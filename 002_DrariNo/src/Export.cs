@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LanvoRo;
 using System.Data;
-using Ais.Core;
 using System.Security.Principal;
 
 namespace DrariNo

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using LanvoRo;
-using System.Net.Sockets;
-using System.Windows.Forms;
 
 namespace DrariNo
 {

@@ -11,6 +11,7 @@ namespace LanvoRo
         I,
         P,
         PL,
-        T
+        T,
+        CH
     }
 }

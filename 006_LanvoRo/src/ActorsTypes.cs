@@ -13,6 +13,8 @@ namespace LanvoRo
         SUR,
         TAX,
         TIERS,
-        TRT
+        TRT,
+        Legal,
+        CREDITOR
     }
 }

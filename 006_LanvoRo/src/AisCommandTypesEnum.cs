@@ -109,6 +109,9 @@ namespace LanvoRo
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         ADD_INTRODUCER = 33,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        DataFusion = 34,
     }
 
 #pragma warning restore 1591

@@ -27,8 +27,8 @@ namespace LanvoRo
         private static Dictionary<string, SqlTableType> TablesTypes;
         private static ConcurrentDictionary<string, DataTable> _tablesInstances;
         private static Dictionary<string, Dictionary<string, string>> ChildrenForeignKeysTablesFields;
-        /// <summary>table name by first column prefix ("a_" gives "acc_accounts")</summary>
-        public static Dictionary<string, string> TablesPrefixes;
+        /// <summary>table name by first column prefix ("a_" gives "acc_accounts"); empty until LoadTablesDefinitions</summary>
+        public static Dictionary<string, string> TablesPrefixes = new Dictionary<string, string>();
         /// <summary>prefix by table name, the reverse of TablesPrefixes</summary>
         public static Dictionary<string, string> PrefixesTables;
         /// <summary>act of each policy operation (nm_pol_operations)</summary>

@@ -135,6 +135,24 @@ namespace LanvoRo
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         PATCH_INVOICE_MISSING_INTRODUCER = 20,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PolLoadInputDataDump = 21,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        SpPolTrans_BeforeCommit = 22,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        INSERT_NEW_RETURN_ID = 23,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Post = 24,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Action = 25,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Generate = 26,
     }
 
     [global::System.Runtime.Serialization.DataContractAttribute(Name = "LanvoRoEnvironmentTypesEnum", Namespace = "http://LanvoRo")]
@@ -274,6 +292,12 @@ namespace LanvoRo
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         l3 = 2,
+
+        /// <summary>
+        /// The language of the data, not a fixed one (columns *_lx).
+        /// </summary>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        lx = 3,
     }
 
     [global::System.Runtime.Serialization.DataContractAttribute(Name = "LanvoRoOrderByDirectionEnum", Namespace = "http://LanvoRo")]
@@ -462,7 +486,12 @@ namespace LanvoRo
         P,
         R,
         S,
-        SA
+        SA,
+        POLICY,
+        RISK,
+        CLAIM,
+        WIDGET,
+        TASK
     }
 
     /// <summary>
@@ -523,6 +552,8 @@ namespace LanvoRo
         REPROG,
         TOCOLL,
         TRANS,
+        S,
+        M,
     }
 
     public enum InvoicesOperations
@@ -536,7 +567,10 @@ namespace LanvoRo
         RF,
         RMB,
         S,
-        SF
+        SF,
+        T,
+        C,
+        NC
     }
 
     public enum LanguagesConst
@@ -553,6 +587,7 @@ namespace LanvoRo
         C,
         CR,
         S,
+        P,
     }
 
     public enum PageBreakTypes

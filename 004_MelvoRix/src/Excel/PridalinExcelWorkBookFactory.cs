@@ -1,4 +1,3 @@
-using Aspose.Cells;
 using System.Collections.Generic;
 
 namespace MelvoRix.Excel

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using Aspose;
 using Aspose.Words;
 
 namespace MelvoRix.Word

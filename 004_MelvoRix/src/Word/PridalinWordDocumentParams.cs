@@ -273,7 +273,12 @@ namespace MelvoRix.Word
 			/// <summary>
 			/// Crystal galamērķis.
 			/// </summary>
-            Crystal
+            Crystal,
+
+			/// <summary>
+			/// Datubāzes galamērķis.
+			/// </summary>
+            Database
         }
 
         /// <summary>

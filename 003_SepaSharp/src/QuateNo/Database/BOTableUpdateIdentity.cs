@@ -5,8 +5,6 @@ using System.Data;
 using LanvoRo;
 
 using QuateNo;
-using AisCore;
-using Ais.Log;
 
 namespace QuateNo.Database
 {

@@ -5,10 +5,6 @@ using System.Collections.Concurrent;
 using System.Threading;
 
 using LanvoRo;
-using Ais.Log;
-using Ais.Common;
-
-using AisCore;
 
 
 namespace QuateNo.DocCollections
@@ -58,7 +54,7 @@ namespace QuateNo.DocCollections
 
             DataTable dtTable0 = db.ExecuteDataTableStoredProcedure("p_doc_collections_start_mail",
                 new string[] { "table_id", "guid", "execution_utc_date", "language_code", "error_mail_template", "error_mail_status_code", "error_mail_object_id", "error_mail_addr", "error_mail_auth" },
-                dataSet.Tables[1], guid, ExecutionUTCDateTime, CurrentUser.Language.ToString(), "MSG_ERR_MAIL_TEMPLATE", "MSG_ERR_MAIL_STATUS", "MSG_ERR_MAIL_OBJECT_ID", "MSG_ERR_MAIL_ADDR", "MSG_ERR_MAIL_AUTH");
+                new object[] { dataSet.Tables[1], guid, ExecutionUTCDateTime, CurrentUser.Language.ToString(), "MSG_ERR_MAIL_TEMPLATE", "MSG_ERR_MAIL_STATUS", "MSG_ERR_MAIL_OBJECT_ID", "MSG_ERR_MAIL_ADDR", "MSG_ERR_MAIL_AUTH" });
 
             int cntRows = dtTable0.Rows.Count;
 
@@ -66,7 +62,7 @@ namespace QuateNo.DocCollections
             {
                 DataTable dtParams = db.ExecuteDataTableStoredProcedure("p_mail_get_smtp_params_by_branch_id",
                     new string[] { "branch_id" },
-                    CurrentUser.BranchId);
+                    new object[] { CurrentUser.BranchId });
                 // The work item outlives this call and the db passed in, so it opens its own
                 // connections from the connection string. The SMTP settings for the current user's
                 // branch are read here, on the calling thread.
@@ -93,11 +89,11 @@ namespace QuateNo.DocCollections
             // Every status update in this run uses the guid from the first row, with each row's
             // own document id.
             string docGuid = p.TableDetails.Rows[0].AsString("dcd_mail_guid");
-            using (MelvoRix.Mail.AisMail aisMail = new MelvoRix.Mail.AisMail())
+            using (MelvoRix.Mail.PridalinMail aisMail = new MelvoRix.Mail.PridalinMail())
             {
                 try
                 {
-                    // If the SMTP client cannot be set up, no row is sent. A single BEFORE_SEND
+                    // If the SMTP client cannot be set up, no row is sent. A single M (to mail)
                     // status with document id -1 and the error text is written.
                     aisMail.InitSmtpClient(new RowNmSmtpServers(p.TableSmtp.Rows[0]));
                 }
@@ -106,7 +102,7 @@ namespace QuateNo.DocCollections
                     using (DBDatabase db = new DBDatabase())
                     {
                         db.Open(p.CustomData.DefaultDatabaseConfig.connectionstring);
-                        SpUpdateDocStatusByGuid(db, -1, docGuid, DocCollectionsStatuses.BEFORE_SEND, p.ExecutionUTCDate, ex.Message);
+                        SpUpdateDocStatusByGuid(db, -1, docGuid, DocCollectionsStatuses.M, p.ExecutionUTCDate, ex.Message);
                     }
                     return;
                 }
@@ -135,7 +131,7 @@ namespace QuateNo.DocCollections
                         string mailBody = HelperString.GetStringByLanguage(language,
                             r.ValueString("mail_body_l1", ""), r.ValueString("mail_body_l2", ""), r.ValueString("mail_body_l3", ""));
 
-                        // A failed send leaves that document in BEFORE_SEND with the error text,
+                        // A failed send leaves that document in M (to mail) with the error text,
                         // and the loop goes on with the next row. One failure does not stop the
                         // batch.
                         try
@@ -154,12 +150,12 @@ namespace QuateNo.DocCollections
                                 false
                             );
 
-                            SpUpdateDocStatusByGuid(db, documentId, docGuid, DocCollectionsStatuses.SENT, p.ExecutionUTCDate, string.Empty);
+                            SpUpdateDocStatusByGuid(db, documentId, docGuid, DocCollectionsStatuses.S, p.ExecutionUTCDate, string.Empty);
 
                         }
                         catch (Exception ex)
                         {
-                            SpUpdateDocStatusByGuid(db, documentId, docGuid, DocCollectionsStatuses.BEFORE_SEND, p.ExecutionUTCDate, ex.Message);
+                            SpUpdateDocStatusByGuid(db, documentId, docGuid, DocCollectionsStatuses.M, p.ExecutionUTCDate, ex.Message);
                         }
 
 
@@ -207,7 +203,7 @@ namespace QuateNo.DocCollections
                 err = err.Substring(0, 512);
             db.ExecuteNonQueryStoredProcedure("p_doc_collections_update_doc_status_by_guid",
                 new string[] { "document_id", "guid", "status_code", "execution_utc_date", "error" },
-                documentId, guid, status.ToString(), executionUTCDate, err);
+                new object[] { documentId, guid, status.ToString(), executionUTCDate, err });
         }
 
     }

@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 
 using LanvoRo;
-using Ais.Log;
-using Ais.Common;
-
-using AisCore;
 
 namespace QuateNo.DocCollections
 {

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Data;
 
-using Ais.Common;
 using LanvoRo;
-using Ais.Log;
-
-using AisCore;
 
 
 namespace QuateNo.Dump
@@ -134,7 +130,7 @@ namespace QuateNo.Dump
                     dtHistoryRv = dtHistory.UpdateToServer(db, false, true);
                 }
                 int cnt = db.ExecuteNonQueryStoredProcedure("p_input_data_dump_header_set_last_update",
-                    new string[] { "header_ids" }, dtHeaderIds);
+                    new string[] { "header_ids" }, new object[] { dtHeaderIds });
 
                 db.CommitTransaction();
 

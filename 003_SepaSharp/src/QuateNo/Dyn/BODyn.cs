@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using Ais.Common;
 using LanvoRo;
-using Ais.Log;
-using Ais.Service;
-
-using AisCore;
 
 namespace QuateNo.Dyn
 {
@@ -86,7 +81,7 @@ namespace QuateNo.Dyn
 
                     DataTable dtNames = UserDefinedTableType.FromArray(UserDefinedTableTypes.AisStringNvarcharArray, lstFieldNames.ToArray());
                     DataTable dtResult = db.ExecuteDataTableStoredProcedure("p_dyn_verify_fields_by_table_ais_name",
-                        new string[] { "table_name", "fields" }, tabName, dtNames);
+                        new string[] { "table_name", "fields" }, new object[] { tabName, dtNames });
 
                     // ak neexistuju rovno throw chybu 
                     if (dtResult.Rows.Count > 0)

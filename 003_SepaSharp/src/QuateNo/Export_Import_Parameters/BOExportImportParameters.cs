@@ -1,12 +1,8 @@
 using System.Data;
 using System.IO;
 
-using Ais.Common;
 using LanvoRo;
-using Ais.Log;
 using TalmeRex;
-
-using AisCore;
 
 namespace QuateNo.Export_Import_Parameters
 {
@@ -67,12 +63,13 @@ namespace QuateNo.Export_Import_Parameters
         /// <summary>
         /// Creates missing folders and returns SAVE url/ParametersExportImport/enum name, for
         /// example .../ParametersExportImport/Import. The folder name comes from the enum member
-        /// name, so renaming a member changes the folder.
+        /// name, so renaming a member changes the folder. A relative url is taken from the folder
+        /// of the program.
         /// </summary>
         public static string GetBasePath(PathType pathType)
         {
             PathConfiguration pathConfiguration = PridalinConfigurationSection_Paths.GetConfigByName("SAVE");
-            string basePath = Path.Combine(pathConfiguration.url, "ParametersExportImport");
+            string basePath = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, pathConfiguration.url, "ParametersExportImport");
 
             if (!Directory.Exists(basePath))
             {

@@ -131,7 +131,7 @@ namespace QuateNo.Export_Import_Parameters
                 {
                     // This stored procedure runs before the export is read, so the snapshot
                     // reflects whatever it updates.
-                    db.ExecuteNonQueryStoredProcedure("p_dyn_update_nm");
+                    db.ExecuteNonQueryStoredProcedure("p_dyn_update_nm", null, null);
                     // The export ID is allocated before DoExport because the exporter takes it and
                     // it becomes the parameters_export key.
                     int exportID = AisCache.TableIdentity.NextId("parameters_export", 1);

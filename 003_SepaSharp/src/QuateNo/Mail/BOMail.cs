@@ -15,7 +15,7 @@ namespace QuateNo.Mail
             switch (cmd.op)
             {
               
-                case LanvoRoCmdOperationTypesEnum.SendMail:
+                case LanvoRoCmdOperationTypesEnum.MAIL:
                     // cmd.name carries the recipient address, not an operation name.
                     boRes = SendMail(cmd.name, cmd.DataSet, customData);
                     break;
@@ -42,7 +42,7 @@ namespace QuateNo.Mail
        
             // Disposing the mail object at the end of the using block releases the SMTP client set
             // up here.
-            using (AisMail mail = new AisMail())
+            using (PridalinMail mail = new PridalinMail())
             {
                 mail.InitSmtpClient(smtpServersSettings);    
                 mail.SendMessage("Test",

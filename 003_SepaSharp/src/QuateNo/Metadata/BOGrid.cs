@@ -33,11 +33,14 @@ namespace QuateNo.Metadata
                     }
                 }
             }
+            // Without items there is no grid to read.
+            if (!cmd.HasItems)
+                return new AisBOResult(ds);
             sql = string.Format("SELECT * FROM md_grids where grd_grid_name in ({0})", filter);
             DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig);
             try
             {
-                dsGrids = HelperDataStorage.GetAllRowsData(Database, sql, null, null, "grd_grid_name");
+                dsGrids = HelperDataStorage.GetAllRowsData(Database, sql, null, null, new string[] { "grd_grid_name" });
                 foreach (LanvoRo_CmdItem item in cmd.items)
                 {
                     gridName = GetGridName(item.extra);

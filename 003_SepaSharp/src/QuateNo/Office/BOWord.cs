@@ -108,10 +108,10 @@ namespace QuateNo.Office
             
             using (DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig))
             {
-                AisWordDocumentParams parameters = new AisWordDocumentParams()
+                PridalinWordDocumentParams parameters = new PridalinWordDocumentParams()
                 {
                     Database = Database,
-                    DestinationType = AisWordDocumentParams.AisWordDestinationType.Database,
+                    DestinationType = PridalinWordDocumentParams.PridalinWordDestinationType.Database,
                     IgnoreMissingMergeFields = false,
                     IgnoreMissingTTQueries = false,
                     PdfEmbedFonts = false,
@@ -147,7 +147,7 @@ namespace QuateNo.Office
                     parameters.DocOutputFilePath = outputWordFilePath;
                     parameters.InputFilePath = inputWordFilePath;
                     parameters.ParamsValues = values;
-                    parameters.SaveFormat = doc.SaveFormat == TTWordSaveFormat.WORD ? AisWordDocumentParams.AisWordSaveFormat.DOCUMENT : AisWordDocumentParams.AisWordSaveFormat.PDF;
+                    parameters.SaveFormat = doc.SaveFormat == TTWordSaveFormat.WORD ? PridalinWordDocumentParams.PridalinWordSaveFormat.WORD : PridalinWordDocumentParams.PridalinWordSaveFormat.PDF;
                     if (doc.CultureSettings != null)
                     {
                         parameters.CultureSettings.CultureCode = cultureCode;
@@ -186,10 +186,10 @@ namespace QuateNo.Office
             {
                 using (DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig))
                 {
-                    AisWordDocumentParams parameters = new AisWordDocumentParams()
+                    PridalinWordDocumentParams parameters = new PridalinWordDocumentParams()
                     {
                         Database = Database,
-                        DestinationType = AisWordDocumentParams.AisWordDestinationType.Database,
+                        DestinationType = PridalinWordDocumentParams.PridalinWordDestinationType.Database,
                         RelationalModelBasePath = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, false)
                     };
                     response.Item = AisWord.GetQueriesFields(parameters);

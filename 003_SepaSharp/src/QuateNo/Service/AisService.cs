@@ -1,8 +1,18 @@
 using System;
+using System.Data;
 using System.ServiceModel;
 using LanvoRo;
 using NLog;
+using QuateNo.Accounting.Advances;
+using QuateNo.Accounting.Affectations;
+using QuateNo.Accounting.Bordereaux;
+using QuateNo.Accounting.BordereauxCl;
+using QuateNo.Accounting.BordereauxMPay;
+using QuateNo.Accounting.BordereauxTrn;
+using QuateNo.Accounting.Invoices;
+using QuateNo.DocCollections;
 using QuateNo.FileSystem;
+using QuateNo.Mail;
 
 namespace QuateNo.Service
 {
@@ -43,6 +53,11 @@ namespace QuateNo.Service
 
                 AisCustomData customData = new AisCustomData();
                 customData.DefaultDatabaseConfig = PridalinConfigurationSection_Databases.GetDefaultConfig();
+                using (DBDatabase db = new DBDatabase(customData.DefaultDatabaseConfig))
+                {
+                    DBC.LoadTablesDefinitions(db);
+                    customData.User = GetUser(db, request.header.uid);
+                }
 
                 if (request.HasCmds)
                 {
@@ -69,6 +84,24 @@ namespace QuateNo.Service
             {
                 case AisCommandTypesEnum.FILE_SYSTEM:
                     return new BOFileSystem();
+                case AisCommandTypesEnum.ADVANCES:
+                    return new BOAdvance();
+                case AisCommandTypesEnum.AFFECTATIONS:
+                    return new BOAffectations();
+                case AisCommandTypesEnum.INVOICES:
+                    return new BOInvoice();
+                case AisCommandTypesEnum.BORDEREAUX:
+                    return new BOBordereau();
+                case AisCommandTypesEnum.BORDEREAUX_CL:
+                    return new BOBordereauCl();
+                case AisCommandTypesEnum.BORDEREAUX_TRN:
+                    return new BOBordereauTrn();
+                case AisCommandTypesEnum.BORDEREAUX_MPAY:
+                    return new BOBordereauMPay();
+                case AisCommandTypesEnum.MAIL:
+                    return new BOMail();
+                case AisCommandTypesEnum.DOC_COLLECTIONS:
+                    return new BODocCollections();
                 default:
                     return null;
             }
@@ -116,6 +149,34 @@ namespace QuateNo.Service
             LanvoRo_Errors errors = new LanvoRo_Errors();
             errors.AddRange(pex.Exceptions);
             return errors;
+        }
+
+        /// <summary>
+        /// The usr_users row of the uid with its language, branch and department; an unknown uid
+        /// is refused.
+        /// </summary>
+        private static AisUser GetUser(DBDatabase db, string uid)
+        {
+            DataTable t = db.ExecuteDataTable(
+                "select usr_user_code, usr_name, clt_language_code, usrbdep_branch_id, usrbdep_department_code from usr_users " +
+                "left join md_cultures on clt_culture_code = usr_culture_code " +
+                "left join usr_users_branches_departments on usrbdep_user_code = usr_user_code " +
+                "where usr_user_code = @uid and usr_freeze = 0",
+                new string[] { "uid" }, new object[] { uid ?? "" }, CommandType.Text);
+            if (t.Rows.Count == 0)
+                throw new PridalinException(LanvoRoErrorTypesEnum.SECURITY, STRC.SRV_ERR_LOGIN_INCORRECT, "Unknown user", uid);
+
+            DataRow r = t.Rows[0];
+            LanvoRoLanguageTypesEnum language;
+            Enum.TryParse(r.ValueString("clt_language_code", "l1"), out language);
+            return new AisUser()
+            {
+                Code = r.ValueString("usr_user_code"),
+                Name = r.ValueString("usr_name"),
+                Language = language,
+                BranchId = r.ValueInt("usrbdep_branch_id"),
+                DepartmentCode = r.ValueString("usrbdep_department_code")
+            };
         }
     }
 }

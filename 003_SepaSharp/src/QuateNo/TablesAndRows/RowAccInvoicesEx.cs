@@ -13,7 +13,7 @@ namespace QuateNo.TablesAndRows
             InvOperationCodeLast = newOperationCode.ToString();
             switch (newOperationCode)
             {
-                case InvoicesOperations.N:
+                case InvoicesOperations.AN:
                 case InvoicesOperations.NC:
                     InvAnDate = dateOperation;
                     break;

@@ -33,7 +33,7 @@ namespace QuateNo.Accounting.Advances {
 		public int Add(int branchId, decimal? amount, System.DateTime operationUtcDate, int lettering, ActorsTypes typeCodeActor, string currencyCode, int actorId, RowAccAdvances accAdvancesRow = null) {
 			// The account row is created with id -1; the real id comes from the identity insert
 			// below.
-			RowAccAccounts newAccountRow = new TableAccAccounts(DBC.GetTableTypeInstance("acc_accounts")).Add(-1, AccountsTypes.ACCONT_ADVANCE.ToString(), branchId, amount, operationUtcDate, lettering, currencyCode, actorId);
+			RowAccAccounts newAccountRow = new TableAccAccounts(DBC.GetTableTypeInstance("acc_accounts")).Add(-1, AccountsTypes.A.ToString(), branchId, amount, operationUtcDate, lettering, currencyCode, actorId);
 			// The advance row must use this generated id as its key, so the account is inserted
 			// first.
 			int newAccountId = AisCache.TableIdentity.InsertRowWithIdentity(_db, newAccountRow.Row, "acc_accounts", "a_account_id", string.Empty);

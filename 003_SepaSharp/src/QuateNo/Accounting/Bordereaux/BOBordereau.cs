@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using LanvoRo;
-using Pridalin.Logic;
 using QuateNo.Common;
 
 namespace QuateNo.Accounting.Bordereaux
@@ -11,16 +10,16 @@ namespace QuateNo.Accounting.Bordereaux
 	/// Business object for settlement statements: saves them with totals and numbering, deletes
 	/// them, and records their payment.
 	/// </summary>
-	public class BOBordereau : PridalinBusinessObject
+	public class BOBordereau : AisBusinessObject
 	{
 		/// <summary>
-		/// Only INSERT_NEW_RETURN_ID and DELETE on "acc_bordereaux" and SELECT named Paid are
+		/// Only INSERT_NEW_RETURN_ID and DELETE on "acc_bordereaux" and S (select) named P (paid) are
 		/// handled; anything else throws. Only the save path returns a result, the others return
 		/// null.
 		/// </summary>
-		public override PridalinBOResult Execute(LanvoRo_Cmd cmd, PridalinCustomData customData)
+		public override AisBOResult Execute(LanvoRo_Cmd cmd, AisCustomData customData)
 		{
-			PridalinBOResult r = null;
+			AisBOResult r = null;
 
 			base.Execute(cmd, customData);
 			switch (cmd.op)
@@ -53,12 +52,12 @@ namespace QuateNo.Accounting.Bordereaux
 					}
 					break;
 
-				case LanvoRoCmdOperationTypesEnum.SELECT:
+				case LanvoRoCmdOperationTypesEnum.S:
 					using (DBDatabase db = new DBDatabase(customData.DefaultDatabaseConfig))
 					{
-						// Payment goes through SELECT with the command name equal to
-						// AccountOperations.Paid.
-						if (cmd.name.Equals(AccountOperations.Paid.ToString()))
+						// Payment goes through S (select) with the command name equal to
+						// AccountOperations.P (paid).
+						if (cmd.name.Equals(AccountOperations.P.ToString()))
 							PayBordereau(db, cmd.DataSet);
 						else
 							throw new PridalinException(LanvoRoErrorTypesEnum.INTERNAL_ERROR, string.Empty, string.Format("Command name {0} not implemented !", cmd.name));
@@ -80,7 +79,7 @@ namespace QuateNo.Accounting.Bordereaux
 		/// Sauvegarde du bordereau en base de données.
 		/// Dans le cas d'une sauvegarde, la sequence de numérotation est utilisée pour générer la référence en cours.
 		/// </summary>
-		private PridalinBOResult SaveBordereau(DBDatabase db, DataSet ds, PridalinUser user)
+		private AisBOResult SaveBordereau(DBDatabase db, DataSet ds, AisUser user)
 		{
 			// Cascading foreign keys let the child tables follow the parent rows when they are
 			// written.
@@ -128,7 +127,7 @@ namespace QuateNo.Accounting.Bordereaux
 			}
 
 			DataRow account = ds.Tables["acc_accounts"].Rows[0];
-			account["a_type_code"] = AccountsTypes.BorderauEdition.ToString();
+			account["a_type_code"] = AccountsTypes.B.ToString();
 			account["a_operation_utc_date"] = this.ExecutionUTCDateTime;
 			// The receivable is premium plus tax minus the net commission. Example: tf 1000, tax
 			// 90, comm 150, comm tax 30 gives 1000 + 90 - (150 - 30) = 970.
@@ -149,7 +148,7 @@ namespace QuateNo.Accounting.Bordereaux
 			bordereau["bdr_comm"] = cumComm;
 			bordereau["bdr_comm_taxes"] = cumCTax;
 			bordereau["bdr_comm_taxes_broker"] = cumCTaxBrk;
-			bordereau["bdr_operation_code"] = AccountOperations.NotPaid.ToString();
+			bordereau["bdr_operation_code"] = AccountOperations.IS.ToString();
 
 			// Numerotation : attribution d'un numero de reference au bordereau si la sequence de numerotation est renseignee
 
@@ -179,7 +178,7 @@ namespace QuateNo.Accounting.Bordereaux
 
 			// The account is inserted on its own first to obtain its identity before the statement
 			// tables are written.
-			int accountId = PridalinCache.TableIdentity.InsertRowWithIdentity(db, account, "acc_accounts", "a_account_id", "", null);
+			int accountId = AisCache.TableIdentity.InsertRowWithIdentity(db, account, "acc_accounts", "a_account_id", "", null);
 			account["a_account_id"] = accountId;
 
 			// Mise a jour des enregistrements a inserer
@@ -201,7 +200,7 @@ namespace QuateNo.Accounting.Bordereaux
 
 			// The result holds one row: id is the new account id, txt is the statement reference,
 			// which may be empty.
-			PridalinBOResult r = new PridalinBOResult();
+			AisBOResult r = new AisBOResult();
 			r.DataSet = new DataSet();
 			DataTable tUT = DBC.GetTableTypeInstance(UserDefinedTableTypes.type_table_id_txt.ToString());
 			DataRow drUT = tUT.AddEmptyRow(true);
@@ -248,11 +247,11 @@ namespace QuateNo.Accounting.Bordereaux
 			// accepted.
 			if (payAmt < 0) throw new PridalinException(LanvoRoErrorTypesEnum.INTERNAL_ERROR, string.Empty, "Partial pay in not implemented !");
 
-			trs["a_type_code"] = AccountsTypes.BorderauPayment.ToString();
+			trs["a_type_code"] = AccountsTypes.P.ToString();
 			// The payment is stored with its sign reversed so it offsets the receivable.
 			trs["a_amount"] = -trsAmt;
 			trs["a_operation_utc_date"] = ExecutionUTCDateTime;
-			int operId = PridalinCache.TableIdentity.InsertRowWithIdentity(db, trs, "acc_accounts", "a_account_id", "a_lettering", null);
+			int operId = AisCache.TableIdentity.InsertRowWithIdentity(db, trs, "acc_accounts", "a_account_id", "a_lettering", null);
 			bordereau["atrn_transaction_id"] = operId;
 			bordereau.AcceptChanges();
 			bordereau.SetAdded();
@@ -261,14 +260,14 @@ namespace QuateNo.Accounting.Bordereaux
 			// Every statement account gets the payment id as its matching key, and the statements
 			// are marked Paid.
 			t.Update(null, null, "a_lettering", operId);
-			bdr.Update(null, null, "bdr_operation_code", AccountOperations.Paid.ToString());
+			bdr.Update(null, null, "bdr_operation_code", AccountOperations.P.ToString());
 
 			t.UpdateToServer(db, false, true, true, true);
 			bdr.UpdateToServer(db, false, true, true, true);
 
 			if (tcba != null && tcba.AsEnumerable().Any())
 			{
-				tcba.Update(null, null, "clba_operation_code", AccountOperations.Paid.ToString());
+				tcba.Update(null, null, "clba_operation_code", AccountOperations.P.ToString());
 				tcba.UpdateToServer(db, false, true, true, true);
 			}
 
@@ -277,10 +276,10 @@ namespace QuateNo.Accounting.Bordereaux
 			{
 				// The trs row is reused for the credit entry, so its earlier values are replaced
 				// here.
-				trs["a_type_code"] = AccountsTypes.ClientCashing.ToString();
+				trs["a_type_code"] = AccountsTypes.CP.ToString();
 				trs["a_amount"] = -payAmt;
 				trs["a_lettering"] = operId;
-				int paymentAccountId = PridalinCache.TableIdentity.InsertRowWithIdentity(db, trs, "acc_accounts", "a_account_id", "", null);
+				int paymentAccountId = AisCache.TableIdentity.InsertRowWithIdentity(db, trs, "acc_accounts", "a_account_id", "", null);
 
 				DataTable ptPayment = DBC.GetTableTypeInstance("acc_payments");
 				DataRow rPayment = ptPayment.AddEmptyRow(true);
@@ -303,18 +302,18 @@ namespace QuateNo.Accounting.Bordereaux
 			DataRow drTrn = ds.Tables["acc_transactions"].Rows[0];
 			DataRow drPay = ds.Tables["acc_payments"].Rows[0];
 
-			drTrs["a_type_code"] = AccountsTypes.BorderauPayment.ToString();
+			drTrs["a_type_code"] = AccountsTypes.P.ToString();
 			// The sign is reversed as in the matching path. The same negated amount then becomes
 			// the client cash entry below.
 			drTrs["a_amount"] = -drTrs.AsDecimal("a_amount");
 			drTrs["a_operation_utc_date"] = ExecutionUTCDateTime;
-			int operId = PridalinCache.TableIdentity.InsertRowWithIdentity(db, drTrs, "acc_accounts", "a_account_id", "a_lettering", null);
+			int operId = AisCache.TableIdentity.InsertRowWithIdentity(db, drTrs, "acc_accounts", "a_account_id", "a_lettering", null);
 			drTrn["atrn_transaction_id"] = operId;
 			drTrn.Table.UpdateToServer(db, false, true, true, true);
 
-			drTrs["a_type_code"] = AccountsTypes.ClientCashing.ToString();
+			drTrs["a_type_code"] = AccountsTypes.CP.ToString();
 			drTrs["a_lettering"] = operId;
-			int paymentAccountId = PridalinCache.TableIdentity.InsertRowWithIdentity(db, drTrs, "acc_accounts", "a_account_id", string.Empty, null);
+			int paymentAccountId = AisCache.TableIdentity.InsertRowWithIdentity(db, drTrs, "acc_accounts", "a_account_id", string.Empty, null);
 			drPay["pay_payment_id"] = paymentAccountId;
 			drPay["pay_lettering"] = operId;
 			drPay["pay_taken"] = true;

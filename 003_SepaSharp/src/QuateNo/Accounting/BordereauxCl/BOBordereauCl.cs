@@ -55,9 +55,9 @@ namespace QuateNo.Accounting.BordereauxCl {
 			var bdrId = (int)AisCache.TableIdentity.NextId("acc_cl_bordereaux");
 			dtBordereauHeader.Rows[0]["clb_bordereau_id"] = bdrId;
 			DataRow rowBordHeader = dtBordereauHeader.Rows[0];
-			LanvoRo.TableAccAccounts tableAccAccounts = new LanvoRo.TableAccAccounts();
-			LanvoRo.TableAccClBordereauxAccounts tableAccClBordereauxAccounts = new LanvoRo.TableAccClBordereauxAccounts();
-			LanvoRo.TableAccClBordereauxAccountsDetails tableAccClBordereauxAccountsDetails = new LanvoRo.TableAccClBordereauxAccountsDetails();
+			LanvoRo.TableAccAccounts tableAccAccounts = new LanvoRo.TableAccAccounts(null);
+			LanvoRo.TableAccClBordereauxAccounts tableAccClBordereauxAccounts = new LanvoRo.TableAccClBordereauxAccounts(null);
+			LanvoRo.TableAccClBordereauxAccountsDetails tableAccClBordereauxAccountsDetails = new LanvoRo.TableAccClBordereauxAccountsDetails(null);
 
 			// Invoice lines are grouped per company (id2) to produce one client account per
 			// company.
@@ -73,8 +73,8 @@ namespace QuateNo.Accounting.BordereauxCl {
 				int accountId = (int)AisCache.TableIdentity.NextId("acc_accounts");
 				// The amount is credit minus debit; for example a credit of 100 and a debit of 30
 				// give 70.
-				tableAccAccounts.Add(accountId, AccountsTypes.ACCOUNT_CLIENT.ToString(), rowBordHeader.AsInt("clb_branch_id"), e.TotalCR - e.TotalDB, this.ExecutionUTCDateTime, null, rowBordHeader.AsString("clb_currency_code"), e.CieId);
-				tableAccClBordereauxAccounts.Add(bdrId, accountId, AccountOperations.CUSTOMER_INVOICED.ToString());
+				tableAccAccounts.Add(accountId, AccountsTypes.CB.ToString(), rowBordHeader.AsInt("clb_branch_id"), e.TotalCR - e.TotalDB, this.ExecutionUTCDateTime, null, rowBordHeader.AsString("clb_currency_code"), e.CieId);
+				tableAccClBordereauxAccounts.Add(bdrId, accountId, AccountOperations.IS.ToString());
 				dtAccounts.AsEnumerable().Where(a => a.AsInt("id2") == e.CieId).ToList().ForEach(a => {
 					tableAccClBordereauxAccountsDetails.Add(bdrId, accountId, a.AsInt("id1"));
 				});

@@ -22,14 +22,14 @@ namespace QuateNo.Accounting.BordereauxMPay
 
             switch (cmd.op)
             {
-                case LanvoRoCmdOperationTypesEnum.Insert: // Création bordereau
+                case LanvoRoCmdOperationTypesEnum.INSERT: // Création bordereau
                     using (var db = new DBDatabase(customData.DefaultDatabaseConfig))
                         result = new AisBOResult(SaveBordereau(db, cmd.DataSet));
                     break;
 
                 // The command name selects the target status; a name matching none of A, AN, C or
                 // S falls through and changes nothing, and the result stays null.
-                case LanvoRoCmdOperationTypesEnum.Update: // Passage statuts bordereau
+                case LanvoRoCmdOperationTypesEnum.UPDATE: // Passage statuts bordereau
                     using (var db = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         int bdrId = -1;
@@ -59,7 +59,7 @@ namespace QuateNo.Accounting.BordereauxMPay
 
                     break;
 
-                case LanvoRoCmdOperationTypesEnum.Select: // Récupération fichier XML SEPA
+                case LanvoRoCmdOperationTypesEnum.S: // Récupération fichier XML SEPA
                     using (var db = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         int bdrId = -1;
@@ -123,7 +123,7 @@ namespace QuateNo.Accounting.BordereauxMPay
                 rBdr["mpayb_reference"] = sn.Number;
                 // The counter row is written inside the same transaction as the batch, so a failed
                 // insert also rolls back the consumed number.
-                dtSqc.UpdateToServer(db);
+                dtSqc.UpdateToServer(db, false, true, true, true);
             }
             else
                 rBdr["mpayb_sequence_code"] = DBNull.Value;
@@ -171,7 +171,7 @@ namespace QuateNo.Accounting.BordereauxMPay
             rBdr["mpayb_status_code"] = MPayBordereauxStatuses.AN.ToString();
             rBdr["mpayb_operation_utc_date"] = ExecutionUTCDateTime;
             rBdr["mpayb_an_date"] = ExecutionUTCDateTime.Date;
-            rBdr.Table.UpdateToServer(db);
+            rBdr.Table.UpdateToServer(db, false, true, true, true);
 
             // Tests the status read before the update, since the row now holds AN.
             if (bdrStatus.EqualsICIC(MPayBordereauxStatuses.S.ToString()))
@@ -202,7 +202,7 @@ namespace QuateNo.Accounting.BordereauxMPay
             rBdr["mpayb_operation_utc_date"] = ExecutionUTCDateTime;
             rBdr["mpayb_s_date"] = ExecutionUTCDateTime.Date;
 
-            rBdr.Table.UpdateToServer(db);
+            rBdr.Table.UpdateToServer(db, false, true, true, true);
 
             db.ExecuteNonQueryStoredProcedure("p_acc_mpay_bordereaux_set_invoices_status",
                 new[] { "bordereau_id", "from_monthly_payment_status_code", "to_monthly_payment_status_code" },
@@ -232,7 +232,7 @@ namespace QuateNo.Accounting.BordereauxMPay
             rBdr["mpayb_operation_utc_date"] = ExecutionUTCDateTime;
             rBdr["mpayb_c_date"] = ExecutionUTCDateTime.Date;
 
-            rBdr.Table.UpdateToServer(db);
+            rBdr.Table.UpdateToServer(db, false, true, true, true);
 
             // A batch with no invoice rows only changes status and posts nothing.
             if (dsBdr.Tables["acc_invoices"] != null && dsBdr.Tables["acc_invoices"].AsEnumerable().Any())
@@ -249,8 +249,8 @@ namespace QuateNo.Accounting.BordereauxMPay
                 DataRowDictByKey<int> dict_drCredInvoices =
                     dsCred.Tables["acc_invoices"].ToDataRowDictByKey<int>("inv_invoice_id");
 
-                TableAccAccounts tAccounts = new TableAccAccounts();
-                TableAccTransactions tTransactions = new TableAccTransactions();
+                TableAccAccounts tAccounts = new TableAccAccounts(null);
+                TableAccTransactions tTransactions = new TableAccTransactions(null);
                 TableAccAdvances tAdvances = null;
                 TableAccInvoicesOperationsEx tInvoicesOperations = null;
 
@@ -295,7 +295,7 @@ namespace QuateNo.Accounting.BordereauxMPay
                             -rw.ValueDecimal("a_amount", 0), ExecutionUTCDateTime, accLetterId,
                             rw.AsString("a_currency_code"), rw.AsInt("a_actor_id"));
 
-                        tAdvances = tAdvances ?? new TableAccAdvances();
+                        tAdvances = tAdvances ?? new TableAccAdvances(null);
                         tAdvances.Add(accCredId, rw.AsInt("pols_policy_id"), descr, accLetterId,
                             false);
                     }
@@ -309,16 +309,16 @@ namespace QuateNo.Accounting.BordereauxMPay
 
                 // Accounts are written before transactions and advances, which refer to them by
                 // id.
-                tAccounts.Table.UpdateToServer(db);
-                tTransactions.Table.UpdateToServer(db);
-                tAdvances?.Table.UpdateToServer(db);
+                tAccounts.Table.UpdateToServer(db, false, true, true, true);
+                tTransactions.Table.UpdateToServer(db, false, true, true, true);
+                tAdvances?.Table.UpdateToServer(db, false, true, true, true);
                 // The credit accounts and invoices changed in the loop are saved only when at
                 // least one paid invoice was met.
                 if (tInvoicesOperations != null)
                 {
-                    tInvoicesOperations.Table.UpdateToServer(db);
-                    dsCred.Tables["acc_accounts"].UpdateToServer(db);
-                    dsCred.Tables["acc_invoices"].UpdateToServer(db);
+                    tInvoicesOperations.Table.UpdateToServer(db, false, true, true, true);
+                    dsCred.Tables["acc_accounts"].UpdateToServer(db, false, true, true, true);
+                    dsCred.Tables["acc_invoices"].UpdateToServer(db, false, true, true, true);
                 }
             }
 
@@ -344,7 +344,7 @@ namespace QuateNo.Accounting.BordereauxMPay
             rBdr["mpayb_status_code"] = MPayBordereauxStatuses.A.ToString();
             rBdr["mpayb_operation_utc_date"] = ExecutionUTCDateTime;
             rBdr["mpayb_a_date"] = ExecutionUTCDateTime.Date;
-            rBdr.Table.UpdateToServer(db);
+            rBdr.Table.UpdateToServer(db, false, true, true, true);
 
             db.CommitTransaction();
         }

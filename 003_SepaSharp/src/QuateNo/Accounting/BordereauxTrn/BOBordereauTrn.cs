@@ -22,7 +22,7 @@ namespace QuateNo.Accounting.BordereauxTrn
 
             switch (cmd.op)
             {
-                case LanvoRoCmdOperationTypesEnum.Insert:
+                case LanvoRoCmdOperationTypesEnum.INSERT:
                     using (var db = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         switch (cmd.name)
@@ -37,7 +37,7 @@ namespace QuateNo.Accounting.BordereauxTrn
                     }
                     break;
 
-                case LanvoRoCmdOperationTypesEnum.Delete:
+                case LanvoRoCmdOperationTypesEnum.DELETE:
                     using (var db = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         switch (cmd.name)
@@ -52,7 +52,7 @@ namespace QuateNo.Accounting.BordereauxTrn
                     }
                     break;
 
-                case LanvoRoCmdOperationTypesEnum.Update:
+                case LanvoRoCmdOperationTypesEnum.UPDATE:
                     using (var db = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         switch (cmd.name)
@@ -106,7 +106,7 @@ namespace QuateNo.Accounting.BordereauxTrn
                     Sequence.GetNextNumber(db, seqCode, -1, user, string.Empty, 10, ref dtSqc);
 
                 rBdr["trnb_reference"] = sn.Number;
-                dtSqc.UpdateToServer(db);
+                dtSqc.UpdateToServer(db, false, true, true, true);
             }
             else
                 rBdr["trnb_sequence_code"] = DBNull.Value;
@@ -125,7 +125,7 @@ namespace QuateNo.Accounting.BordereauxTrn
             acctNames.Where(t => ds.Tables.Contains(t)).ToList().ForEach(t =>
             {
                 ds.Tables[t].SetRowsState(DataRowState.Added);
-                ds.Tables[t].UpdateToServer(db);
+                ds.Tables[t].UpdateToServer(db, false, true, true, true);
             });
             db.CommitTransaction();
 
@@ -168,10 +168,10 @@ namespace QuateNo.Accounting.BordereauxTrn
                     Sequence.GetNextNumber(db, seqCode, -1, user, string.Empty, 10, ref dtSqc);
 
                 rBdr["trnb_reference"] = sn.Number;
-                dtSqc.UpdateToServer(db);
+                dtSqc.UpdateToServer(db, false, true, true, true);
             }
             // Only the first table is saved; other tables in the data set are ignored.
-            dt.UpdateToServer(db);
+            dt.UpdateToServer(db, false, true, true, true);
             db.CommitTransaction();
         }
 

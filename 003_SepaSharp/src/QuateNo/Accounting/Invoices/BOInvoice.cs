@@ -6,7 +6,6 @@ using QuateNo;
 using TalmeRex;
 using QuateNo.Policies;
 using System.Linq;
-using MelvoRix.Mail;
 
 namespace QuateNo.Accounting.Invoices
 {
@@ -17,7 +16,7 @@ namespace QuateNo.Accounting.Invoices
         {
             switch (cmd.op)
             {
-                case LanvoRoCmdOperationTypesEnum.Select:
+                case LanvoRoCmdOperationTypesEnum.S:
                     using (DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         return Search(Database, cmd.DataSet);
@@ -86,7 +85,7 @@ namespace QuateNo.Accounting.Invoices
                 case LanvoRoCmdOperationTypesEnum.Generate:
                     return Save(cmd, customData);
 
-                case LanvoRoCmdOperationTypesEnum.PatchInvoicesMissingIntroducer:
+                case LanvoRoCmdOperationTypesEnum.PATCH_INVOICE_MISSING_INTRODUCER:
                     return PatchInvoicesMissingIntroducer(cmd, customData);
 
                 default:
@@ -145,8 +144,9 @@ namespace QuateNo.Accounting.Invoices
                             var tt = dt;
                             tt.Merge(missingInvDs.Tables[tt.TableName]);
                         }
+                    }
 
-                        #region Modificam structura care se intoarce la primm
+                    #region Modificam structura care se intoarce la primm
 
                         // The response groups invoices by validation policy situation, so a
                         // situation seen twice gets one entry instead of two.
@@ -167,8 +167,7 @@ namespace QuateNo.Accounting.Invoices
                             });
                         }
 
-                        #endregion
-                    }
+                    #endregion
                 }
                 PolicyValidateTables policyValidateTables = new PolicyValidateTables();
                 foreach (DataTable dt in dts)
@@ -327,7 +326,7 @@ namespace QuateNo.Accounting.Invoices
             // The account is opened for the user's branch, with the invoice total from the input
             // and the policy's currency and client.
             accountTable.Add(invoiceID,
-                             AccountsTypes.Invoice.ToString(),
+                             AccountsTypes.I.ToString(),
                              user.BranchId,
                              policyDr.AsDecimal("virvf_invoice_ti"),
                              dtNow,
@@ -527,14 +526,14 @@ namespace QuateNo.Accounting.Invoices
             InvoicesOp invOp = new InvoicesOp(db, user);
             switch (newOperation)
             {
-                case InvoicesOperations.ToNonPlus:
+                case InvoicesOperations.AN:
                     //o stornare a facturii; necesita doar parametrul cu operatia si ID-ul facturii
                     invOp.ToAN(typeTable, obs, true);
                     break;
-                case InvoicesOperations.ToDB:
+                case InvoicesOperations.DB:
                     invOp.ToDB(typeTable, obs);
                     break;
-                case InvoicesOperations.ToDC:
+                case InvoicesOperations.EC:
                     // When introducers are present the collection is split as commission sharing;
                     // either way, the first account and first transaction rows are required.
                     if (ds.Tables.Contains("act_introducers"))
@@ -550,7 +549,7 @@ namespace QuateNo.Accounting.Invoices
                             ds.Tables["acc_transactions"].Rows[0], advancesTable != null ? advancesTable.Rows[0] : null, typeTable, obs, true);
                     }
                     break;
-                case InvoicesOperations.ToRMB:
+                case InvoicesOperations.RMB:
                     invOp.ToRMB(typeTable, ds.Tables["acc_transactions"], obs, true);
                     break;
                 default:

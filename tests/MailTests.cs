@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using FastSerializer.Serialization;
+using LanvoRo;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// MAIL and DOC_COLLECTIONS through the service, against the SMTP stand-in that tests/run.sh
+    /// starts on 127.0.0.1:2525 and that writes each mail it receives under run/tests/mails.
+    /// </summary>
+    public class MailTests
+    {
+        private const string SmtpHost = "127.0.0.1";
+        private const int SmtpPort = 2525;
+
+        private static string MailsFolder
+        {
+            get { return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "run", "tests", "mails")); }
+        }
+
+        /// <summary>
+        /// A connection to the host's database, with the table maps loaded (the test reads before
+        /// any call does).
+        /// </summary>
+        private static DBDatabase Db()
+        {
+            AisHost.EnsureStarted();
+            DBDatabase db = AisHost.Open();
+            DBC.LoadTablesDefinitions(db);
+            return db;
+        }
+
+        private static string NewCode()
+        {
+            return "M" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        private static void Execute(DBDatabase db, string sql, params object[] namesAndValues)
+        {
+            string[] names = new string[namesAndValues.Length / 2];
+            object[] values = new object[namesAndValues.Length / 2];
+            for (int i = 0; i < names.Length; i++)
+            {
+                names[i] = (string)namesAndValues[2 * i];
+                values[i] = namesAndValues[2 * i + 1] ?? DBNull.Value;
+            }
+            db.ExecuteNonQuery(sql, names, values);
+        }
+
+        private static int NextId(DBDatabase db, string table, string column)
+        {
+            return Convert.ToInt32(db.ExecuteDataTable("select isnull(max(" + column + "), 0) + 1 as id from " + table).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// An SMTP server row pointing at the stand-in, and a user of a branch of its own that sends
+        /// through it. Returns the user's code.
+        /// </summary>
+        private static string AddUserWithSmtpServer(DBDatabase db, string code)
+        {
+            Execute(db, "insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host, smtp_port) values (@code, @code, @code, @host, @port)",
+                "code", code, "host", SmtpHost, "port", SmtpPort);
+            int branchId = NextId(db, "act_actors", "act_actor_id");
+            Execute(db, "insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@id, 'BR', @code)", "id", branchId, "code", code);
+            Execute(db, "insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code, br_smtpserver_code) values (@id, @code, @code, 'fr-BE', 'EUR', @code)",
+                "id", branchId, "code", code);
+            Execute(db, "insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (@id, 'D', 'D', 'D')", "id", branchId);
+            Execute(db, "insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) " +
+                "values (@code, 'ADMIN', @name, 'fr-BE', '', '', '', '')", "code", code, "name", "Mail " + code);
+            Execute(db, "insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@code, @id, 'D')", "code", code, "id", branchId);
+            return code;
+        }
+
+        /// <summary>
+        /// The stand-in's mails whose envelope goes to the address, waiting up to 30 seconds for
+        /// count of them.
+        /// </summary>
+        private static List<string> MailsTo(string address, int count)
+        {
+            List<string> mails = new List<string>();
+            DateTime end = DateTime.UtcNow.AddSeconds(30);
+            do
+            {
+                mails = Directory.Exists(MailsFolder)
+                    ? Directory.GetFiles(MailsFolder, "*.eml").Select(f => File.ReadAllText(f, Encoding.GetEncoding("iso-8859-1")))
+                        .Where(m => m.Contains("X-Envelope-To: <" + address + ">")).ToList()
+                    : new List<string>();
+                if (mails.Count >= count)
+                    break;
+                Thread.Sleep(200);
+            } while (DateTime.UtcNow < end);
+            return mails;
+        }
+
+        /// <summary>
+        /// The attachments of a MIME mail (base64 parts with a file name), by file name.
+        /// </summary>
+        private static Dictionary<string, byte[]> Attachments(string mail)
+        {
+            Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+            Match boundary = Regex.Match(mail, "boundary=\"?([^\";\r\n]+)\"?");
+            if (!boundary.Success)
+                return files;
+            foreach (string part in mail.Split(new[] { "--" + boundary.Groups[1].Value }, StringSplitOptions.None))
+            {
+                int bodyStart = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                if (bodyStart < 0)
+                    continue;
+                string headers = part.Substring(0, bodyStart);
+                Match name = Regex.Match(headers, "filename=\"?([^\";\r\n]+)\"?");
+                if (name.Success && headers.IndexOf("base64", StringComparison.OrdinalIgnoreCase) >= 0)
+                    files[name.Groups[1].Value] = Convert.FromBase64String(Regex.Replace(part.Substring(bodyStart), "\\s", ""));
+            }
+            return files;
+        }
+
+        private static LanvoRo_Cmd DataSetCmd(AisCommandTypesEnum type, LanvoRoCmdOperationTypesEnum op, string name, params DataTable[] tables)
+        {
+            LanvoRo_Cmd cmd = new LanvoRo_Cmd(false, type, name, op);
+            DataSet ds = new DataSet();
+            ds.Tables.AddRange(tables);
+            cmd.DataSet = ds;
+            return cmd;
+        }
+
+        private static string Errors(LanvoRo_CmdResponse response)
+        {
+            return response.errors == null ? "" : string.Join("; ", response.errors.Select(e => e.key + " " + e.message));
+        }
+
+        private static DataTable SmtpServerRow(DBDatabase db, string code)
+        {
+            return db.ExecuteDataTable("select * from nm_smtp_servers where smtp_smtpserver_code = @code", new[] { "code" }, new object[] { code }, CommandType.Text);
+        }
+
+        [Fact]
+        public void MailSendsItsTestMessageToTheAddressGiven()
+        {
+            string code = NewCode();
+            string address = code.ToLowerInvariant() + "@example.test";
+            DataTable smtp;
+            using (DBDatabase db = Db())
+            {
+                AddUserWithSmtpServer(db, code);
+                smtp = SmtpServerRow(db, code);
+            }
+            smtp.TableName = "nm_smtp_servers";
+
+            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.MAIL, LanvoRoCmdOperationTypesEnum.MAIL, address, smtp)).cmds[0];
+
+            Assert.True(response.isok, Errors(response));
+            string mail = Assert.Single(MailsTo(address, 1));
+            Assert.Contains("X-Envelope-From: <office@garlatix-broker.example>", mail);
+            Assert.Contains("Subject: Test", mail);
+        }
+
+        [Fact]
+        public void MailAnswersBadInputForAnotherOp()
+        {
+            string code = NewCode();
+            DataTable smtp;
+            using (DBDatabase db = Db())
+            {
+                AddUserWithSmtpServer(db, code);
+                smtp = SmtpServerRow(db, code);
+            }
+            smtp.TableName = "nm_smtp_servers";
+
+            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.MAIL, LanvoRoCmdOperationTypesEnum.SEND, code + "@example.test", smtp)).cmds[0];
+
+            Assert.False(response.isok);
+            Assert.Equal(LanvoRoErrorTypesEnum.BadInput, Assert.Single(response.errors).type);
+            Assert.Empty(MailsTo(code.ToLowerInvariant() + "@example.test", 0));
+        }
+
+        [Fact]
+        public void DocCollectionsMailsTheDocumentsAndMarksThemSent()
+        {
+            string code = NewCode();
+            string address = code.ToLowerInvariant() + "@example.test";
+            byte[] first = Encoding.ASCII.GetBytes("%PDF-1.4 first document " + code);
+            byte[] second = Encoding.ASCII.GetBytes("%PDF-1.4 second document, stored compressed " + code);
+            int[] documentIds = new int[2];
+            int[] objectIds = new int[2];
+            using (DBDatabase db = Db())
+            {
+                AddUserWithSmtpServer(db, code);
+                Execute(db, "insert into nm_mails (mail_mail_code, mail_l1, mail_lx, mail_from, mail_from_display, mail_subject_l1, mail_subject_l2, mail_subject_l3, mail_body_l1, mail_body_l2, mail_body_l3) " +
+                    "values (@code, @code, @code, 'contentieux@garlatix-broker.example', 'Contentieux', 'Rappel', 'Herinnering', 'Reminder', '<p>Veuillez trouver le document ci-joint.</p>', '<p>NL</p>', '<p>EN</p>')",
+                    "code", code);
+                int addressId = NextId(db, "adr_addresses", "adr_address_id");
+                Execute(db, "insert into adr_addresses (adr_address_id, adr_complete_name, adr_mail) values (@id, 'Jean Client', @mail)", "id", addressId, "mail", address);
+                int clientId = NextId(db, "act_actors", "act_actor_id");
+                Execute(db, "insert into act_actors (act_actor_id, act_type_code, act_internal_reference, act_address_id) values (@id, 'CL', @ref, @adr)",
+                    "id", clientId, "ref", code, "adr", addressId);
+                objectIds[0] = NextId(db, "obj_objects", "obj_object_id");
+                Execute(db, "insert into obj_objects (obj_object_id, obj_is_compressed, obj_binary) values (@id, 0, @bin)", "id", objectIds[0], "bin", first);
+                objectIds[1] = objectIds[0] + 1;
+                Execute(db, "insert into obj_objects (obj_object_id, obj_is_compressed, obj_compression_type, obj_binary) values (@id, 1, '7zip', @bin)",
+                    "id", objectIds[1], "bin", SevenZip.Compression.LZMA.SevenZipHelper.Compress(second));
+                int collectionId = Convert.ToInt32(db.ExecuteDataTable("insert into doc_collections (dc_type_code, dc_user_code, dc_operation_utc_date) values ('CTS', @code, @date); select scope_identity()",
+                    new[] { "code", "date" }, new object[] { code, DateTime.UtcNow }, CommandType.Text).Rows[0][0]);
+                for (int i = 0; i < 2; i++)
+                    documentIds[i] = Convert.ToInt32(db.ExecuteDataTable("insert into doc_collections_docs (dcd_collection_id, dcd_status_code, dcd_output_type_code, dcd_mail_code, dcd_object_id, dcd_actor_id) " +
+                        "values (@collection, 'M', 'PDF', @code, @object, @actor); select scope_identity()",
+                        new[] { "collection", "code", "object", "actor" }, new object[] { collectionId, code, objectIds[i], clientId }, CommandType.Text).Rows[0][0]);
+            }
+
+            DataTable mailing = new DataTable("mailing");
+            mailing.Columns.Add("name", typeof(string));
+            mailing.Rows.Add(Guid.NewGuid().ToString());
+            DataTable ids = new DataTable("type_table_id");
+            ids.Columns.Add("id", typeof(int));
+            foreach (int id in documentIds)
+                ids.Rows.Add(id);
+
+            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing, ids)).cmds[0];
+
+            Assert.True(response.isok, Errors(response));
+            Assert.Equal(2, Convert.ToInt32(AdoNetHelper.DeserializeDataSet(response.databinary).Tables[0].Rows[0][0]));
+
+            // The mails go out on a thread pool job: wait for the documents' statuses.
+            string[] statuses = null;
+            DateTime end = DateTime.UtcNow.AddSeconds(30);
+            while (DateTime.UtcNow < end)
+            {
+                using (DBDatabase db = Db())
+                    statuses = db.ExecuteDataTable("select dcd_status_code from doc_collections_docs where dcd_collection_id = (select dcd_collection_id from doc_collections_docs where dcd_document_id = @id) order by dcd_document_id",
+                        new[] { "id" }, new object[] { documentIds[0] }, CommandType.Text).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
+                if (statuses.All(s => s == DocCollectionsStatuses.S.ToString()))
+                    break;
+                Thread.Sleep(200);
+            }
+            Assert.Equal(new[] { "S", "S" }, statuses);
+
+            List<string> mails = MailsTo(address, 2);
+            Assert.Equal(2, mails.Count);
+            Dictionary<string, byte[]> attachments = mails.SelectMany(m => Attachments(m)).ToDictionary(a => a.Key, a => a.Value);
+            Assert.Equal(first, attachments[code + "-" + objectIds[0] + ".PDF"]);
+            Assert.Equal(second, attachments[code + "-" + objectIds[1] + ".PDF"]);
+            Assert.All(mails, m => Assert.Contains("X-Envelope-From: <contentieux@garlatix-broker.example>", m));
+            Assert.All(mails, m => Assert.Contains("Subject: Rappel", m));
+        }
+
+        [Fact]
+        public void DocCollectionsAnswersEmptyGuid()
+        {
+            string code = NewCode();
+            using (DBDatabase db = Db())
+                AddUserWithSmtpServer(db, code);
+            DataTable mailing = new DataTable("mailing");
+            mailing.Columns.Add("name", typeof(string));
+            mailing.Rows.Add("");
+
+            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing)).cmds[0];
+
+            Assert.False(response.isok);
+            Assert.Equal("Empty GUID", Assert.Single(response.errors).message);
+        }
+    }
+}
