@@ -1080,3 +1080,320 @@ CREATE TABLE md_grids (
     CONSTRAINT PK_md_grids PRIMARY KEY (grd_grid_name)
 )
 GO
+
+-- ---------------------------------------------------------------- parameter export and import (EXPORT_IMPORT_PARAMETERS; DrariNo Export, Import, ComplementsUpdate)
+-- md_tables_export lists the tables of an export; md_fields_cpl the fields of the complement
+-- tables (*_cpl), whose columns ComplementsUpdate adds, changes and drops; md_types the types of
+-- those fields.
+
+CREATE TABLE md_tables_export (
+    tble_table_name nvarchar(128) NOT NULL,
+    tble_insert_order int NOT NULL,
+    tble_delete_order int NOT NULL,
+    CONSTRAINT PK_md_tables_export PRIMARY KEY (tble_table_name),
+    CONSTRAINT FK_md_tables_export_md_tables FOREIGN KEY (tble_table_name) REFERENCES md_tables (tbl_table_name)
+)
+GO
+
+CREATE TABLE md_types (
+    typ_type_name nvarchar(50) NOT NULL,
+    typ_l1 nvarchar(100) NOT NULL,
+    typ_sql nvarchar(50) NOT NULL,
+    typ_len smallint NOT NULL CONSTRAINT DF_md_types_typ_len DEFAULT ((0)),
+    typ_numeric_precision tinyint NOT NULL CONSTRAINT DF_md_types_typ_numeric_precision DEFAULT ((0)),
+    typ_numeric_scale tinyint NOT NULL CONSTRAINT DF_md_types_typ_numeric_scale DEFAULT ((0)),
+    CONSTRAINT PK_md_types PRIMARY KEY (typ_type_name)
+)
+GO
+
+CREATE TABLE md_link_tables (
+    ltbl_link_table_name nvarchar(128) NOT NULL,
+    ltbl_l1 nvarchar(255) NOT NULL,
+    CONSTRAINT PK_md_link_tables PRIMARY KEY (ltbl_link_table_name)
+)
+GO
+
+CREATE TABLE md_fields_cpl (
+    fld_table_name nvarchar(128) NOT NULL,
+    fld_field_name nvarchar(128) NOT NULL,
+    fld_l1 nvarchar(255) NOT NULL,
+    fld_type nvarchar(50) NOT NULL,
+    fld_size smallint NOT NULL CONSTRAINT DF_md_fields_cpl_fld_size DEFAULT ((0)),
+    fld_nullable bit NOT NULL CONSTRAINT DF_md_fields_cpl_fld_nullable DEFAULT ((1)),
+    fld_default nvarchar(255) NULL,
+    fld_link_table_name nvarchar(128) NULL,
+    fld_ordinal_position int NOT NULL CONSTRAINT DF_md_fields_cpl_fld_ordinal_position DEFAULT ((0)),
+    CONSTRAINT PK_md_fields_cpl PRIMARY KEY (fld_table_name, fld_field_name),
+    CONSTRAINT FK_md_fields_cpl_md_tables FOREIGN KEY (fld_table_name) REFERENCES md_tables (tbl_table_name),
+    CONSTRAINT FK_md_fields_cpl_md_types FOREIGN KEY (fld_type) REFERENCES md_types (typ_type_name),
+    CONSTRAINT FK_md_fields_cpl_md_link_tables FOREIGN KEY (fld_link_table_name) REFERENCES md_link_tables (ltbl_link_table_name)
+)
+GO
+
+CREATE TABLE act_types (
+    at_type_code nvarchar(10) NOT NULL,
+    at_l1 nvarchar(100) NOT NULL,
+    at_sys bit NOT NULL CONSTRAINT DF_act_types_at_sys DEFAULT ((0)),
+    CONSTRAINT PK_act_types PRIMARY KEY (at_type_code)
+)
+GO
+
+CREATE TABLE act_actors_addresses (
+    adra_actor_id int NOT NULL,
+    adra_address_id int NOT NULL,
+    CONSTRAINT PK_act_actors_addresses PRIMARY KEY (adra_actor_id, adra_address_id),
+    CONSTRAINT FK_act_actors_addresses_act_actors FOREIGN KEY (adra_actor_id) REFERENCES act_actors (act_actor_id),
+    CONSTRAINT FK_act_actors_addresses_adr_addresses FOREIGN KEY (adra_address_id) REFERENCES adr_addresses (adr_address_id)
+)
+GO
+
+CREATE TABLE act_cies (
+    cie_actor_id int NOT NULL,
+    CONSTRAINT PK_act_cies PRIMARY KEY (cie_actor_id),
+    CONSTRAINT FK_act_cies_act_actors FOREIGN KEY (cie_actor_id) REFERENCES act_actors (act_actor_id)
+)
+GO
+
+CREATE TABLE act_cpl (
+    acpl_actor_id int NOT NULL,
+    CONSTRAINT PK_act_cpl PRIMARY KEY (acpl_actor_id),
+    CONSTRAINT FK_act_cpl_act_actors FOREIGN KEY (acpl_actor_id) REFERENCES act_actors (act_actor_id)
+)
+GO
+
+CREATE TABLE pol_cpl (
+    pcpl_situation_id int NOT NULL,
+    pcpl_class_id int NULL,
+    pcpl_zone_id int NULL,
+    pcpl_usage_id int NULL,
+    CONSTRAINT PK_pol_cpl PRIMARY KEY (pcpl_situation_id),
+    CONSTRAINT FK_pol_cpl_pol_policies_situations FOREIGN KEY (pcpl_situation_id) REFERENCES pol_policies_situations (pols_policy_situation_id)
+)
+GO
+
+CREATE TABLE ris_cpl (
+    rcpl_situation_id int NOT NULL,
+    rcpl_class_id int NULL,
+    rcpl_zone_id int NULL,
+    rcpl_usage_id int NULL,
+    CONSTRAINT PK_ris_cpl PRIMARY KEY (rcpl_situation_id),
+    CONSTRAINT FK_ris_cpl_ris_risks_situations FOREIGN KEY (rcpl_situation_id) REFERENCES ris_risks_situations (riss_risk_situation_id)
+)
+GO
+
+CREATE TABLE claim_cpl (
+    ccpl_claim_id int NOT NULL,
+    CONSTRAINT PK_claim_cpl PRIMARY KEY (ccpl_claim_id)
+)
+GO
+
+CREATE TABLE claim_actors_cpl (
+    cacpl_claim_actor_id int NOT NULL,
+    CONSTRAINT PK_claim_actors_cpl PRIMARY KEY (cacpl_claim_actor_id)
+)
+GO
+
+CREATE TABLE usr_profils (
+    pr_profil_code nvarchar(20) NOT NULL,
+    pr_l1 nvarchar(100) NOT NULL,
+    CONSTRAINT PK_usr_profils PRIMARY KEY (pr_profil_code)
+)
+GO
+
+CREATE TABLE nm_taxes (
+    nmtax_tax_code nvarchar(20) NOT NULL,
+    nmtax_l1 nvarchar(100) NOT NULL,
+    nmtax_rate decimal(18,4) NOT NULL CONSTRAINT DF_nm_taxes_nmtax_rate DEFAULT ((0)),
+    CONSTRAINT PK_nm_taxes PRIMARY KEY (nmtax_tax_code)
+)
+GO
+
+CREATE TABLE dyn_scenarios (
+    sc_scen_code nvarchar(20) NOT NULL,
+    sc_type_code nvarchar(10) NOT NULL,
+    sc_l1 nvarchar(255) NOT NULL,
+    CONSTRAINT PK_dyn_scen PRIMARY KEY (sc_scen_code, sc_type_code)
+)
+GO
+
+CREATE TABLE dyn_scenarios_forms (
+    sf_scen_code nvarchar(20) NOT NULL,
+    sf_type_code nvarchar(10) NOT NULL,
+    sf_form_code nvarchar(50) NOT NULL,
+    CONSTRAINT PK_dyn_scenarios_forms PRIMARY KEY (sf_scen_code, sf_type_code, sf_form_code),
+    CONSTRAINT FK_dyn_scenarios_forms_dyn_scenarios FOREIGN KEY (sf_scen_code, sf_type_code) REFERENCES dyn_scenarios (sc_scen_code, sc_type_code),
+    CONSTRAINT FK_dyn_scenarios_forms_dyn_forms FOREIGN KEY (sf_form_code) REFERENCES dyn_forms (frm_form_code)
+)
+GO
+
+CREATE TABLE dyn_scenarios_fields (
+    scf_scen_code nvarchar(20) NOT NULL,
+    scf_type_code nvarchar(10) NOT NULL,
+    scf_table_name nvarchar(128) NOT NULL,
+    scf_field_name nvarchar(128) NOT NULL,
+    CONSTRAINT PK_dyn_scenarios_fields PRIMARY KEY (scf_scen_code, scf_type_code, scf_table_name, scf_field_name),
+    CONSTRAINT FK_dyn_scenarios_fields_dyn_scenarios FOREIGN KEY (scf_scen_code, scf_type_code) REFERENCES dyn_scenarios (sc_scen_code, sc_type_code),
+    CONSTRAINT FK_dyn_scenarios_fields_md_fields_cpl FOREIGN KEY (scf_table_name, scf_field_name) REFERENCES md_fields_cpl (fld_table_name, fld_field_name)
+)
+GO
+
+CREATE TABLE pr_families (
+    pf_family_code nvarchar(20) NOT NULL,
+    pf_l1 nvarchar(255) NOT NULL,
+    pf_policy_scen_code nvarchar(20) NULL,
+    pf_risk_scen_code nvarchar(20) NULL,
+    pf_claim_scen_code nvarchar(20) NULL,
+    CONSTRAINT PK_pr_families PRIMARY KEY (pf_family_code)
+)
+GO
+
+CREATE TABLE pr_families_branches (
+    pfb_family_code nvarchar(20) NOT NULL,
+    pfb_branch_id int NOT NULL,
+    pfb_policy_scen_code nvarchar(20) NULL,
+    pfb_risk_scen_code nvarchar(20) NULL,
+    pfb_claim_scen_code nvarchar(20) NULL,
+    CONSTRAINT PK_pr_families_branches PRIMARY KEY (pfb_family_code, pfb_branch_id),
+    CONSTRAINT FK_pr_families_branches_pr_families FOREIGN KEY (pfb_family_code) REFERENCES pr_families (pf_family_code),
+    CONSTRAINT FK_pr_families_branches_act_branches FOREIGN KEY (pfb_branch_id) REFERENCES act_branches (br_actor_id)
+)
+GO
+
+CREATE TABLE pr_families_cies (
+    prfc_family_code nvarchar(20) NOT NULL,
+    prfc_company_id int NOT NULL,
+    CONSTRAINT PK_pr_families_cies PRIMARY KEY (prfc_family_code, prfc_company_id),
+    CONSTRAINT FK_pr_families_cies_pr_families FOREIGN KEY (prfc_family_code) REFERENCES pr_families (pf_family_code),
+    CONSTRAINT FK_pr_families_cies_act_cies1 FOREIGN KEY (prfc_company_id) REFERENCES act_cies (cie_actor_id)
+)
+GO
+
+CREATE TABLE pr_products (
+    prd_product_code nvarchar(20) NOT NULL,
+    prd_family_code nvarchar(20) NOT NULL,
+    prd_l1 nvarchar(255) NOT NULL,
+    CONSTRAINT PK_pr_products PRIMARY KEY (prd_product_code)
+)
+GO
+
+CREATE TABLE pr_products_branches (
+    prdb_product_code nvarchar(20) NOT NULL,
+    prdb_branch_id int NOT NULL,
+    prdb_excel_file_name nvarchar(255) NULL,
+    CONSTRAINT PK_pr_products_branches PRIMARY KEY (prdb_product_code, prdb_branch_id),
+    CONSTRAINT FK_pr_products_branches_pr_products FOREIGN KEY (prdb_product_code) REFERENCES pr_products (prd_product_code),
+    CONSTRAINT FK_pr_products_branches_act_branches FOREIGN KEY (prdb_branch_id) REFERENCES act_branches (br_actor_id)
+)
+GO
+
+CREATE TABLE pr_products_variables (
+    prdv_product_code nvarchar(20) NOT NULL,
+    prdv_variable_code nvarchar(20) NOT NULL,
+    prdv_company_id int NULL,
+    prdv_default_value nvarchar(255) NULL,
+    CONSTRAINT PK_pr_products_variables PRIMARY KEY (prdv_product_code, prdv_variable_code),
+    CONSTRAINT FK_pr_products_variables_pr_products FOREIGN KEY (prdv_product_code) REFERENCES pr_products (prd_product_code)
+)
+GO
+
+CREATE TABLE pr_products_introducers (
+    prdint_product_code nvarchar(20) NOT NULL,
+    prdint_branch_id int NOT NULL,
+    prdint_introducer_id int NOT NULL,
+    CONSTRAINT PK_pr_products_introducers PRIMARY KEY (prdint_product_code, prdint_branch_id, prdint_introducer_id),
+    CONSTRAINT FK_pr_products_introducers_pr_products_branches FOREIGN KEY (prdint_product_code, prdint_branch_id) REFERENCES pr_products_branches (prdb_product_code, prdb_branch_id),
+    CONSTRAINT FK_pr_products_introducers_act_introducers FOREIGN KEY (prdint_introducer_id) REFERENCES act_introducers (int_actor_id)
+)
+GO
+
+CREATE TABLE pr_products_variables_taxes (
+    prdvt_product_code nvarchar(20) NOT NULL,
+    prdvt_variable_code nvarchar(20) NOT NULL,
+    prdvt_branch_id int NOT NULL,
+    prdvt_tax_code nvarchar(20) NOT NULL,
+    CONSTRAINT PK_pr_products_variables_taxes PRIMARY KEY (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code),
+    CONSTRAINT FK_pr_products_variables_taxes_pr_products_variables FOREIGN KEY (prdvt_product_code, prdvt_variable_code) REFERENCES pr_products_variables (prdv_product_code, prdv_variable_code),
+    CONSTRAINT FK_pr_products_variables_taxes_act_branches FOREIGN KEY (prdvt_branch_id) REFERENCES act_branches (br_actor_id),
+    CONSTRAINT FK_pr_products_variables_taxes_nm_taxes FOREIGN KEY (prdvt_tax_code) REFERENCES nm_taxes (nmtax_tax_code)
+)
+GO
+
+CREATE TABLE pr_products_variables_commission_taxes (
+    prdvct_product_code nvarchar(20) NOT NULL,
+    prdvct_variable_code nvarchar(20) NOT NULL,
+    prdvct_branch_id int NOT NULL,
+    prdvct_tax_code nvarchar(20) NOT NULL,
+    CONSTRAINT PK_pr_products_variables_commission_taxes PRIMARY KEY (prdvct_product_code, prdvct_variable_code, prdvct_branch_id, prdvct_tax_code),
+    CONSTRAINT FK_pr_products_variables_commission_taxes_pr_products_variables FOREIGN KEY (prdvct_product_code, prdvct_variable_code) REFERENCES pr_products_variables (prdv_product_code, prdv_variable_code),
+    CONSTRAINT FK_pr_products_variables_commission_taxes_act_branches FOREIGN KEY (prdvct_branch_id) REFERENCES act_branches (br_actor_id),
+    CONSTRAINT FK_pr_products_variables_commission_taxes_nm_taxes FOREIGN KEY (prdvct_tax_code) REFERENCES nm_taxes (nmtax_tax_code)
+)
+GO
+
+CREATE TABLE parameters_export (
+    pare_id int IDENTITY(1,1) NOT NULL,
+    pare_database_version nvarchar(20) NULL,
+    pare_file_path nvarchar(255) NOT NULL,
+    pare_operation_date datetime NOT NULL,
+    pare_user_code nvarchar(20) NOT NULL,
+    CONSTRAINT PK_parameters_export PRIMARY KEY (pare_id)
+)
+GO
+
+CREATE TABLE parameters_import (
+    pari_id int IDENTITY(1,1) NOT NULL,
+    pari_export_id int NOT NULL,
+    pari_file_path nvarchar(255) NOT NULL,
+    pari_operation_date datetime NOT NULL,
+    pari_user_code nvarchar(20) NOT NULL,
+    pari_database_version nvarchar(20) NULL,
+    CONSTRAINT PK_parameters_import PRIMARY KEY (pari_id)
+)
+GO
+
+
+-- ---------------------------------------------------------------- Word fusion
+
+-- OFFICE_WORD (BOWord; MelvoRix PridalinWordDocument): the clients that a policy query reads, the
+-- fields a document can take from its input (doc_input_fields), the labels of the values of linked
+-- tables (md_link_values of the md_link_tables, p_fields_linked_tables_values)
+
+CREATE TABLE act_clients (
+    cli_actor_id int NOT NULL,
+    cli_culture_code nvarchar(10) NULL,
+    cli_status_code nvarchar(20) NULL,
+    CONSTRAINT PK_act_clients PRIMARY KEY (cli_actor_id),
+    CONSTRAINT FK_act_clients_md_cultures FOREIGN KEY (cli_culture_code) REFERENCES md_cultures (clt_culture_code)
+)
+GO
+
+CREATE TABLE doc_input_fields (
+    dif_effect_date datetime NULL,
+    dif_end_date datetime NULL,
+    dif_start_date datetime NULL,
+    dif_barcode nvarchar(100) NULL,
+    dif_document_number nvarchar(50) NULL,
+    dif_currency_code nvarchar(3) NULL,
+    dif_currency_label nvarchar(100) NULL,
+    dif_long_date_string nvarchar(100) NULL,
+    dif_short_date_string nvarchar(50) NULL,
+    dif_time nvarchar(20) NULL,
+    dif_user_code nvarchar(20) NULL,
+    dif_user_name nvarchar(100) NULL,
+    dif_document_path nvarchar(500) NULL
+)
+GO
+
+CREATE TABLE md_link_values (
+    lval_link_table_name nvarchar(128) NOT NULL,
+    lval_value nvarchar(50) NOT NULL,
+    lval_l1 nvarchar(255) NOT NULL,
+    lval_l2 nvarchar(255) NULL,
+    lval_l3 nvarchar(255) NULL,
+    CONSTRAINT PK_md_link_values PRIMARY KEY (lval_link_table_name, lval_value),
+    CONSTRAINT FK_md_link_values_md_link_tables FOREIGN KEY (lval_link_table_name) REFERENCES md_link_tables (ltbl_link_table_name)
+)
+GO
+
+CREATE TYPE type_table_name_field_name_field_value AS TABLE (table_name nvarchar(128) NULL, field_name nvarchar(128) NULL, field_value nvarchar(4000) NULL)
+GO

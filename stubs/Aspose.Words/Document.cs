@@ -64,8 +64,14 @@ namespace Aspose.Words
             return clone;
         }
 
+        /// <summary>
+        /// Writes the document as .docx content, whatever the extension, except .pdf: rendering
+        /// pages is not done by this stand-in, so a PDF is refused rather than faked.
+        /// </summary>
         public void Save(string fileName)
         {
+            if (string.Equals(Path.GetExtension(fileName), ".pdf", System.StringComparison.OrdinalIgnoreCase))
+                throw new System.NotSupportedException("PDF output is not available with the Aspose.Words stand-in");
             using (var stream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite))
             using (_package.Clone(stream, true))
             {

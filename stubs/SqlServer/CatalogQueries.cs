@@ -1,7 +1,8 @@
 // Stand-in for SQL Server (see Program.cs). Answers from the catalog what SQL Server's system
 // views and procedures would: the column metadata query of LanvoRo's HelperMetadata
 // (INFORMATION_SCHEMA.COLUMNS joined with the default and primary key constraints), the primary
-// key query beside it, and sp_procedure_params_100_managed, which SqlCommandBuilder.DeriveParameters
+// key query beside it, the routines query of DrariNo (INFORMATION_SCHEMA.ROUTINES with
+// OBJECT_DEFINITION), and sp_procedure_params_100_managed, which SqlCommandBuilder.DeriveParameters
 // calls.
 using System;
 using System.Collections.Generic;
@@ -35,7 +36,27 @@ namespace SqlServerStandIn
                 PrimaryKey(s, TableParam(f), f);
                 return true;
             }
+            if (sq.Contains("FROMINFORMATION_SCHEMA.ROUTINES") && sq.Contains("OBJECT_DEFINITION"))
+            {
+                Routines(s, f);
+                return true;
+            }
             return false;
+        }
+
+        /// <summary>The routines query of DrariNo's Routines: schema, name, type and source
+        /// (OBJECT_DEFINITION) of each stored procedure, the source being its Procedures/*.sql.</summary>
+        static void Routines(Session s, Frame f)
+        {
+            var cols = new List<OutColumn>
+            {
+                Col("routine_schema", NVarChar128, true), Col("routine_name", NVarChar128, true),
+                Col("routine_type", new SqlType(TypeKind.NVarChar, 20), true), Col("routine_definition", SqlType.NVarCharMax, true),
+            };
+            var rows = s.Db.Catalog.Procedures.Values.OrderBy(p => p.Name, StringComparer.OrdinalIgnoreCase)
+                .Select(p => new object[] { "dbo", p.Name, "PROCEDURE", p.File == null ? null : System.IO.File.ReadAllText(p.File) })
+                .ToList();
+            s.SendRows(cols, rows, f);
         }
 
         static string TableParam(Frame f)

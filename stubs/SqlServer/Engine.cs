@@ -239,6 +239,7 @@ namespace SqlServerStandIn
 
         void ExecSql(SqlStmt s, Frame f)
         {
+            if (s.Verb == "ALTER" && s.Tokens.Count > 1 && s.Tokens[1].Is("TABLE")) { AlterTable(s.Tokens); Done(f, TdsConst.CmdOther, 0, false); return; }
             var tr = Translator.Translate(s.Tokens, f, Db.Catalog);
             string verb = s.Verb;
             bool selectInto = verb == "SELECT" && s.Tokens.Any(t => t.Is("INTO"));
@@ -772,6 +773,7 @@ namespace SqlServerStandIn
 
         void ExecNested(ExecStmt e, Frame f)
         {
+            if (e.Proc.Equals("sp_rename", StringComparison.OrdinalIgnoreCase)) { RenameColumn(e.Args.Select(a => Eval(a.Expr, f)).ToList()); _out.ReturnStatus(0); _out.Done(TdsConst.TokDoneProc, 0, 0, 0); return; }
             ProcedureDef proc;
             if (!Db.Catalog.Procedures.TryGetValue(e.Proc, out proc))
                 throw new SqlError(2812, 16, 62, "Could not find stored procedure '" + e.Proc + "'.");

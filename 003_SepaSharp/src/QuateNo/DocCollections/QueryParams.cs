@@ -3,10 +3,8 @@ using System.Data;
 
 using System.Security.Cryptography;
 
-using Ais.Common;
 using LanvoRo;
 using TalmeRex;
-using Ais.Log;
 
 namespace QuateNo.DocCollections
 {

@@ -13,6 +13,7 @@ using QuateNo.Accounting.Invoices;
 using QuateNo.DocCollections;
 using QuateNo.FileSystem;
 using QuateNo.Mail;
+using QuateNo.Office;
 
 namespace QuateNo.Service
 {
@@ -98,6 +99,8 @@ namespace QuateNo.Service
                     return new BOBordereauTrn();
                 case AisCommandTypesEnum.BORDEREAUX_MPAY:
                     return new BOBordereauMPay();
+                case AisCommandTypesEnum.OFFICE_WORD:
+                    return new BOWord();
                 case AisCommandTypesEnum.MAIL:
                     return new BOMail();
                 case AisCommandTypesEnum.DOC_COLLECTIONS:

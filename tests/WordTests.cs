@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using LanvoRo;
+using MelvoRix.Word;
+using QuateNo;
+using TalmeRex;
+using Xunit;
+using W = DocumentFormat.OpenXml.Wordprocessing;
+
+namespace Tests
+{
+    /// <summary>
+    /// Word fusion (OFFICE_WORD, MelvoRix): templates and the relational model are made here; the
+    /// queries read a policy situation and its risks that each test adds to the database.
+    /// </summary>
+    public class WordTests
+    {
+
+        private const string PolicyQuerySql =
+            "select pols_policy_situation_id, pols_number, cli_status_code from pol_policies_situations " +
+            "inner join pol_policies on pol_policy_id = pols_policy_id " +
+            "inner join act_clients on cli_actor_id = pol_client_id " +
+            "where pols_policy_situation_id = @policy_situation_id";
+
+        private const string RiskQuerySql =
+            "select riss_policy_situation_id, riss_number, riss_risk_id from ris_risks_situations " +
+            "where riss_policy_situation_id = @policy_situation_id order by riss_number";
+
+        /// <summary>
+        /// The model: Policy, and under it Risk, related by the policy situation.
+        /// </summary>
+        internal static TTServerDataModel Model()
+        {
+            TTQueryParameter situation = new TTQueryParameter() { DBParamName = "policy_situation_id", Type = TTQueryParameterType.policy_situation_id };
+            TTQuery risk = new TTQuery()
+            {
+                Key = "Risk", L1 = "Risques", Sql = RiskQuerySql, SqlType = TTQuerySqlType.Text,
+                Parameters = new List<TTQueryParameter>() { situation },
+                DataRelations = new List<TTQueryRelation>() { new TTQueryRelation("Policy_pols_policy_situation_id", "Risk_riss_policy_situation_id") }
+            };
+            TTQuery policy = new TTQuery()
+            {
+                Key = "Policy", L1 = "Police", Sql = PolicyQuerySql, SqlType = TTQuerySqlType.Text,
+                Parameters = new List<TTQueryParameter>() { situation },
+                Queries = new List<TTQuery>() { risk }
+            };
+            return new TTServerDataModel() { Queries = new List<TTQuery>() { policy } };
+        }
+
+        internal static void WriteModel(string folder)
+        {
+            Model().SaveToXMLFile(Path.Combine(folder, AisWord.RELATIONAL_MODEL_FILE_NAME), Encoding.UTF8, true);
+        }
+
+        private static W.Run Text(string text)
+        {
+            return new W.Run(new W.Text(text) { Space = SpaceProcessingModeValues.Preserve });
+        }
+
+        private static W.SimpleField Field(string name)
+        {
+            return new W.SimpleField(new W.Run(new W.Text("«" + name + "»"))) { Instruction = " MERGEFIELD " + name + " " };
+        }
+
+        /// <summary>
+        /// A .docx: "Police" and the fields, then the region Risk with one paragraph per risk.
+        /// </summary>
+        internal static void WriteTemplate(string path, params string[] policyFields)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            W.Paragraph policy = new W.Paragraph(Text("Police"));
+            foreach (string policyField in policyFields)
+                policy.Append(Text(" "), Field(policyField));
+            using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+            {
+                document.AddMainDocumentPart().Document = new W.Document(new W.Body(
+                    policy,
+                    new W.Paragraph(Field("TableStart:Risk")),
+                    new W.Paragraph(Text("Risque "), Field("Risk_riss_number")),
+                    new W.Paragraph(Field("TableEnd:Risk"))));
+            }
+        }
+
+        /// <summary>
+        /// The paragraphs' text of a saved document.
+        /// </summary>
+        internal static List<string> Paragraphs(string path)
+        {
+            using (WordprocessingDocument document = WordprocessingDocument.Open(path, false))
+            {
+                return document.MainDocumentPart.Document.Body.Elements<W.Paragraph>().Select(p => p.InnerText).Where(t => t.Length > 0).ToList();
+            }
+        }
+
+        /// <summary>
+        /// A connection to the host's database, with the table maps loaded as each call loads them.
+        /// </summary>
+        internal static DBDatabase Database()
+        {
+            AisHost.EnsureStarted();
+            DBDatabase db = AisHost.Open();
+            DBC.LoadTablesDefinitions(db);
+            return db;
+        }
+
+        /// <summary>
+        /// A client of status A, a policy, its situation numbered number and two risks R1 and R2;
+        /// the ids start at id.
+        /// </summary>
+        internal static void AddPolicy(DBDatabase db, int id, string number)
+        {
+            db.ExecuteNonQuery("insert into act_clients (cli_actor_id, cli_culture_code, cli_status_code) values (@id, 'fr-BE', 'A')",
+                new[] { "id" }, new object[] { id });
+            db.ExecuteNonQuery("insert into pol_policies (pol_policy_id, pol_client_id) values (@id, @id)",
+                new[] { "id" }, new object[] { id });
+            db.ExecuteNonQuery("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@id, @id, @number)",
+                new[] { "id", "number" }, new object[] { id, number });
+            for (int i = 1; i <= 2; i++)
+            {
+                db.ExecuteNonQuery("insert into ris_risks_situations (riss_risk_situation_id, riss_risk_id, riss_policy_id, riss_policy_situation_id, riss_number) values (@rs, @rs, @id, @id, @number)",
+                    new[] { "rs", "id", "number" }, new object[] { id + i, id, "R" + i });
+            }
+        }
+
+        private static string Folder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "word-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        private static PridalinWordDocumentParams Params(DBDatabase db, string folder, string template, int policySituationId)
+        {
+            return new PridalinWordDocumentParams()
+            {
+                Database = db,
+                RelationalModelBasePath = folder,
+                InputFilePath = template,
+                DocOutputFilePath = Path.Combine(folder, "out", "merged.docx"),
+                ParamsValues = new Dictionary<TTQueryParameterType, object>() { { TTQueryParameterType.policy_situation_id, policySituationId } },
+                UserCode = AisHost.User
+            };
+        }
+
+        [Fact]
+        public void TemplateMergesItsFieldAndRegionFromTheQueries()
+        {
+            string folder = Folder();
+            WriteModel(folder);
+            string template = Path.Combine(folder, "policy.docx");
+            // The status of the client shows as its label in the data language (a linked table field).
+            WriteTemplate(template, "Policy_pols_number", "Policy_cli_status_code_ltv");
+
+            using (DBDatabase db = Database())
+            {
+                db.ExecuteNonQuery("insert into md_link_tables (ltbl_link_table_name, ltbl_l1) values ('nm_status_clients', 'Statuts des clients')");
+                db.ExecuteNonQuery("insert into md_link_values (lval_link_table_name, lval_value, lval_l1, lval_l2, lval_l3) values ('nm_status_clients', 'A', 'Actif', 'Actief', 'Active')");
+                AddPolicy(db, 6100, "P-6100");
+                PridalinWordDocumentParams wordParams = Params(db, folder, template, 6100);
+                wordParams.CultureSettings.DataLanguageType = TTDataLanguageTypesEnum.l2;
+
+                new AisWord().MailMergeTTServer(wordParams);
+
+                Assert.Equal(new[] { "Police P-6100 Actief", "Risque R1", "Risque R2" }, Paragraphs(wordParams.DocOutputFilePath));
+            }
+        }
+
+        [Fact]
+        public void MergeFieldMissingInItsQueryIsReported()
+        {
+            string folder = Folder();
+            WriteModel(folder);
+            string template = Path.Combine(folder, "policy.docx");
+            WriteTemplate(template, "Policy_pols_premium");
+
+            using (DBDatabase db = Database())
+            {
+                AddPolicy(db, 6200, "P-6200");
+                PridalinWordDocumentParams wordParams = Params(db, folder, template, 6200);
+
+                PridalinException ex = Assert.Throws<PridalinException>(() => new AisWord().MailMergeTTServer(wordParams));
+
+                LanvoRo_Error error = Assert.Single(ex.Exceptions);
+                Assert.Equal(LanvoRoErrorTypesEnum.PRIDALIN_XML_DOCUMENT_FIELDS_ERROR, error.type);
+                Assert.Equal("Field Policy_pols_premium not found in query Policy", error.key);
+                Assert.False(File.Exists(wordParams.DocOutputFilePath));
+            }
+        }
+
+        private static LanvoRo_Cmd WordCmd(TTServerRequest request)
+        {
+            return AisHost.Cmd(AisCommandTypesEnum.OFFICE_WORD, LanvoRoCmdOperationTypesEnum.UNKNOWN, "word", request);
+        }
+
+        [Fact]
+        public void QueryDescriptionsGiveTheFieldsOfTheQueriesThenComeFromTheirFile()
+        {
+            AisHost.EnsureStarted();
+            WriteModel(RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true));
+            string cacheFile = Path.Combine(RessourcesFactory.GetBasePath(FileSystemBasePathType.Temp, "WordQueries", false), "CrystalQueriesFields.xml");
+
+            LanvoRo_CallResponse response = AisHost.Call(WordCmd(new TTServerRequest() { Type = TTServerRequestType.UpdateFromDatabaseAndGetQueries }));
+
+            Assert.True(response.cmds[0].isok);
+            TTQuery policy = Assert.Single(response.cmds[0].GetXmlResponseAsObj<TTServerResponse>().Item.Queries);
+            Assert.Equal(new[] { "Policy_pols_policy_situation_id", "Policy_pols_number", "Policy_cli_status_code" }, policy.Fields.Select(f => f.Name).ToArray());
+            TTQuery risk = Assert.Single(policy.Queries);
+            Assert.Equal(new[] { "Risk_riss_policy_situation_id", "Risk_riss_number", "Risk_riss_risk_id" }, risk.Fields.Select(f => f.Name).ToArray());
+            Assert.True(File.Exists(cacheFile));
+
+            // GetQueries answers from the file while it is there: a label changed in the file comes back.
+            File.WriteAllText(cacheFile, File.ReadAllText(cacheFile, Encoding.UTF8).Replace("L1=\"Policy_pols_number\"", "L1=\"Numéro\""), Encoding.UTF8);
+            response = AisHost.Call(WordCmd(new TTServerRequest() { Type = TTServerRequestType.GetQueries }));
+
+            Assert.True(response.cmds[0].isok);
+            policy = response.cmds[0].GetXmlResponseAsObj<TTServerResponse>().Item.Queries[0];
+            Assert.Equal("Numéro", policy.Fields.Single(f => f.Name == "Policy_pols_number").L1);
+        }
+
+        private static TTServerRequest FusionRequest(string relativePath, int policySituationId)
+        {
+            return new TTServerRequest()
+            {
+                Type = TTServerRequestType.FusionDocuments,
+                Documents = new List<TTWordDocumentRequest>()
+                {
+                    new TTWordDocumentRequest()
+                    {
+                        RelativePath = relativePath,
+                        SaveFormat = TTWordSaveFormat.WORD,
+                        ReturnContent = true,
+                        Parameters = new List<TTWordParameter>() { new TTWordParameter(TTQueryParameterType.policy_situation_id, policySituationId) }
+                    }
+                }
+            };
+        }
+
+        [Fact]
+        public void FusionMergesAPolicyAndItsRisksIntoTheTemplate()
+        {
+            AisHost.EnsureStarted();
+            string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
+            WriteModel(documents);
+            WriteTemplate(Path.Combine(documents, "word-tests", "policy.docx"), "Policy_pols_number");
+            using (DBDatabase db = Database())
+                AddPolicy(db, 6300, "P/6300");
+
+            LanvoRo_CallResponse response = AisHost.Call(WordCmd(FusionRequest(Path.Combine("word-tests", "policy.docx"), 6300)));
+
+            Assert.True(response.cmds[0].isok);
+            TTWordDocumentResponse document = Assert.Single(response.cmds[0].GetXmlResponseAsObj<TTServerResponse>().Documents);
+            // The output is named after the template and the policy number ("/" is not allowed in a file name).
+            string output = Path.Combine(RessourcesFactory.GetBasePath(FileSystemBasePathType.Temp, "WordFusion", false), "policy_P_6300.doc");
+            Assert.Equal(File.ReadAllBytes(output), document.Content);
+            Assert.Equal(new[] { "Police P/6300", "Risque R1", "Risque R2" }, Paragraphs(output));
+        }
+
+        [Fact]
+        public void FusionOfATemplateWithAnUnknownMergeFieldIsRefused()
+        {
+            AisHost.EnsureStarted();
+            string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
+            WriteModel(documents);
+            WriteTemplate(Path.Combine(documents, "word-tests", "claim.docx"), "Claim_number");
+            using (DBDatabase db = Database())
+                AddPolicy(db, 6400, "P-6400");
+
+            LanvoRo_CallResponse response = AisHost.Call(WordCmd(FusionRequest(Path.Combine("word-tests", "claim.docx"), 6400)));
+
+            Assert.False(response.cmds[0].isok);
+            LanvoRo_Error error = Assert.Single(response.cmds[0].errors);
+            Assert.Equal(LanvoRoErrorTypesEnum.PRIDALIN_XML_DOCUMENT_FIELDS_ERROR, error.type);
+            Assert.Equal("Query Claim for field Claim_number not found", error.key);
+        }
+    }
+}
