@@ -130,7 +130,7 @@ GO
 -- ---------------------------------------------------------------- accounts
 
 CREATE TABLE acc_accounts (
-    a_account_id int IDENTITY(1,1) NOT NULL,
+    a_account_id int NOT NULL,
     a_type_code nvarchar(10) NOT NULL,
     a_branch_id int NOT NULL,
     a_amount decimal(18,2) NULL,
@@ -1331,7 +1331,7 @@ CREATE TABLE pr_products_variables_commission_taxes (
 GO
 
 CREATE TABLE parameters_export (
-    pare_id int IDENTITY(1,1) NOT NULL,
+    pare_id int NOT NULL,
     pare_database_version nvarchar(20) NULL,
     pare_file_path nvarchar(255) NOT NULL,
     pare_operation_date datetime NOT NULL,
@@ -1341,7 +1341,7 @@ CREATE TABLE parameters_export (
 GO
 
 CREATE TABLE parameters_import (
-    pari_id int IDENTITY(1,1) NOT NULL,
+    pari_id int NOT NULL,
     pari_export_id int NOT NULL,
     pari_file_path nvarchar(255) NOT NULL,
     pari_operation_date datetime NOT NULL,

@@ -10,10 +10,16 @@ using QuateNo.Accounting.BordereauxCl;
 using QuateNo.Accounting.BordereauxMPay;
 using QuateNo.Accounting.BordereauxTrn;
 using QuateNo.Accounting.Invoices;
+using QuateNo.Database;
 using QuateNo.DocCollections;
+using QuateNo.Dump;
+using QuateNo.Dyn;
+using QuateNo.Export_Import_Parameters;
 using QuateNo.FileSystem;
 using QuateNo.Mail;
+using QuateNo.Metadata;
 using QuateNo.Office;
+using QuateNo.Stat;
 
 namespace QuateNo.Service
 {
@@ -85,6 +91,18 @@ namespace QuateNo.Service
             {
                 case AisCommandTypesEnum.FILE_SYSTEM:
                     return new BOFileSystem();
+                case AisCommandTypesEnum.TABLE_UPDATE:
+                    return new BOTableUpdate();
+                case AisCommandTypesEnum.TABLE_UPDATE_IDENTITY:
+                    return new BOTableUpdateIdentity();
+                case AisCommandTypesEnum.GRID:
+                    return new BOGrid();
+                case AisCommandTypesEnum.STAT:
+                    return new BOStat();
+                case AisCommandTypesEnum.DYN:
+                    return new BODyn();
+                case AisCommandTypesEnum.INPUT_DATA_DUMP:
+                    return new BOInputDataDump();
                 case AisCommandTypesEnum.ADVANCES:
                     return new BOAdvance();
                 case AisCommandTypesEnum.AFFECTATIONS:
@@ -101,6 +119,8 @@ namespace QuateNo.Service
                     return new BOBordereauMPay();
                 case AisCommandTypesEnum.OFFICE_WORD:
                     return new BOWord();
+                case AisCommandTypesEnum.EXPORT_IMPORT_PARAMETERS:
+                    return new BOExportImportParameters();
                 case AisCommandTypesEnum.MAIL:
                     return new BOMail();
                 case AisCommandTypesEnum.DOC_COLLECTIONS:

@@ -1,0 +1,180 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using FastSerializer.Serialization;
+using LanvoRo;
+using TalmeRex;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// EXPORT_IMPORT_PARAMETERS through the program's service, on the database of
+    /// ParametersDatabase.
+    /// </summary>
+    [Collection("ParametersDatabase")]
+    public class ExportImportParametersTests
+    {
+        private static string ExportFolder
+        {
+            get
+            {
+                PridalinConfigurationSection_Paths paths = PridalinConfigurationSection_Paths.GetConfig("AisConfiguration_Paths");
+                for (int i = 0; i < paths.configpaths.Count; i++)
+                    if (paths.configpaths[i].name == "SAVE")
+                        return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, paths.configpaths[i].url, "ParametersExportImport", "Export");
+                return null;
+            }
+        }
+
+        private static LanvoRo_CmdResponse Send(AEIRequest request)
+        {
+            LanvoRo_CallResponse response = ParametersDatabase.Call(AisHost.Cmd(AisCommandTypesEnum.EXPORT_IMPORT_PARAMETERS, LanvoRoCmdOperationTypesEnum.UNKNOWN, "aei", request));
+            return Assert.Single(response.cmds);
+        }
+
+        private static AEIExportResponse Export(AEIExportOperation operation, string fileName = null)
+        {
+            LanvoRo_CmdResponse cmd = Send(new AEIRequest() { Export = new AEIExportRequest() { Operation = operation, FileName = fileName } });
+            Assert.True(cmd.isok);
+            return cmd.GetXmlResponseAsObj<AEIResponse>().Export;
+        }
+
+        private static AEIImportResponse Import(AEIImportRequest request)
+        {
+            LanvoRo_CmdResponse cmd = Send(new AEIRequest() { Import = request });
+            Assert.True(cmd.isok);
+            return cmd.GetXmlResponseAsObj<AEIResponse>().Import;
+        }
+
+        private static string NewExport()
+        {
+            AEIExportResponse export = Export(AEIExportOperation.Export);
+            Assert.Empty(export.Errors);
+            Assert.True(export.ExportOK);
+            return export.File.Name;
+        }
+
+        [Fact]
+        public void ExportWritesAFileUnderSaveAndAParametersExportRow()
+        {
+            using (DBDatabase db = ParametersDatabase.Open())
+                ParametersDatabase.AddProduct(db, "JEX", 200);
+
+            AEIExportResponse export = Export(AEIExportOperation.Export);
+
+            Assert.Empty(export.Errors);
+            Assert.True(export.ExportOK);
+            Assert.EndsWith("_CP.bin.zip", export.File.Name);
+            Assert.Null(export.File.Binary);
+            string file = Path.Combine(ExportFolder, export.File.Name);
+            Assert.True(File.Exists(file));
+            DataSet snapshot = AdoNetHelper.DeserializeDataSet(SevenZip.Compression.LZMA.SevenZipHelper.Decompress(File.ReadAllBytes(file)));
+            Assert.Equal("Product JEX", snapshot.Tables["pr_products"].Select("prd_product_code = 'JEX'").Single()["prd_l1"]);
+            Assert.Equal(export.File.Name, snapshot.Tables["ExportHeader"].Rows[0]["FileName"]);
+            using (DBDatabase db = ParametersDatabase.Open())
+            {
+                DataTable rows = db.ExecuteDataTable("select * from parameters_export where pare_file_path = @file", new[] { "file" }, new object[] { export.File.Name }, CommandType.Text);
+                DataRow row = Assert.Single(rows.Rows.Cast<DataRow>());
+                Assert.Equal(AisHost.User, row["pare_user_code"]);
+                Assert.Equal("1.0", row["pare_database_version"]);
+            }
+        }
+
+        [Fact]
+        public void GetExportsListListsTwoExports()
+        {
+            string first = NewExport(), second = NewExport();
+
+            AEIExportResponse list = Export(AEIExportOperation.GetExportsList);
+
+            Assert.Empty(list.Errors);
+            Assert.True(list.ExportOK);
+            DataTable exports = Assert.Single(AdoNetHelper.DeserializeDataSet(list.DataSet).Tables.Cast<DataTable>());
+            string[] files = exports.Rows.Cast<DataRow>().Select(r => r.AsString("pare_file_path")).ToArray();
+            Assert.Contains(first, files);
+            Assert.Contains(second, files);
+        }
+
+        [Fact]
+        public void GetExportReturnsOneAndAnEmptyNameAnswers152()
+        {
+            string name = NewExport();
+
+            AEIExportResponse got = Export(AEIExportOperation.GetExport, name);
+            AEIExportResponse empty = Export(AEIExportOperation.GetExport, "");
+
+            Assert.Empty(got.Errors);
+            Assert.True(got.ExportOK);
+            Assert.Equal(name, got.File.Name);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(ExportFolder, name)), got.File.Binary);
+            Assert.False(empty.ExportOK);
+            Assert.Equal(152, Assert.Single(empty.Errors).Code);
+        }
+
+        [Fact]
+        public void UploadStoresAFileAndAMissingFileAnswers200()
+        {
+            AEIExportResponse export = Export(AEIExportOperation.ExportAndDownload);
+            Assert.True(export.ExportOK);
+            string name = export.File.Name;
+            byte[] binary = export.File.Binary;
+            Assert.NotEmpty(binary);
+            // The export leaves this installation: its row and file go, and it comes back by upload.
+            using (DBDatabase db = ParametersDatabase.Open())
+                db.ExecuteNonQuery("delete from parameters_export where pare_file_path = @file", new[] { "file" }, new object[] { name });
+            File.Delete(Path.Combine(ExportFolder, name));
+
+            AEIImportResponse upload = Import(new AEIImportRequest() { Operation = AEIImportOperation.Upload, File = new AEIFile() { Name = name, Binary = binary } });
+            AEIImportResponse missing = Import(new AEIImportRequest() { Operation = AEIImportOperation.Upload });
+
+            Assert.Empty(upload.Errors);
+            Assert.True(upload.ImportOK);
+            Assert.Equal(binary, File.ReadAllBytes(Path.Combine(ExportFolder, name)));
+            using (DBDatabase db = ParametersDatabase.Open())
+                Assert.Equal(1, Convert.ToInt32(db.ExecuteDataTable("select count(*) from parameters_export where pare_file_path = @file", new[] { "file" }, new object[] { name }, CommandType.Text).Rows[0][0]));
+            Assert.False(missing.ImportOK);
+            Assert.Equal(200, Assert.Single(missing.Errors).Code);
+        }
+
+        [Fact]
+        public void ImportOfAnExportWritesBackTheProductParameters()
+        {
+            using (DBDatabase db = ParametersDatabase.Open())
+                ParametersDatabase.AddProduct(db, "JIM", 230);
+            string name = NewExport();
+            int exportId;
+            using (DBDatabase db = ParametersDatabase.Open())
+            {
+                exportId = Convert.ToInt32(db.ExecuteDataTable("select pare_id from parameters_export where pare_file_path = @file", new[] { "file" }, new object[] { name }, CommandType.Text).Rows[0][0]);
+                // the database's product parameters now differ from the export
+                db.ExecuteNonQuery("update pr_products set prd_l1 = 'Changed' where prd_product_code = 'JIM'");
+                db.ExecuteNonQuery("update pr_products_variables set prdv_default_value = '99' where prdv_product_code = 'JIM'");
+                db.ExecuteNonQuery("delete from pr_products_variables_commission_taxes where prdvct_product_code = 'JIM'");
+            }
+
+            AEIImportResponse import = Import(new AEIImportRequest() { Operation = AEIImportOperation.Import, ExportID = exportId, ExportIDSpecified = true });
+
+            Assert.Empty(import.Errors);
+            Assert.True(import.ImportOK);
+            using (DBDatabase db = ParametersDatabase.Open())
+            {
+                Assert.Equal("Product JIM", db.ExecuteScalar("select prd_l1 from pr_products where prd_product_code = 'JIM'"));
+                Assert.Equal("10", db.ExecuteScalar("select prdv_default_value from pr_products_variables where prdv_product_code = 'JIM'"));
+                Assert.Equal("TJIM", db.ExecuteScalar("select prdvct_tax_code from pr_products_variables_commission_taxes where prdvct_product_code = 'JIM'"));
+                DataTable imports = db.ExecuteDataTable("select * from parameters_import where pari_export_id = @id", new[] { "id" }, new object[] { exportId }, CommandType.Text);
+                Assert.Equal(name, Assert.Single(imports.Rows.Cast<DataRow>())["pari_file_path"]);
+            }
+        }
+
+        [Fact]
+        public void ARequestWithNeitherExportNorImportIsNotAllowed()
+        {
+            LanvoRo_CmdResponse cmd = Send(new AEIRequest());
+
+            Assert.False(cmd.isok);
+            Assert.Equal("ERR_OPERATION_NOT_ALLOWED", Assert.Single(cmd.errors).key);
+        }
+    }
+}

@@ -1,0 +1,219 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using LanvoRo;
+using QuateNo.Service;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The parameter export and import make the destination's parameter tables equal to the
+    /// snapshot, and the import asks for a database with exactly one branch. Their tests therefore
+    /// run on a database of their own: a second SQL Server stand-in, built from the same
+    /// 006_LanvoRo/Database, and the program's service started again in an application domain of
+    /// its own whose configuration points at that database and at another endpoint.
+    /// </summary>
+    public class ParametersDatabase : IDisposable
+    {
+        public const int BranchId = 1;
+        public static string Url { get; private set; }
+        public static string ConnectionString { get; private set; }
+
+        private readonly Process _sqlServer;
+        private readonly AppDomain _hostDomain;
+        public string RootPath { get; private set; }
+
+        public ParametersDatabase()
+        {
+            RootPath = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(RootPath, "Backend.sln")))
+                RootPath = Path.GetDirectoryName(RootPath.TrimEnd(Path.DirectorySeparatorChar));
+
+            string runFolder = Path.Combine(RootPath, "run", "tests");
+            Directory.CreateDirectory(runFolder);
+            int sqlPort = FreePort();
+            Url = "http://127.0.0.1:" + FreePort() + "/AisService/";
+            ConnectionString = "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=Ais;User ID=ais;Password=ais;Encrypt=false;Pooling=true";
+            string standIn = Path.Combine(RootPath, "stubs", "SqlServer", "bin", "Release", "SqlServer.dll");
+            if (!File.Exists(standIn))
+                standIn = Path.Combine(RootPath, "stubs", "SqlServer", "bin", "Debug", "SqlServer.dll");
+            _sqlServer = Process.Start(new ProcessStartInfo("dotnet",
+                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" --database Ais", standIn, sqlPort, Path.Combine(RootPath, "006_LanvoRo", "Database"), Path.Combine(runFolder, "parameters.db")))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            _sqlServer.OutputDataReceived += (s, e) => { };
+            _sqlServer.ErrorDataReceived += (s, e) => { };
+            _sqlServer.BeginOutputReadLine();
+            _sqlServer.BeginErrorReadLine();
+            try
+            {
+                WaitPort(sqlPort);
+
+                using (DBDatabase db = Open())
+                {
+                    DBC.LoadTablesDefinitions(db);
+                    AddBranch(db);
+                }
+
+                // The host's configuration with the database and the endpoint above.
+                string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+                    .Replace("127.0.0.1,14330", "127.0.0.1," + sqlPort)
+                    .Replace("http://127.0.0.1:8733/AisService/", Url);
+                string configFile = Path.Combine(runFolder, "parameters.config");
+                File.WriteAllText(configFile, config);
+                _hostDomain = AppDomain.CreateDomain("parameters", null, new AppDomainSetup()
+                {
+                    ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                    ConfigurationFile = configFile
+                });
+                ((HostStarter)_hostDomain.CreateInstanceAndUnwrap(typeof(HostStarter).Assembly.FullName, typeof(HostStarter).FullName)).Start();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static DBDatabase Open()
+        {
+            DBDatabase db = new DBDatabase();
+            db.Open(ConnectionString);
+            return db;
+        }
+
+        /// <summary>
+        /// The branch, its department and the user of the calls.
+        /// </summary>
+        private static void AddBranch(DBDatabase db)
+        {
+            db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
+            db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
+            db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
+            db.ExecuteNonQuery("insert into usr_profils (pr_profil_code, pr_l1) values ('admin', 'Administrateur')");
+            db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values ('" + AisHost.User + "', 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')");
+            db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values ('" + AisHost.User + "', 1, 'D1')");
+        }
+
+        /// <summary>
+        /// A small product of the branch: its family with a policy scenario, form and complement
+        /// field, a company, an introducer with an address, a variable and a tax. Every row is one
+        /// the import keeps for the branch, so the snapshot of this database is the database.
+        /// </summary>
+        public static void AddProduct(DBDatabase db, string code, int firstActorId)
+        {
+            int cie = firstActorId, intro = firstActorId + 1;
+            db.ExecuteNonQuery(string.Format(
+                "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values ('S{0}', 'POLICY', 'Scenario {0}');" +
+                "insert into dyn_forms (frm_form_code) values ('F{0}');" +
+                "insert into dyn_scenarios_forms (sf_scen_code, sf_type_code, sf_form_code) values ('S{0}', 'POLICY', 'F{0}');" +
+                "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type, fld_size) values ('act_cpl', 'f{0}', 'Field {0}', 'nvarchar', 50);" +
+                "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name) values ('S{0}', 'POLICY', 'act_cpl', 'f{0}');" +
+                "insert into act_actors (act_actor_id, act_type_code) values ({1}, 'CIE');" +
+                "insert into act_cies (cie_actor_id) values ({1});" +
+                "insert into adr_addresses (adr_address_id, adr_complete_name) values ({2}, 'Introducer {0}');" +
+                "insert into act_actors (act_actor_id, act_type_code, act_address_id) values ({2}, 'INT', {2});" +
+                "insert into act_introducers (int_actor_id) values ({2});" +
+                "insert into act_actors_addresses (adra_actor_id, adra_address_id) values ({2}, {2});" +
+                "insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values ('T{0}', 'Tax {0}', 9.25);" +
+                "insert into pr_families (pf_family_code, pf_l1, pf_policy_scen_code) values ('F{0}', 'Family {0}', 'S{0}');" +
+                "insert into pr_families_branches (pfb_family_code, pfb_branch_id) values ('F{0}', 1);" +
+                "insert into pr_families_cies (prfc_family_code, prfc_company_id) values ('F{0}', {1});" +
+                "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values ('{0}', 'F{0}', 'Product {0}');" +
+                "insert into pr_products_branches (prdb_product_code, prdb_branch_id) values ('{0}', 1);" +
+                "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_company_id, prdv_default_value) values ('{0}', 'V1', {1}, '10');" +
+                "insert into pr_products_introducers (prdint_product_code, prdint_branch_id, prdint_introducer_id) values ('{0}', 1, {2});" +
+                "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values ('{0}', 'V1', 1, 'T{0}');" +
+                "insert into pr_products_variables_commission_taxes (prdvct_product_code, prdvct_variable_code, prdvct_branch_id, prdvct_tax_code) values ('{0}', 'V1', 1, 'T{0}')",
+                code, cie, intro));
+        }
+
+        /// <summary>
+        /// Calls the service of this database, as AisHost.Call calls the main one.
+        /// </summary>
+        public static LanvoRo_CallResponse Call(params LanvoRo_Cmd[] cmds)
+        {
+            LanvoRo_CallRequest request = new LanvoRo_CallRequest()
+            {
+                header = new LanvoRo_Header() { uid = AisHost.User, env = new LanvoRo_Environment() { type = LanvoRoEnvironmentTypesEnum.TEST } },
+                cmds = new LanvoRo_Cmds(),
+                dataformat_response = LanvoRoExchangeFormatTypesEnum.DATASETBINARY
+            };
+            foreach (LanvoRo_Cmd cmd in cmds)
+            {
+                cmd.SerializeDataSet();
+                request.cmds.Add(cmd);
+            }
+            BasicHttpBinding binding = new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(5) };
+            binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+            ChannelFactory<IAisService> factory = new ChannelFactory<IAisService>(binding, new EndpointAddress(Url));
+            try
+            {
+                return factory.CreateChannel().Call(request);
+            }
+            finally
+            {
+                factory.Close();
+            }
+        }
+
+        private static void WaitPort(int port)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                try
+                {
+                    using (TcpClient client = new TcpClient("127.0.0.1", port))
+                        return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            throw new TimeoutException("SQL Server stand-in not listening on " + port);
+        }
+
+        public void Dispose()
+        {
+            if (_hostDomain != null)
+                AppDomain.Unload(_hostDomain);
+            if (!_sqlServer.HasExited)
+                _sqlServer.Kill();
+            _sqlServer.Dispose();
+        }
+
+        /// <summary>
+        /// Starts the service in the application domain it is created in.
+        /// </summary>
+        public class HostStarter : MarshalByRefObject
+        {
+            public void Start()
+            {
+                AisHost.EnsureStarted();
+            }
+        }
+    }
+
+    [CollectionDefinition("ParametersDatabase")]
+    public class ParametersDatabaseCollection : ICollectionFixture<ParametersDatabase>
+    {
+    }
+}
