@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
 using System.ServiceModel;
+using System.Threading;
 using AisSrvServiceHost;
 using LanvoRo;
 using QuateNo.Service;
@@ -66,6 +70,14 @@ namespace Tests
         public static LanvoRo_CallResponse Call(string uid, params LanvoRo_Cmd[] cmds)
         {
             EnsureStarted();
+            return CallAt(Url, uid, cmds);
+        }
+
+        /// <summary>
+        /// Calls the endpoint at the url with the commands.
+        /// </summary>
+        public static LanvoRo_CallResponse CallAt(string url, string uid, params LanvoRo_Cmd[] cmds)
+        {
             LanvoRo_CallRequest request = new LanvoRo_CallRequest()
             {
                 header = new LanvoRo_Header() { uid = uid, env = new LanvoRo_Environment() { type = LanvoRoEnvironmentTypesEnum.TEST } },
@@ -80,7 +92,7 @@ namespace Tests
             BasicHttpBinding binding = new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(5) };
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-            ChannelFactory<IAisService> factory = new ChannelFactory<IAisService>(binding, new EndpointAddress(Url));
+            ChannelFactory<IAisService> factory = new ChannelFactory<IAisService>(binding, new EndpointAddress(url));
             try
             {
                 return factory.CreateChannel().Call(request);
@@ -89,6 +101,50 @@ namespace Tests
             {
                 factory.Close();
             }
+        }
+
+        /// <summary>
+        /// Starts the program as its users start it, under mono-service, from a copy of its folder
+        /// whose configuration points at the database port and the endpoint given.
+        /// </summary>
+        public static Process StartService(string folder, int sqlPort, string url)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(folder);
+            foreach (string file in Directory.GetFiles(bin, "*.dll"))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
+            File.Copy(Path.Combine(bin, "AisSrvServiceHost.exe"), Path.Combine(folder, "AisSrvServiceHost.exe"), true);
+            File.WriteAllText(Path.Combine(folder, "AisSrvServiceHost.exe.config"), File.ReadAllText(Path.Combine(bin, "AisSrvServiceHost.exe.config"))
+                .Replace("127.0.0.1,14330", "127.0.0.1," + sqlPort).Replace(Url, url));
+            Process service = Process.Start(new ProcessStartInfo("mono-service", "--no-daemon -l:service.lock AisSrvServiceHost.exe") { WorkingDirectory = folder, UseShellExecute = false });
+            WaitPort(new Uri(url).Port);
+            return service;
+        }
+
+        /// <summary>
+        /// Stops the service as its host system does, by SIGTERM.
+        /// </summary>
+        public static void StopService(Process service)
+        {
+            Process.Start("kill", "-TERM " + service.Id).WaitForExit();
+            service.WaitForExit(30000);
+        }
+
+        public static void WaitPort(int port)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                        return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            throw new TimeoutException("Nothing listens on " + port);
         }
 
         /// <summary>

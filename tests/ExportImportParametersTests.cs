@@ -23,7 +23,7 @@ namespace Tests
                 PridalinConfigurationSection_Paths paths = PridalinConfigurationSection_Paths.GetConfig("AisConfiguration_Paths");
                 for (int i = 0; i < paths.configpaths.Count; i++)
                     if (paths.configpaths[i].name == "SAVE")
-                        return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, paths.configpaths[i].url, "ParametersExportImport", "Export");
+                        return Path.Combine(ParametersDatabase.HostFolder, paths.configpaths[i].url, "ParametersExportImport", "Export");
                 return null;
             }
         }

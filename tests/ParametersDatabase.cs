@@ -14,17 +14,19 @@ namespace Tests
     /// The parameter export and import make the destination's parameter tables equal to the
     /// snapshot, and the import asks for a database with exactly one branch. Their tests therefore
     /// run on a database of their own: a second SQL Server stand-in, built from the same
-    /// 006_LanvoRo/Database, and the program's service started again in an application domain of
-    /// its own whose configuration points at that database and at another endpoint.
+    /// 006_LanvoRo/Database, and the program started again under mono-service from a copy of its
+    /// folder whose configuration points at that database and at another endpoint.
     /// </summary>
     public class ParametersDatabase : IDisposable
     {
         public const int BranchId = 1;
         public static string Url { get; private set; }
         public static string ConnectionString { get; private set; }
+        /// <summary>the folder of the program's copy that serves this database</summary>
+        public static string HostFolder { get; private set; }
 
         private readonly Process _sqlServer;
-        private readonly AppDomain _hostDomain;
+        private readonly Process _service;
         public string RootPath { get; private set; }
 
         public ParametersDatabase()
@@ -54,7 +56,7 @@ namespace Tests
             _sqlServer.BeginErrorReadLine();
             try
             {
-                WaitPort(sqlPort);
+                AisHost.WaitPort(sqlPort);
 
                 using (DBDatabase db = Open())
                 {
@@ -62,18 +64,8 @@ namespace Tests
                     AddBranch(db);
                 }
 
-                // The host's configuration with the database and the endpoint above.
-                string config = File.ReadAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
-                    .Replace("127.0.0.1,14330", "127.0.0.1," + sqlPort)
-                    .Replace("http://127.0.0.1:8733/AisService/", Url);
-                string configFile = Path.Combine(runFolder, "parameters.config");
-                File.WriteAllText(configFile, config);
-                _hostDomain = AppDomain.CreateDomain("parameters", null, new AppDomainSetup()
-                {
-                    ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                    ConfigurationFile = configFile
-                });
-                ((HostStarter)_hostDomain.CreateInstanceAndUnwrap(typeof(HostStarter).Assembly.FullName, typeof(HostStarter).FullName)).Start();
+                HostFolder = Path.Combine(runFolder, "parameters-host");
+                _service = AisHost.StartService(HostFolder, sqlPort, Url);
             }
             catch
             {
@@ -149,66 +141,16 @@ namespace Tests
         /// </summary>
         public static LanvoRo_CallResponse Call(params LanvoRo_Cmd[] cmds)
         {
-            LanvoRo_CallRequest request = new LanvoRo_CallRequest()
-            {
-                header = new LanvoRo_Header() { uid = AisHost.User, env = new LanvoRo_Environment() { type = LanvoRoEnvironmentTypesEnum.TEST } },
-                cmds = new LanvoRo_Cmds(),
-                dataformat_response = LanvoRoExchangeFormatTypesEnum.DATASETBINARY
-            };
-            foreach (LanvoRo_Cmd cmd in cmds)
-            {
-                cmd.SerializeDataSet();
-                request.cmds.Add(cmd);
-            }
-            BasicHttpBinding binding = new BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue, SendTimeout = TimeSpan.FromMinutes(5) };
-            binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
-            binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
-            ChannelFactory<IAisService> factory = new ChannelFactory<IAisService>(binding, new EndpointAddress(Url));
-            try
-            {
-                return factory.CreateChannel().Call(request);
-            }
-            finally
-            {
-                factory.Close();
-            }
-        }
-
-        private static void WaitPort(int port)
-        {
-            for (int i = 0; i < 300; i++)
-            {
-                try
-                {
-                    using (TcpClient client = new TcpClient("127.0.0.1", port))
-                        return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            throw new TimeoutException("SQL Server stand-in not listening on " + port);
+            return AisHost.CallAt(Url, AisHost.User, cmds);
         }
 
         public void Dispose()
         {
-            if (_hostDomain != null)
-                AppDomain.Unload(_hostDomain);
+            if (_service != null)
+                AisHost.StopService(_service);
             if (!_sqlServer.HasExited)
                 _sqlServer.Kill();
             _sqlServer.Dispose();
-        }
-
-        /// <summary>
-        /// Starts the service in the application domain it is created in.
-        /// </summary>
-        public class HostStarter : MarshalByRefObject
-        {
-            public void Start()
-            {
-                AisHost.EnsureStarted();
-            }
         }
     }
 

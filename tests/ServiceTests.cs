@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using LanvoRo;
@@ -18,6 +20,30 @@ namespace Tests
             Assert.Empty(response.cmds);
             Assert.Null(response.errors);
             Assert.NotEqual(default(System.DateTime), response.server_utcdatetime);
+        }
+
+        [Fact]
+        public void ProgramStartedByMonoServiceAnswersAndStopsOnSigterm()
+        {
+            AisHost.EnsureStarted();
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "run", "tests", "service-host");
+            string url = "http://127.0.0.1:8739/AisService/";
+            Process service = AisHost.StartService(folder, 14330, url);
+            LanvoRo_CallResponse response;
+            try
+            {
+                response = AisHost.CallAt(url, AisHost.User);
+            }
+            finally
+            {
+                AisHost.StopService(service);
+            }
+
+            Assert.Null(response.errors);
+            Assert.True(service.HasExited);
+            string log = File.ReadAllText(Path.Combine(folder, "logs", "info.log"));
+            Assert.Contains("Starting AisService...", log);
+            Assert.Contains("AisService stopped.", log);
         }
 
         [Fact]

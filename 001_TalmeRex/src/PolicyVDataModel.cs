@@ -181,6 +181,18 @@ namespace TalmeRex {
     [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
     [Serializable]
     public class PolicyError {
+        
+        [XmlElementAttribute(Order=0, ElementName="Code")]
+        public string Code { get; set; }
+        
+        [XmlElementAttribute(Order=1, ElementName="PolicySituationID")]
+        public int PolicySituationID { get; set; }
+        
+        [XmlElementAttribute(Order=2, ElementName="RiskSituationID")]
+        public int RiskSituationID { get; set; }
+        
+        [XmlElementAttribute(Order=3, ElementName="Field")]
+        public string Field { get; set; }
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
@@ -191,5 +203,32 @@ namespace TalmeRex {
         
         [XmlEnumAttribute("Delete")]
         Delete,
+        
+        [XmlEnumAttribute("AMADM")]
+        AMADM,
+        
+        [XmlEnumAttribute("AMEND")]
+        AMEND,
+        
+        [XmlEnumAttribute("POL")]
+        POL,
+        
+        [XmlEnumAttribute("QUOT")]
+        QUOT,
+        
+        [XmlEnumAttribute("REGUL")]
+        REGUL,
+        
+        [XmlEnumAttribute("REINST")]
+        REINST,
+        
+        [XmlEnumAttribute("RENEW")]
+        RENEW,
+        
+        [XmlEnumAttribute("RESIL")]
+        RESIL,
+        
+        [XmlEnumAttribute("SUSP")]
+        SUSP,
     }
 }

@@ -1397,3 +1397,117 @@ GO
 
 CREATE TYPE type_table_name_field_name_field_value AS TABLE (table_name nvarchar(128) NULL, field_name nvarchar(128) NULL, field_value nvarchar(4000) NULL)
 GO
+
+-- ---------------------------------------------------------------- policies (POLICIES; BOPolicy, BOPolicyCalcul, BOPolicyValidate, BOPolicyRenew)
+-- A policy is of a product of its branch (pol_product_code); a situation is one state of the
+-- policy made by an operation, with its renewal type and split; a calculation rates each risk's
+-- product variables in the product's Excel workbook (pr_products_branches.prdb_excel_file_name)
+-- into ris_variables.
+
+-- Policy operations and the act of each (DBC.PolicyOperationsDict)
+CREATE TABLE nm_pol_operations (
+    nmpop_operation_code nvarchar(10) NOT NULL,
+    nmpop_l1 nvarchar(100) NOT NULL,
+    nmpop_lx nvarchar(100) NOT NULL,
+    nmpop_l2 nvarchar(100) NULL,
+    nmpop_l3 nvarchar(100) NULL,
+    nmpop_sys bit NOT NULL CONSTRAINT DF_nm_pol_operations_nmpop_sys DEFAULT ((0)),
+    nmpop_act_code nvarchar(10) NOT NULL,
+    CONSTRAINT PK_nm_pol_operations PRIMARY KEY (nmpop_operation_code)
+)
+GO
+
+-- Renewal types; a tacit one renews itself, without PolicyRenew
+CREATE TABLE nm_pol_renew_types (
+    nmprt_renew_type_code nvarchar(10) NOT NULL,
+    nmprt_tacit bit NOT NULL CONSTRAINT DF_nm_pol_renew_types_nmprt_tacit DEFAULT ((0)),
+    CONSTRAINT PK_nm_pol_renew_types PRIMARY KEY (nmprt_renew_type_code)
+)
+GO
+
+-- Months of a period of each renewal type and split (PolicyCommon.GetPolicyRenewSplitMonths)
+CREATE TABLE nm_pol_renew_types_split (
+    nmprts_renew_type_code nvarchar(10) NOT NULL,
+    nmprts_renew_split_code nvarchar(10) NOT NULL,
+    nmprts_months smallint NULL,
+    CONSTRAINT PK_nm_pol_renew_types_split_1 PRIMARY KEY (nmprts_renew_type_code, nmprts_renew_split_code),
+    CONSTRAINT FK_nm_pol_renew_types_split_nm_pol_renew_types FOREIGN KEY (nmprts_renew_type_code) REFERENCES nm_pol_renew_types (nmprt_renew_type_code)
+)
+GO
+
+ALTER TABLE pol_policies ADD pol_product_code nvarchar(20) NULL
+GO
+ALTER TABLE pol_policies_situations ADD pols_renew_type_code nvarchar(10) NULL
+GO
+ALTER TABLE pol_policies_situations ADD pols_renew_split_code nvarchar(10) NULL
+GO
+ALTER TABLE pol_policies_situations ADD pols_incomplete_situation bit NULL CONSTRAINT DF_pol_policies_situations_pols_incomplete_situation DEFAULT ((0))
+GO
+
+-- The family's delegation (ProductRequiredFields) and the complement fields its rating requires
+ALTER TABLE pr_families ADD pf_delegation bit NULL CONSTRAINT DF_pr_families_pf_delegation DEFAULT ((0))
+GO
+ALTER TABLE dyn_scenarios_fields ADD scf_tariff_required bit NULL CONSTRAINT DF_dyn_scenarios_fields_scf_tariff_required DEFAULT ((0))
+GO
+
+-- A product variable: its number in ris_variables (risv_variable_id), the bounds of the premium a
+-- risk may get, its split (coefficients of the semi-annual, quarterly and monthly splits) and
+-- whether it is prorated (RowPrProductsVariablesEx)
+ALTER TABLE pr_products_variables ADD prdv_variable_id int NULL
+GO
+ALTER TABLE pr_products_variables ADD prdv_min_value decimal(18, 2) NULL
+GO
+ALTER TABLE pr_products_variables ADD prdv_max_value decimal(18, 2) NULL
+GO
+ALTER TABLE pr_products_variables ADD prdv_splittable bit NULL CONSTRAINT DF_pr_products_variables_prdv_splittable DEFAULT ((0))
+GO
+ALTER TABLE pr_products_variables ADD prdv_coef_semi_annual decimal(18, 4) NULL
+GO
+ALTER TABLE pr_products_variables ADD prdv_coef_quarterly decimal(18, 4) NULL
+GO
+ALTER TABLE pr_products_variables ADD prdv_coef_monthly decimal(18, 4) NULL
+GO
+ALTER TABLE pr_products_variables ADD prdv_prorated_amd bit NULL CONSTRAINT DF_pr_products_variables_prdv_prorated_amd DEFAULT ((0))
+GO
+
+-- The values of a risk situation's product variables as the calculation gives them
+CREATE TABLE ris_variables (
+    risv_risk_situation_id int NOT NULL,
+    risv_variable_id int NOT NULL,
+    risv_premium decimal(18, 2) NULL,
+    risv_premium_splited decimal(18, 2) NULL,
+    risv_premium_indexed decimal(18, 2) NULL,
+    risv_premium_splited_indexed decimal(18, 2) NULL,
+    risv_tf decimal(18, 2) NULL,
+    risv_taxes decimal(18, 2) NULL,
+    risv_ti decimal(18, 2) NULL,
+    risv_fmt_code__premium nvarchar(10) NULL,
+    risv_franchise_mini decimal(18, 2) NULL,
+    risv_fmt_code__franchise_mini nvarchar(10) NULL,
+    risv_franchise_maxi decimal(18, 2) NULL,
+    risv_fmt_code__franchise_maxi nvarchar(10) NULL,
+    risv_franchise decimal(18, 2) NULL,
+    risv_fmt_code__franchise nvarchar(10) NULL,
+    risv_capital decimal(18, 2) NULL,
+    risv_fmt_code__capital nvarchar(10) NULL,
+    risv_coef decimal(18, 4) NULL,
+    risv_umr_value nvarchar(50) NULL,
+    risv_not_aquired bit NOT NULL CONSTRAINT DF_ris_variables_risv_not_aquired DEFAULT ((0)),
+    risv_mbcomm_value decimal(18, 2) NULL,
+    CONSTRAINT PK_ris_variables_1 PRIMARY KEY (risv_risk_situation_id, risv_variable_id),
+    CONSTRAINT FK_ris_variables_ris_risks_situations FOREIGN KEY (risv_risk_situation_id) REFERENCES ris_risks_situations (riss_risk_situation_id)
+)
+GO
+
+CREATE TABLE ris_variables_taxes (
+    risvt_risk_situation_id int NOT NULL,
+    risvt_variable_id int NOT NULL,
+    risvt_tax_id int NOT NULL,
+    risvt_tax_value decimal(18, 2) NULL,
+    risvt_tax_percent decimal(18, 4) NULL,
+    risvt_tax_net_included bit NOT NULL CONSTRAINT DF_ris_variables_taxes_risvt_tax_net_included DEFAULT ((0)),
+    risvt_tax_calculated_in_excel bit NOT NULL CONSTRAINT DF_ris_variables_taxes_risvt_tax_calculated_in_excel DEFAULT ((0)),
+    CONSTRAINT PK_ris_variables_taxes_1 PRIMARY KEY (risvt_risk_situation_id, risvt_variable_id, risvt_tax_id),
+    CONSTRAINT FK_ris_variables_taxes_ris_variables1 FOREIGN KEY (risvt_risk_situation_id, risvt_variable_id) REFERENCES ris_variables (risv_risk_situation_id, risv_variable_id)
+)
+GO

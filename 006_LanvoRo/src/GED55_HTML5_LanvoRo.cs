@@ -153,6 +153,15 @@ namespace LanvoRo
 
         [global::System.Runtime.Serialization.EnumMemberAttribute()]
         Generate = 26,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PolicyDeleteLastSituation = 27,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PolicyTransferWithStatus = 28,
+
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        PolicyExtObjectGet = 29,
     }
 
     [global::System.Runtime.Serialization.DataContractAttribute(Name = "LanvoRoEnvironmentTypesEnum", Namespace = "http://LanvoRo")]

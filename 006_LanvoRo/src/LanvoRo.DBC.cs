@@ -15,7 +15,7 @@ namespace LanvoRo
         /// md_fields (columns with their type, primary key part and linked table). Gives
         /// TablesTypes, TablesPrefixes, PrefixesTables and DBC_PK_FK.TablesKeys, whose keys are
         /// named PK_table and FK_child_parent (FK_child_parent1... for another key to the same
-        /// parent).
+        /// parent); and PolicyOperationsDict from nm_pol_operations.
         /// </summary>
         public static void LoadTablesDefinitions(DBDatabase database)
         {
@@ -87,11 +87,23 @@ namespace LanvoRo
                     });
                 }
 
+                // The act of each policy operation; operations and acts the enums do not name are
+                // left out.
+                var policyOperations = new Dictionary<PolicyOperation, PolicyAct>();
+                foreach (DataRow operation in database.ExecuteDataTable("select nmpop_operation_code, nmpop_act_code from nm_pol_operations").Rows)
+                {
+                    PolicyOperation policyOperation;
+                    PolicyAct policyAct;
+                    if (Enum.TryParse(operation.AsString("nmpop_operation_code"), out policyOperation) && Enum.TryParse(operation.AsString("nmpop_act_code"), out policyAct))
+                        policyOperations[policyOperation] = policyAct;
+                }
+
                 _tablesInstances = new ConcurrentDictionary<string, DataTable>();
                 ChildrenForeignKeysTablesFields = new Dictionary<string, Dictionary<string, string>>();
                 TablesPrefixes = tablesPrefixes;
                 PrefixesTables = prefixesTables;
                 DBC_PK_FK.TablesKeys = tablesKeys;
+                PolicyOperationsDict = policyOperations;
                 TablesTypes = tablesTypes;
             }
         }

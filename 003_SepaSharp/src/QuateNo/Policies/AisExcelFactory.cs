@@ -24,7 +24,7 @@ namespace QuateNo.Policies
             String cpIndex = productCode + "|" + excelFilePath;
 
             bool Modifed = false;
-            AisExcelWorkBook wb = MelvoRix.Excel.AisExcelWorkBookFactory.GetWorkBook(excelFilePath, ref Modifed, true);
+            PridalinExcelWorkBook wb = MelvoRix.Excel.PridalinExcelWorkBookFactory.GetWorkBook(excelFilePath, out Modifed, true);
 
             CplAisActorFields cplFields = null;
             AisExcel Excel = new AisExcel(wb);

@@ -12,21 +12,21 @@ namespace QuateNo.Policies
 
             switch (cmd.op)
             {
-                case LanvoRoCmdOperationTypesEnum.PolicyCalcul:
+                case LanvoRoCmdOperationTypesEnum.CALCUL:
                     BOPolicyCalcul policyCalcul = new BOPolicyCalcul();
                     using (DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         result = policyCalcul.Calcul(Database, cmd, customData);
                     }
                     break;
-                case LanvoRoCmdOperationTypesEnum.PolicyValidate:
+                case LanvoRoCmdOperationTypesEnum.VALIDATE:
                     BOPolicyValidate policyValidate = new BOPolicyValidate();
                     using (DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
                         result = policyValidate.Validate(Database, cmd, customData);
                     }
                     break;
-                case LanvoRoCmdOperationTypesEnum.PolicyRenew:
+                case LanvoRoCmdOperationTypesEnum.RENEW:
                     BOPolicyRenew policyRenew = new BOPolicyRenew();
                     using (DBDatabase Database = new DBDatabase(customData.DefaultDatabaseConfig))
                     {
@@ -53,7 +53,7 @@ namespace QuateNo.Policies
         {
             switch (cmd.op)
             {
-                case LanvoRoCmdOperationTypesEnum.PolicyRenew:
+                case LanvoRoCmdOperationTypesEnum.RENEW:
                     break;
                 default:
                     break;

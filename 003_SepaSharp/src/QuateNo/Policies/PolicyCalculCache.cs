@@ -20,10 +20,17 @@ namespace QuateNo.Policies
 
         public DataSet DataSet { get; private set; }
 
+        /// <summary>
+        /// The risks the calculation refused, by InputOutputData.RiskKey; they cannot be
+        /// validated.
+        /// </summary>
+        internal Dictionary<string, RiskNotAccepted> RisksNotAccepted { get; set; }
+
         public PolicyCalculCache(string calculGuid, DataSet dataSet)
         {
             CalculGuid = calculGuid;
             DataSet = dataSet;
+            RisksNotAccepted = new Dictionary<string, RiskNotAccepted>();
         }
 
         /// <summary>
@@ -60,7 +67,7 @@ namespace QuateNo.Policies
 
             HashSet<int> calculated = new HashSet<int>(ds.Tables["ris_risks_situations"].AsEnumerable().Select(r => r.AsInt("riss_risk_situation_id")));
             foreach (int riskSituationID in selected.Where(id => !calculated.Contains(id)))
-                response.Errors.Add(new PolicyError());
+                response.Errors.Add(new PolicyError() { Code = STRC.MSG_ERR_DATA_MODIFIED_NEED_CALCUL, RiskSituationID = riskSituationID });
 
             foreach (DataTable table in ds.Tables)
             {

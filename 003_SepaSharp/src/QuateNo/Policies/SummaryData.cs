@@ -1,11 +1,5 @@
 using System;
-using Ais.Core;
-using Ais.Core.Objects;
-using Ais.Core.Data.Tabular;
 using LanvoRo;
-using Ais.Global;
-using Ais.Global.Export;
-using Ais.Global.Export.Store.AisAvd.Object;
 
 namespace QuateNo.Policies
 {

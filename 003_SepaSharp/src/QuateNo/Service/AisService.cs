@@ -19,6 +19,7 @@ using QuateNo.FileSystem;
 using QuateNo.Mail;
 using QuateNo.Metadata;
 using QuateNo.Office;
+using QuateNo.Policies;
 using QuateNo.Stat;
 
 namespace QuateNo.Service
@@ -107,6 +108,8 @@ namespace QuateNo.Service
                     return new BOAdvance();
                 case AisCommandTypesEnum.AFFECTATIONS:
                     return new BOAffectations();
+                case AisCommandTypesEnum.POLICIES:
+                    return new BOPolicy();
                 case AisCommandTypesEnum.INVOICES:
                     return new BOInvoice();
                 case AisCommandTypesEnum.BORDEREAUX:
