@@ -52,13 +52,13 @@ namespace Tests
         {
             using (DBDatabase db = Open())
             {
-                if (db.ExecuteScalar("select count(*) from usr_users where usr_user_code = '" + User + "'").ToString() != "0")
+                if (db.ExecuteDataTable("select usr_user_code from usr_users where usr_user_code = @user", new[] { "user" }, new object[] { User }, System.Data.CommandType.Text).Rows.Count > 0)
                     return;
                 db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
                 db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
                 db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
-                db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values ('" + User + "', 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')");
-                db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values ('" + User + "', 1, 'D1')");
+                db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@user, 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')", new[] { "user" }, new object[] { User });
+                db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@user, 1, 'D1')", new[] { "user" }, new object[] { User });
             }
         }
 

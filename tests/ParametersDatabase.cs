@@ -99,8 +99,8 @@ namespace Tests
             db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
             db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
             db.ExecuteNonQuery("insert into usr_profils (pr_profil_code, pr_l1) values ('admin', 'Administrateur')");
-            db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values ('" + AisHost.User + "', 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')");
-            db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values ('" + AisHost.User + "', 1, 'D1')");
+            db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@user, 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')", new[] { "user" }, new object[] { AisHost.User });
+            db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@user, 1, 'D1')", new[] { "user" }, new object[] { AisHost.User });
         }
 
         /// <summary>
@@ -111,29 +111,30 @@ namespace Tests
         public static void AddProduct(DBDatabase db, string code, int firstActorId)
         {
             int cie = firstActorId, intro = firstActorId + 1;
-            db.ExecuteNonQuery(string.Format(
-                "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values ('S{0}', 'POLICY', 'Scenario {0}');" +
-                "insert into dyn_forms (frm_form_code) values ('F{0}');" +
-                "insert into dyn_scenarios_forms (sf_scen_code, sf_type_code, sf_form_code) values ('S{0}', 'POLICY', 'F{0}');" +
-                "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type, fld_size) values ('act_cpl', 'f{0}', 'Field {0}', 'nvarchar', 50);" +
-                "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name) values ('S{0}', 'POLICY', 'act_cpl', 'f{0}');" +
-                "insert into act_actors (act_actor_id, act_type_code) values ({1}, 'CIE');" +
-                "insert into act_cies (cie_actor_id) values ({1});" +
-                "insert into adr_addresses (adr_address_id, adr_complete_name) values ({2}, 'Introducer {0}');" +
-                "insert into act_actors (act_actor_id, act_type_code, act_address_id) values ({2}, 'INT', {2});" +
-                "insert into act_introducers (int_actor_id) values ({2});" +
-                "insert into act_actors_addresses (adra_actor_id, adra_address_id) values ({2}, {2});" +
-                "insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values ('T{0}', 'Tax {0}', 9.25);" +
-                "insert into pr_families (pf_family_code, pf_l1, pf_policy_scen_code) values ('F{0}', 'Family {0}', 'S{0}');" +
-                "insert into pr_families_branches (pfb_family_code, pfb_branch_id) values ('F{0}', 1);" +
-                "insert into pr_families_cies (prfc_family_code, prfc_company_id) values ('F{0}', {1});" +
-                "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values ('{0}', 'F{0}', 'Product {0}');" +
-                "insert into pr_products_branches (prdb_product_code, prdb_branch_id) values ('{0}', 1);" +
-                "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_company_id, prdv_default_value) values ('{0}', 'V1', {1}, '10');" +
-                "insert into pr_products_introducers (prdint_product_code, prdint_branch_id, prdint_introducer_id) values ('{0}', 1, {2});" +
-                "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values ('{0}', 'V1', 1, 'T{0}');" +
-                "insert into pr_products_variables_commission_taxes (prdvct_product_code, prdvct_variable_code, prdvct_branch_id, prdvct_tax_code) values ('{0}', 'V1', 1, 'T{0}')",
-                code, cie, intro));
+            db.ExecuteNonQuery(
+                "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values (@scen, 'POLICY', @scenario_label);" +
+                "insert into dyn_forms (frm_form_code) values (@form);" +
+                "insert into dyn_scenarios_forms (sf_scen_code, sf_type_code, sf_form_code) values (@scen, 'POLICY', @form);" +
+                "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type, fld_size) values ('act_cpl', @field, @field_label, 'nvarchar', 50);" +
+                "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name) values (@scen, 'POLICY', 'act_cpl', @field);" +
+                "insert into act_actors (act_actor_id, act_type_code) values (@cie, 'CIE');" +
+                "insert into act_cies (cie_actor_id) values (@cie);" +
+                "insert into adr_addresses (adr_address_id, adr_complete_name) values (@intro, @introducer_name);" +
+                "insert into act_actors (act_actor_id, act_type_code, act_address_id) values (@intro, 'INT', @intro);" +
+                "insert into act_introducers (int_actor_id) values (@intro);" +
+                "insert into act_actors_addresses (adra_actor_id, adra_address_id) values (@intro, @intro);" +
+                "insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values (@tax, @tax_label, 9.25);" +
+                "insert into pr_families (pf_family_code, pf_l1, pf_policy_scen_code) values (@form, @family_label, @scen);" +
+                "insert into pr_families_branches (pfb_family_code, pfb_branch_id) values (@form, 1);" +
+                "insert into pr_families_cies (prfc_family_code, prfc_company_id) values (@form, @cie);" +
+                "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values (@code, @form, @product_label);" +
+                "insert into pr_products_branches (prdb_product_code, prdb_branch_id) values (@code, 1);" +
+                "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_company_id, prdv_default_value) values (@code, 'V1', @cie, '10');" +
+                "insert into pr_products_introducers (prdint_product_code, prdint_branch_id, prdint_introducer_id) values (@code, 1, @intro);" +
+                "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values (@code, 'V1', 1, @tax);" +
+                "insert into pr_products_variables_commission_taxes (prdvct_product_code, prdvct_variable_code, prdvct_branch_id, prdvct_tax_code) values (@code, 'V1', 1, @tax)",
+                new[] { "code", "scen", "form", "field", "tax", "scenario_label", "field_label", "tax_label", "family_label", "product_label", "introducer_name", "cie", "intro" },
+                new object[] { code, "S" + code, "F" + code, "f" + code, "T" + code, "Scenario " + code, "Field " + code, "Tax " + code, "Family " + code, "Product " + code, "Introducer " + code, cie, intro });
         }
 
         /// <summary>
