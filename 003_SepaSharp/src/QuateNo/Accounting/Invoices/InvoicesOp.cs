@@ -144,7 +144,6 @@ namespace QuateNo.Accounting.Invoices
             accounts.UpdateToServer(_db, false, true, true, true);
             SetInvoicesOperation(ds.Tables["acc_invoices"], InvoicesOperations.RMB, obs);
 
-
             if (withTransaction) { _db.CommitTransaction(); }
             return transactionId;
         }
@@ -155,12 +154,12 @@ namespace QuateNo.Accounting.Invoices
         /// </summary>
         private void SetInvoicesOperation(DataTable invoices, InvoicesOperations operation, string obs)
         {
-            TableAccInvoicesOperations operations = new TableAccInvoicesOperations(null);
+            TableAccInvoicesOperationsEx operations = new TableAccInvoicesOperationsEx();
             foreach (DataRow row in invoices.Rows)
             {
                 RowAccInvoicesEx invoice = new RowAccInvoicesEx(row);
                 invoice.SetOperationCode(operation, _operationUtcDate);
-                operations.Add(invoice.InvInvoiceId, _operationUtcDate, operation.ToString(), _user.Code, obs, _user.BranchId, _user.DepartmentCode);
+                operations.Add(invoice, operation, _operationUtcDate, obs, _user);
             }
             invoices.UpdateToServer(_db, false, true, true, true);
             operations.Table.UpdateToServer(_db, false, true, true, true);
