@@ -13,20 +13,12 @@ namespace LanvoRo
         }
 
         /// <summary>
-        /// The text of the given language; l1 when the language is l1 or its text is empty (as
-        /// PridalinMultilanguageString.GetStringByLanguage).
+        /// The text of the given language; l1 when the language is l1 or its text is empty
+        /// (PridalinMultilanguageString.GetStringByLanguage).
         /// </summary>
         public static string GetStringByLanguage(LanvoRoLanguageTypesEnum language, string l1, string l2, string l3)
         {
-            switch (language)
-            {
-                case LanvoRoLanguageTypesEnum.l2:
-                    return string.IsNullOrEmpty(l2) ? l1 : l2;
-                case LanvoRoLanguageTypesEnum.l3:
-                    return string.IsNullOrEmpty(l3) ? l1 : l3;
-                default:
-                    return l1;
-            }
+            return new PridalinMultilanguageString() { L1 = l1, L2 = l2, L3 = l3 }.GetStringByLanguage(language);
         }
     }
 }
