@@ -171,15 +171,9 @@ namespace QuateNo.Accounting.Invoices
                 int policySituationID = invDr.AsInt("inv_policy_situation_id");
                 DataTable dtRep;
                 if (ds.Tables.Contains("pol_policies_situations_repartitions"))
-                {
-                    dtRep = ds.Tables["pol_policies_situations_repartitions"].Clone();
-                    foreach (DataRow repDr in ds.Tables["pol_policies_situations_repartitions"].AsEnumerable().Where(r => r.AsInt("polsr_policy_situation_id") == policySituationID))
-                        dtRep.ImportRow(repDr);
-                }
+                    dtRep = ds.Tables["pol_policies_situations_repartitions"].SelectAsDataTable("polsr_policy_situation_id", policySituationID);
                 else
-                {
                     dtRep = db.ExecuteDataTableStoredProcedure("p_pol_policies_situations_repartitions_get_by_id", new string[] { "policy_situation_id" }, new object[] { policySituationID });
-                }
                 if (dtRep.Rows.Count > 0)
                 {
                     AddRepartition(ds, dtRep, dtPolicyVariables, invoiceID);
@@ -259,11 +253,7 @@ namespace QuateNo.Accounting.Invoices
         /// </summary>
         private void AddRepartition(DataSet ds, DataTable dtRep, DataTable variables, int invoiceID)
         {
-            string p = DBC.PrefixesTables[variables.TableName];
-            DataTable dtVariables = variables.Clone();
-            foreach (DataRow varDr in variables.AsEnumerable().Where(r => r.AsInt(p + "invoice_id") == invoiceID))
-                dtVariables.ImportRow(varDr);
-
+            DataTable dtVariables = variables.SelectAsDataTable(DBC.PrefixesTables[variables.TableName] + "invoice_id", invoiceID);
             DataTable dtCies = RepartitionCommon.CalculVariablesRepartition(dtRep, dtVariables, REPARTITION_DECIMALS);
             if (ds.Tables.Contains(dtCies.TableName))
                 ds.Tables[dtCies.TableName].Merge(dtCies);
