@@ -32,7 +32,7 @@ namespace QuateNo.Policies
                 string refusal = null;
                 if (polsDr.ValueBool("pols_incomplete_situation"))
                     refusal = STRC.MSG_CANNOT_RENEW_INCOMPLETE_SITUATION;
-                else if (PolicyOperationHelper.IsQuotation((PolicyOperation)Enum.Parse(typeof(PolicyOperation), polsDr.AsString("pols_operation_code"))))
+                else if (PolicyOperationHelper.IsQuotation(polsDr.AsString("pols_operation_code").ToEnum<PolicyOperation>()))
                     refusal = STRC.MSG_CANNOT_RENEW_OPERATION_POLICY;
                 else if (renewTypes[polsDr.AsString("pols_renew_type_code")].ValueBool("nmprt_tacit"))
                     refusal = STRC.MSG_CANNOT_RENEW_TACIT_POLICY;

@@ -49,7 +49,7 @@ namespace QuateNo.Policies
             if (response.Errors.Count > 0)
                 return new AisBOResult() { XmlObject = response };
 
-            PolicyOperation operation = (PolicyOperation)Enum.Parse(typeof(PolicyOperation), request.Operation.ToString());
+            PolicyOperation operation = request.Operation.ToString().ToEnum<PolicyOperation>();
             Dictionary<int, int> policies = new Dictionary<int, int>();
             Dictionary<int, int> situations = new Dictionary<int, int>();
             Dictionary<int, int> risks = new Dictionary<int, int>();
