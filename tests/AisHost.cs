@@ -1,12 +1,17 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
 using AisSrvServiceHost;
+using FastSerializer.Serialization;
 using LanvoRo;
+using QuateNo;
 using QuateNo.Service;
+using Xunit;
 
 namespace Tests
 {
@@ -20,6 +25,8 @@ namespace Tests
         private static AisHost _host;
         public const string Url = "http://127.0.0.1:8733/AisService/";
         public const string User = "tester";
+        /// <summary>the branch of the user of the calls (AddUser), where the jobs book</summary>
+        public const int BranchId = 1;
 
         public static void EnsureStarted()
         {
@@ -33,7 +40,8 @@ namespace Tests
                 start.Start();
                 start.Join();
                 AppDomain.CurrentDomain.DomainUnload += (s, e) => _host.OnStop();
-                AddUser();
+                using (DBDatabase db = Open())
+                    AddUser(db);
             }
         }
 
@@ -46,20 +54,17 @@ namespace Tests
         }
 
         /// <summary>
-        /// The branch 1, its department D1 and the user of the calls.
+        /// The branch 1, its department D1 and the user of the calls, unless the user is there.
         /// </summary>
-        private static void AddUser()
+        public static void AddUser(DBDatabase db)
         {
-            using (DBDatabase db = Open())
-            {
-                if (db.ExecuteDataTable("select usr_user_code from usr_users where usr_user_code = @user", new[] { "user" }, new object[] { User }, System.Data.CommandType.Text).Rows.Count > 0)
-                    return;
-                db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
-                db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
-                db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
-                db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@user, 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')", new[] { "user" }, new object[] { User });
-                db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@user, 1, 'D1')", new[] { "user" }, new object[] { User });
-            }
+            if (db.ExecuteDataTable("select usr_user_code from usr_users where usr_user_code = @user", new[] { "user" }, new object[] { User }, System.Data.CommandType.Text).Rows.Count > 0)
+                return;
+            db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
+            db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
+            db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
+            db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@user, 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')", new[] { "user" }, new object[] { User });
+            db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@user, 1, 'D1')", new[] { "user" }, new object[] { User });
         }
 
         public static LanvoRo_CallResponse Call(params LanvoRo_Cmd[] cmds)
@@ -157,5 +162,184 @@ namespace Tests
                 cmd.SetXmlParam(xmlParam);
             return cmd;
         }
+
+        #region data
+
+        /// <summary>
+        /// A connection to the host's database, the host started and the table maps loaded as the
+        /// service loads them (a test may read before any call does).
+        /// </summary>
+        public static DBDatabase Database()
+        {
+            EnsureStarted();
+            DBDatabase db = Open();
+            DBC.LoadTablesDefinitions(db);
+            return db;
+        }
+
+        /// <summary>
+        /// The rows of the query; its parameters @p0, @p1... take the values in order.
+        /// </summary>
+        public static DataTable Select(string sql, params object[] values)
+        {
+            using (DBDatabase db = Database())
+                return db.ExecuteDataTable(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
+        }
+
+        /// <summary>
+        /// The one row of the query.
+        /// </summary>
+        public static DataRow Row(string sql, params object[] values)
+        {
+            return Assert.Single(Select(sql, values).Rows.Cast<DataRow>());
+        }
+
+        /// <summary>
+        /// Runs the statement; its parameters @p0, @p1... take the values in order.
+        /// </summary>
+        public static void Exec(string sql, params object[] values)
+        {
+            using (DBDatabase db = Database())
+                db.ExecuteNonQuery(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
+        }
+
+        public static int NextKey(string table, string column)
+        {
+            return Convert.ToInt32(Select(string.Format("select isnull(max({0}), 0) + 1 from {1}", column, table)).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// A code of its own for each test, so that runs on the same database do not meet.
+        /// </summary>
+        public static string NewCode(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 12);
+        }
+
+        /// <summary>
+        /// A new folder of its own under the temporary folder.
+        /// </summary>
+        public static string NewFolder(string prefix)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public static int Actor(string type)
+        {
+            int id = NextKey("act_actors", "act_actor_id");
+            Exec("insert into act_actors (act_actor_id, act_type_code) values (@p0, @p1)", id, type);
+            return id;
+        }
+
+        /// <summary>
+        /// An account of the type for the actor, in the user's branch, written as the jobs write
+        /// them (ids from the server's own counter).
+        /// </summary>
+        public static int Account(string type, int actorId, decimal amount, string currency = "EUR")
+        {
+            using (DBDatabase db = Database())
+            {
+                DataRow row = new TableAccAccounts(DBC.GetTableTypeInstance("acc_accounts"))
+                    .Add(-1, type, BranchId, amount, DateTime.UtcNow, null, currency, actorId).Row;
+                return AisCache.TableIdentity.InsertRowWithIdentity(db, row, "acc_accounts", "a_account_id");
+            }
+        }
+
+        public static DataRow AccountRow(int id)
+        {
+            return Row("select * from acc_accounts where a_account_id = @p0", id);
+        }
+
+        #endregion
+
+        #region commands
+
+        /// <summary>
+        /// A table with the columns given, typed by their names: ids int, dates DateTime, amounts
+        /// decimal, _taken bool, the others string.
+        /// </summary>
+        public static DataTable Table(string name, params string[] columns)
+        {
+            DataTable t = new DataTable(name);
+            foreach (string c in columns)
+            {
+                Type type = c == "id" || c.EndsWith("_id") ? typeof(int)
+                    : c.EndsWith("_date") ? typeof(DateTime)
+                    : c.Contains("amount") || c.Contains("_tf") || c.Contains("_ti") || c.Contains("taxes") || c.Contains("value") || c.Contains("percent") || c.Contains("part") ? typeof(decimal)
+                    : c.EndsWith("_taken") ? typeof(bool)
+                    : typeof(string);
+                t.Columns.Add(c, type);
+            }
+            return t;
+        }
+
+        /// <summary>
+        /// A table of one "id" column with the ids given, as type_table_id.
+        /// </summary>
+        public static DataTable Ids(string name, params int[] ids)
+        {
+            DataTable t = Table(name, "id");
+            foreach (int id in ids)
+                t.Rows.Add(id);
+            return t;
+        }
+
+        /// <summary>
+        /// A command of the type with its op and name (the type's name when null) and a DataSet of
+        /// the tables.
+        /// </summary>
+        public static LanvoRo_Cmd DataSetCmd(AisCommandTypesEnum type, LanvoRoCmdOperationTypesEnum op, string name, params DataTable[] tables)
+        {
+            LanvoRo_Cmd cmd = Cmd<object>(type, op, name, null);
+            DataSet ds = new DataSet();
+            ds.Tables.AddRange(tables);
+            cmd.DataSet = ds;
+            return cmd;
+        }
+
+        /// <summary>
+        /// The call's responses; a call refused as a whole fails the test with its errors.
+        /// </summary>
+        public static LanvoRo_CallResponse CallOk(params LanvoRo_Cmd[] cmds)
+        {
+            LanvoRo_CallResponse response = Call(cmds);
+            Assert.True(response.errors == null, Errors(response.errors));
+            return response;
+        }
+
+        public static void Ok(LanvoRo_CmdResponse response)
+        {
+            Assert.True(response.isok, Errors(response.errors));
+        }
+
+        /// <summary>
+        /// The DataSet of a response that is ok.
+        /// </summary>
+        public static DataSet Result(LanvoRo_CmdResponse response)
+        {
+            Ok(response);
+            return AdoNetHelper.DeserializeDataSet(response.databinary);
+        }
+
+        /// <summary>
+        /// The one error of a response that is not ok.
+        /// </summary>
+        public static LanvoRo_Error Error(LanvoRo_CmdResponse response)
+        {
+            Assert.False(response.isok);
+            return Assert.Single(response.errors);
+        }
+
+        /// <summary>
+        /// The errors as one text, for the message of a failed assertion.
+        /// </summary>
+        public static string Errors(LanvoRo_Errors errors)
+        {
+            return errors == null ? "" : string.Join("; ", errors.Select(e => e.key + " " + e.message + " " + e.extra));
+        }
+
+        #endregion
     }
 }

@@ -4,10 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
-using FastSerializer.Serialization;
 using LanvoRo;
 using NPOI.XSSF.UserModel;
-using QuateNo;
 using Xunit;
 
 namespace Tests
@@ -18,107 +16,40 @@ namespace Tests
     /// </summary>
     public class BordereauxTests
     {
-        private const int Branch = 1;
         private const string Currency = "EUR";
 
         #region data
-
-        /// <summary>
-        /// The service's database, its table maps loaded as the service loads them.
-        /// </summary>
-        private static DBDatabase Db()
-        {
-            AisHost.EnsureStarted();
-            DBDatabase db = new DBDatabase(PridalinConfigurationSection_Databases.GetDefaultConfig());
-            DBC.LoadTablesDefinitions(db);
-            return db;
-        }
-
-        private static DataTable Select(string sql, params object[] values)
-        {
-            using (DBDatabase db = Db())
-                return db.ExecuteDataTable(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
-        }
-
-        private static DataRow Row(string sql, params object[] values)
-        {
-            return Assert.Single(Select(sql, values).Rows.Cast<DataRow>());
-        }
-
-        private static void Exec(string sql, params object[] values)
-        {
-            using (DBDatabase db = Db())
-                db.ExecuteNonQuery(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
-        }
-
-        private static int NextKey(string table, string column)
-        {
-            return Convert.ToInt32(Select(string.Format("select isnull(max({0}), 0) + 1 from {1}", column, table)).Rows[0][0]);
-        }
-
-        /// <summary>
-        /// A code of its own for each test, so that runs on the same database do not meet.
-        /// </summary>
-        private static string NewCode()
-        {
-            return "B" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        }
 
         /// <summary>
         /// A sequence whose counter for all branches stands at the value given.
         /// </summary>
         private static string Sequence(int counter)
         {
-            string code = NewCode();
-            Exec("insert into sq_sequences (sq_sequence_code, sq_l1) values (@p0, @p0)", code);
-            Exec("insert into sq_sequences_counters (sqc_sequence_code, sqc_branch_id, sqc_counter) values (@p0, -1, @p1)", code, counter);
+            string code = AisHost.NewCode("B");
+            AisHost.Exec("insert into sq_sequences (sq_sequence_code, sq_l1) values (@p0, @p0)", code);
+            AisHost.Exec("insert into sq_sequences_counters (sqc_sequence_code, sqc_branch_id, sqc_counter) values (@p0, -1, @p1)", code, counter);
             return code;
         }
 
         private static int Counter(string sequence)
         {
-            return Convert.ToInt32(Row("select sqc_counter from sq_sequences_counters where sqc_sequence_code = @p0 and sqc_branch_id = -1", sequence)[0]);
-        }
-
-        private static int Actor(string type)
-        {
-            int id = NextKey("act_actors", "act_actor_id");
-            Exec("insert into act_actors (act_actor_id, act_type_code) values (@p0, @p1)", id, type);
-            return id;
+            return Convert.ToInt32(AisHost.Row("select sqc_counter from sq_sequences_counters where sqc_sequence_code = @p0 and sqc_branch_id = -1", sequence)[0]);
         }
 
         /// <summary>
-        /// An account written as the jobs write them (ids from the server's own counter).
+        /// An invoice of the client in the currency, on a policy of its own: its account (type I)
+        /// and its acc_invoices row with its last operation and monthly payment status.
         /// </summary>
-        private static int Account(string type, int actorId, decimal amount)
+        private static int Invoice(int clientId, decimal amount, string lastOperation, string monthlyStatus, string currency, out int policyId)
         {
-            using (DBDatabase db = Db())
-            {
-                DataRow row = new TableAccAccounts(DBC.GetTableTypeInstance("acc_accounts"))
-                    .Add(-1, type, Branch, amount, DateTime.UtcNow, null, Currency, actorId).Row;
-                return AisCache.TableIdentity.InsertRowWithIdentity(db, row, "acc_accounts", "a_account_id");
-            }
-        }
-
-        /// <summary>
-        /// An invoice of the client, on a policy of its own: its account (type I) and its
-        /// acc_invoices row with its last operation and monthly payment status.
-        /// </summary>
-        private static int Invoice(int clientId, decimal amount, string lastOperation, string monthlyStatus, out int policyId)
-        {
-            policyId = NextKey("pol_policies", "pol_policy_id");
-            int situationId = NextKey("pol_policies_situations", "pols_policy_situation_id");
-            Exec("insert into pol_policies (pol_policy_id, pol_currency_code, pol_client_id, pol_branch_id) values (@p0, @p1, @p2, @p3)", policyId, Currency, clientId, Branch);
-            Exec("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@p0, @p1, @p2)", situationId, policyId, "POL" + policyId);
-            int id = Account(AccountsTypes.I.ToString(), clientId, amount);
-            Exec("insert into acc_invoices (inv_invoice_id, inv_policy_situation_id, inv_start_date, inv_end_date, inv_ratio, inv_operation_code__last, inv_cr_date, inv_monthly_payment_status_code) " +
+            policyId = AisHost.NextKey("pol_policies", "pol_policy_id");
+            int situationId = AisHost.NextKey("pol_policies_situations", "pols_policy_situation_id");
+            AisHost.Exec("insert into pol_policies (pol_policy_id, pol_currency_code, pol_client_id, pol_branch_id) values (@p0, @p1, @p2, @p3)", policyId, currency, clientId, AisHost.BranchId);
+            AisHost.Exec("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@p0, @p1, @p2)", situationId, policyId, "POL" + policyId);
+            int id = AisHost.Account(AccountsTypes.I.ToString(), clientId, amount, currency);
+            AisHost.Exec("insert into acc_invoices (inv_invoice_id, inv_policy_situation_id, inv_start_date, inv_end_date, inv_ratio, inv_operation_code__last, inv_cr_date, inv_monthly_payment_status_code) " +
                 "values (@p0, @p1, @p2, @p3, 1, @p4, @p2, @p5)", id, situationId, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), lastOperation, monthlyStatus);
             return id;
-        }
-
-        private static DataRow AccountRow(int id)
-        {
-            return Row("select * from acc_accounts where a_account_id = @p0", id);
         }
 
         /// <summary>
@@ -126,7 +57,7 @@ namespace Tests
         /// </summary>
         private static DataTable Table(string name)
         {
-            using (Db())
+            using (AisHost.Database())
                 return DBC.GetTableTypeInstance(name);
         }
 
@@ -142,45 +73,9 @@ namespace Tests
             return r;
         }
 
-        private static DataTable Ids(string name, params int[] ids)
-        {
-            DataTable t = Table(name);
-            foreach (int id in ids)
-                t.Rows.Add(id);
-            return t;
-        }
-
-        private static LanvoRo_Cmd Cmd(AisCommandTypesEnum type, LanvoRoCmdOperationTypesEnum op, string name, params DataTable[] tables)
-        {
-            LanvoRo_Cmd cmd = new LanvoRo_Cmd(false, type, name, op);
-            DataSet ds = new DataSet();
-            ds.Tables.AddRange(tables);
-            cmd.DataSet = ds;
-            return cmd;
-        }
-
         private static LanvoRo_CmdResponse Call(LanvoRo_Cmd cmd)
         {
-            LanvoRo_CallResponse response = AisHost.Call(cmd);
-            Assert.Null(response.errors);
-            return Assert.Single(response.cmds);
-        }
-
-        private static void Ok(LanvoRo_CmdResponse response)
-        {
-            Assert.True(response.isok, response.errors == null ? "" : string.Join("; ", response.errors.Select(e => e.key + " " + e.message)));
-        }
-
-        private static DataSet Result(LanvoRo_CmdResponse response)
-        {
-            Ok(response);
-            return AdoNetHelper.DeserializeDataSet(response.databinary);
-        }
-
-        private static LanvoRo_Error Error(LanvoRo_CmdResponse response)
-        {
-            Assert.False(response.isok);
-            return Assert.Single(response.errors);
+            return Assert.Single(AisHost.CallOk(cmd).cmds);
         }
 
         #endregion
@@ -194,10 +89,10 @@ namespace Tests
         /// </summary>
         private static LanvoRo_Cmd NewBordereau(int companyId, string sequence)
         {
-            int client = Actor("CLI"), policy;
-            int[] invoices = { Invoice(client, 1090m, "CR", null, out policy), Invoice(client, 545m, "CR", null, out policy) };
+            int client = AisHost.Actor("CLI"), policy;
+            int[] invoices = { Invoice(client, 1090m, "CR", null, Currency, out policy), Invoice(client, 545m, "CR", null, Currency, out policy) };
             DataTable accounts = Table("acc_accounts");
-            Add(accounts, "a_account_id", -1, "a_branch_id", Branch, "a_currency_code", Currency, "a_actor_id", companyId);
+            Add(accounts, "a_account_id", -1, "a_branch_id", AisHost.BranchId, "a_currency_code", Currency, "a_actor_id", companyId);
             DataTable bordereaux = Table("acc_bordereaux");
             Add(bordereaux, "bdr_bordereau_id", -1, "bdr_sequence_code", sequence);
             DataTable companies = Table("acc_bordereaux_companies");
@@ -214,13 +109,13 @@ namespace Tests
                     "bdrv_comm", 150m * part, "bdrv_comm_taxes", 30m * part, "bdrv_comm_taxes_broker", 3m * part);
                 Add(taxes, "bdrvt_bordereau_id", -1, "bdrvt_invoice_id", invoices[i - 1], "bdrvt_variable_id", 1, "bdrvt_tax_id", 1, "bdrvt_tax_value", 90m * part);
             }
-            return Cmd(AisCommandTypesEnum.BORDEREAUX, LanvoRoCmdOperationTypesEnum.INSERT_NEW_RETURN_ID, "acc_bordereaux",
+            return AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX, LanvoRoCmdOperationTypesEnum.INSERT_NEW_RETURN_ID, "acc_bordereaux",
                 accounts, bordereaux, companies, details, variables, taxes);
         }
 
         private static int InsertBordereau(int companyId, out string reference)
         {
-            DataRow r = Assert.Single(Result(Call(NewBordereau(companyId, Sequence(0)))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
+            DataRow r = Assert.Single(AisHost.Result(Call(NewBordereau(companyId, Sequence(0)))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
             reference = r.AsString("txt");
             return r.AsInt("id");
         }
@@ -231,34 +126,34 @@ namespace Tests
         private static LanvoRo_Cmd Pay(int companyId, decimal amount, params int[] bordereaux)
         {
             DataTable accounts = Table("acc_accounts");
-            Add(accounts, "a_account_id", -1, "a_branch_id", Branch, "a_amount", amount, "a_currency_code", Currency, "a_actor_id", companyId);
+            Add(accounts, "a_account_id", -1, "a_branch_id", AisHost.BranchId, "a_amount", amount, "a_currency_code", Currency, "a_actor_id", companyId);
             DataTable transactions = Table("acc_transactions");
-            Add(transactions, "atrn_transaction_id", -1, "atrn_payment_code", "VIR", "atrn_obs", "virement", "atrn_branch_id", Branch,
+            Add(transactions, "atrn_transaction_id", -1, "atrn_payment_code", "VIR", "atrn_obs", "virement", "atrn_branch_id", AisHost.BranchId,
                 "atrn_actor_id", companyId, "atrn_user_code", AisHost.User, "atrn_check_out_of_town", false, "atrn_type_code", "P");
-            return Cmd(AisCommandTypesEnum.BORDEREAUX, LanvoRoCmdOperationTypesEnum.S, AccountOperations.P.ToString(),
-                Ids("type_table_id", bordereaux), accounts, transactions);
+            return AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX, LanvoRoCmdOperationTypesEnum.S, AccountOperations.P.ToString(),
+                AisHost.Ids("type_table_id", bordereaux), accounts, transactions);
         }
 
         [Fact]
         public void BordereauIsInsertedWithItsTotalsAndAReferenceFromTheSequence()
         {
-            int company = Actor("CIE");
+            int company = AisHost.Actor("CIE");
             string sequence = Sequence(41);
 
-            DataSet result = Result(Call(NewBordereau(company, sequence)));
+            DataSet result = AisHost.Result(Call(NewBordereau(company, sequence)));
 
             DataRow r = Assert.Single(result.Tables["type_table_id_txt"].Rows.Cast<DataRow>());
             int id = r.AsInt("id");
             Assert.Equal("0000000042", r.AsString("txt"));
             Assert.Equal(42, Counter(sequence));
 
-            DataRow account = AccountRow(id);
+            DataRow account = AisHost.AccountRow(id);
             Assert.Equal(AccountsTypes.B.ToString(), account.AsString("a_type_code"));
             Assert.Equal(1455m, account.AsDecimal("a_amount"));
             Assert.True(account.IsNull("a_lettering"));
             Assert.Equal(company, account.AsInt("a_actor_id"));
 
-            DataRow bdr = Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", id);
+            DataRow bdr = AisHost.Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", id);
             Assert.Equal(1500m, bdr.AsDecimal("bdr_tf"));
             Assert.Equal(135m, bdr.AsDecimal("bdr_taxes"));
             Assert.Equal(15m, bdr.AsDecimal("bdr_taxes_broker"));
@@ -271,28 +166,28 @@ namespace Tests
             Assert.Equal(sequence, bdr.AsString("bdr_sequence_code"));
             Assert.Equal("0000000042", bdr.AsString("bdr_reference"));
 
-            Assert.Equal("PC", Row("select * from acc_bordereaux_companies where bdrcie_bordereau_id = @p0", id).AsString("bdrcie_type_code"));
-            Assert.Equal(2, Select("select * from acc_bordereaux_details where bdrd_bordereau_id = @p0", id).Rows.Count);
-            Assert.Equal(new[] { 1000m, 500m }, Select("select bdrv_tf from acc_bordereaux_variables where bdrv_bordereau_id = @p0 order by bdrv_invoice_id", id)
+            Assert.Equal("PC", AisHost.Row("select * from acc_bordereaux_companies where bdrcie_bordereau_id = @p0", id).AsString("bdrcie_type_code"));
+            Assert.Equal(2, AisHost.Select("select * from acc_bordereaux_details where bdrd_bordereau_id = @p0", id).Rows.Count);
+            Assert.Equal(new[] { 1000m, 500m }, AisHost.Select("select bdrv_tf from acc_bordereaux_variables where bdrv_bordereau_id = @p0 order by bdrv_invoice_id", id)
                 .Rows.Cast<DataRow>().Select(v => v.AsDecimal("bdrv_tf")).ToArray());
-            Assert.Equal(2, Select("select * from acc_bordereaux_variables_taxes where bdrvt_bordereau_id = @p0", id).Rows.Count);
+            Assert.Equal(2, AisHost.Select("select * from acc_bordereaux_variables_taxes where bdrvt_bordereau_id = @p0", id).Rows.Count);
         }
 
         [Fact]
         public void BordereauOfPremiumsOnlyLeavesTheCommissionsOutAndKeepsATypedReference()
         {
-            int company = Actor("CIE");
+            int company = AisHost.Actor("CIE");
             string sequence = Sequence(7);
             LanvoRo_Cmd cmd = NewBordereau(company, sequence);
             cmd.DataSet.Tables["acc_bordereaux_companies"].Rows[0]["bdrcie_type_code"] = "P";
             cmd.DataSet.Tables["acc_bordereaux"].Rows[0]["bdr_reference"] = "MANUEL-1";
 
-            DataRow r = Assert.Single(Result(Call(cmd)).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
+            DataRow r = Assert.Single(AisHost.Result(Call(cmd)).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
 
             Assert.Equal("MANUEL-1", r.AsString("txt"));
             Assert.Equal(7, Counter(sequence));
-            Assert.Equal(1635m, AccountRow(r.AsInt("id")).AsDecimal("a_amount"));
-            DataRow bdr = Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", r.AsInt("id"));
+            Assert.Equal(1635m, AisHost.AccountRow(r.AsInt("id")).AsDecimal("a_amount"));
+            DataRow bdr = AisHost.Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", r.AsInt("id"));
             Assert.Equal(0m, bdr.AsDecimal("bdr_comm"));
             Assert.True(bdr.IsNull("bdr_sequence_code"));
         }
@@ -300,25 +195,25 @@ namespace Tests
         [Fact]
         public void BordereauPaidLettersItsAccountAndKeepsTheOverpaymentForTheClient()
         {
-            int company = Actor("CIE");
+            int company = AisHost.Actor("CIE");
             string reference;
             int id = InsertBordereau(company, out reference);
 
-            Ok(Call(Pay(company, 1500m, id)));
+            AisHost.Ok(Call(Pay(company, 1500m, id)));
 
-            DataRow bordereau = AccountRow(id);
+            DataRow bordereau = AisHost.AccountRow(id);
             int paymentId = bordereau.AsInt("a_lettering");
-            DataRow payment = AccountRow(paymentId);
+            DataRow payment = AisHost.AccountRow(paymentId);
             Assert.Equal(AccountsTypes.P.ToString(), payment.AsString("a_type_code"));
             Assert.Equal(-1500m, payment.AsDecimal("a_amount"));
             Assert.Equal(paymentId, payment.AsInt("a_lettering"));
-            Assert.Equal(AccountOperations.P.ToString(), Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", id).AsString("bdr_operation_code"));
-            Assert.Equal(company, Row("select * from acc_transactions where atrn_transaction_id = @p0", paymentId).AsInt("atrn_actor_id"));
+            Assert.Equal(AccountOperations.P.ToString(), AisHost.Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", id).AsString("bdr_operation_code"));
+            Assert.Equal(company, AisHost.Row("select * from acc_transactions where atrn_transaction_id = @p0", paymentId).AsInt("atrn_actor_id"));
 
-            DataRow kept = Row("select * from acc_payments where pay_lettering = @p0", paymentId);
+            DataRow kept = AisHost.Row("select * from acc_payments where pay_lettering = @p0", paymentId);
             Assert.Equal(AisHost.User, kept.AsString("pay_user_code"));
             Assert.False(kept.AsBool("pay_taken"));
-            DataRow credit = AccountRow(kept.AsInt("pay_payment_id"));
+            DataRow credit = AisHost.AccountRow(kept.AsInt("pay_payment_id"));
             Assert.Equal(AccountsTypes.CP.ToString(), credit.AsString("a_type_code"));
             Assert.Equal(-45m, credit.AsDecimal("a_amount"));
             Assert.Equal(paymentId, credit.AsInt("a_lettering"));
@@ -327,36 +222,36 @@ namespace Tests
         [Fact]
         public void BordereauPaymentBelowItsTotalIsRefused()
         {
-            int company = Actor("CIE");
+            int company = AisHost.Actor("CIE");
             string reference;
             int id = InsertBordereau(company, out reference);
-            int accounts = Convert.ToInt32(Row("select count(*) from acc_accounts")[0]);
+            int accounts = Convert.ToInt32(AisHost.Row("select count(*) from acc_accounts")[0]);
 
-            LanvoRo_Error error = Error(Call(Pay(company, 1000m, id)));
+            LanvoRo_Error error = AisHost.Error(Call(Pay(company, 1000m, id)));
 
             Assert.Equal("Partial pay in not implemented !", error.message);
-            Assert.True(AccountRow(id).IsNull("a_lettering"));
-            Assert.Equal(AccountOperations.IS.ToString(), Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", id).AsString("bdr_operation_code"));
-            Assert.Equal(accounts, Convert.ToInt32(Row("select count(*) from acc_accounts")[0]));
+            Assert.True(AisHost.AccountRow(id).IsNull("a_lettering"));
+            Assert.Equal(AccountOperations.IS.ToString(), AisHost.Row("select * from acc_bordereaux where bdr_bordereau_id = @p0", id).AsString("bdr_operation_code"));
+            Assert.Equal(accounts, Convert.ToInt32(AisHost.Row("select count(*) from acc_accounts")[0]));
         }
 
         [Fact]
         public void BordereauIsDeletedWithItsDetailsAndAccount()
         {
-            int company = Actor("CIE");
+            int company = AisHost.Actor("CIE");
             string reference;
             int deleted = InsertBordereau(company, out reference);
             int kept = InsertBordereau(company, out reference);
 
-            LanvoRo_CmdResponse response = Call(Cmd(AisCommandTypesEnum.BORDEREAUX, LanvoRoCmdOperationTypesEnum.DELETE, "acc_bordereaux", Ids("type_table_id", deleted)));
+            LanvoRo_CmdResponse response = Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX, LanvoRoCmdOperationTypesEnum.DELETE, "acc_bordereaux", AisHost.Ids("type_table_id", deleted)));
 
-            Ok(response);
+            AisHost.Ok(response);
             Assert.Null(response.databinary);
-            Assert.Empty(Select("select * from acc_bordereaux where bdr_bordereau_id = @p0", deleted).Rows);
-            Assert.Empty(Select("select * from acc_bordereaux_variables where bdrv_bordereau_id = @p0", deleted).Rows);
-            Assert.Empty(Select("select * from acc_accounts where a_account_id = @p0", deleted).Rows);
-            Assert.Single(Select("select * from acc_bordereaux where bdr_bordereau_id = @p0", kept).Rows);
-            Assert.Equal(2, Select("select * from acc_bordereaux_variables where bdrv_bordereau_id = @p0", kept).Rows.Count);
+            Assert.Empty(AisHost.Select("select * from acc_bordereaux where bdr_bordereau_id = @p0", deleted).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_bordereaux_variables where bdrv_bordereau_id = @p0", deleted).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_accounts where a_account_id = @p0", deleted).Rows);
+            Assert.Single(AisHost.Select("select * from acc_bordereaux where bdr_bordereau_id = @p0", kept).Rows);
+            Assert.Equal(2, AisHost.Select("select * from acc_bordereaux_variables where bdrv_bordereau_id = @p0", kept).Rows.Count);
         }
 
         #endregion
@@ -371,7 +266,7 @@ namespace Tests
         private static LanvoRo_Cmd NewClBordereau(int[] companies, int[] claimsAccounts, string sequence)
         {
             DataTable header = Table("acc_cl_bordereaux");
-            Add(header, "clb_bordereau_id", -1, "clb_branch_id", Branch, "clb_user_code", AisHost.User, "clb_operation_utc_date", DateTime.UtcNow,
+            Add(header, "clb_bordereau_id", -1, "clb_branch_id", AisHost.BranchId, "clb_user_code", AisHost.User, "clb_operation_utc_date", DateTime.UtcNow,
                 "clb_payments", true, "clb_recoveries", true, "clb_currency_code", Currency, "clb_sequence_code", sequence);
             DataTable selected = Table("acc_cl_bordereaux_companies");
             foreach (int c in companies)
@@ -388,46 +283,46 @@ namespace Tests
             accounts.Rows.Add(claimsAccounts[2], companies[1], 0m, 250m);
             accounts.Rows.Add(claimsAccounts[3], companies[2], 0m, 0m);
             accounts.Rows.Add(claimsAccounts[4], companies[2], 0m, 0m);
-            return Cmd(AisCommandTypesEnum.BORDEREAUX_CL, LanvoRoCmdOperationTypesEnum.INSERT, "acc_cl_bordereaux", header, selected, variables, accounts);
+            return AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_CL, LanvoRoCmdOperationTypesEnum.INSERT, "acc_cl_bordereaux", header, selected, variables, accounts);
         }
 
         [Fact]
         public void ClBordereauGivesOneAccountToEachCompanyWithATotalAndIsDeleted()
         {
-            int[] companies = { Actor("CIE"), Actor("CIE"), Actor("CIE") };
-            int client = Actor("CLI");
-            int[] claims = Enumerable.Range(0, 5).Select(i => Account(AccountsTypes.T.ToString(), client, 10m)).ToArray();
+            int[] companies = { AisHost.Actor("CIE"), AisHost.Actor("CIE"), AisHost.Actor("CIE") };
+            int client = AisHost.Actor("CLI");
+            int[] claims = Enumerable.Range(0, 5).Select(i => AisHost.Account(AccountsTypes.T.ToString(), client, 10m)).ToArray();
             string sequence = Sequence(4);
 
-            DataRow r = Assert.Single(Result(Call(NewClBordereau(companies, claims, sequence))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
+            DataRow r = Assert.Single(AisHost.Result(Call(NewClBordereau(companies, claims, sequence))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
 
             int id = r.AsInt("id");
             Assert.Equal("0000000005", r.AsString("txt"));
-            Assert.Equal("0000000005", Row("select * from acc_cl_bordereaux where clb_bordereau_id = @p0", id).AsString("clb_reference"));
-            DataTable accounts = Select("select a.*, clba_operation_code from acc_cl_bordereaux_accounts inner join acc_accounts a on a_account_id = clba_account_id " +
+            Assert.Equal("0000000005", AisHost.Row("select * from acc_cl_bordereaux where clb_bordereau_id = @p0", id).AsString("clb_reference"));
+            DataTable accounts = AisHost.Select("select a.*, clba_operation_code from acc_cl_bordereaux_accounts inner join acc_accounts a on a_account_id = clba_account_id " +
                 "where clba_bordereau_id = @p0 order by a_actor_id", id);
             Assert.Equal(new[] { companies[0], companies[1] }, accounts.Rows.Cast<DataRow>().Select(a => a.AsInt("a_actor_id")).ToArray());
             Assert.Equal(new[] { -200m, 250m }, accounts.Rows.Cast<DataRow>().Select(a => a.AsDecimal("a_amount")).ToArray());
             Assert.All(accounts.Rows.Cast<DataRow>(), a => Assert.Equal(AccountsTypes.CB.ToString(), a.AsString("a_type_code")));
             Assert.All(accounts.Rows.Cast<DataRow>(), a => Assert.Equal(AccountOperations.IS.ToString(), a.AsString("clba_operation_code")));
             int first = accounts.Rows[0].AsInt("a_account_id");
-            Assert.Equal(new[] { claims[0], claims[1] }, Select("select clbad_account_id__payrec from acc_cl_bordereaux_accounts_details where clbad_bordereau_id = @p0 and clbad_account_id = @p1 order by 1", id, first)
+            Assert.Equal(new[] { claims[0], claims[1] }, AisHost.Select("select clbad_account_id__payrec from acc_cl_bordereaux_accounts_details where clbad_bordereau_id = @p0 and clbad_account_id = @p1 order by 1", id, first)
                 .Rows.Cast<DataRow>().Select(d => d.AsInt("clbad_account_id__payrec")).ToArray());
-            Assert.Equal(3, Select("select * from acc_cl_bordereaux_companies where clbcie_bordereau_id = @p0", id).Rows.Count);
-            Assert.Single(Select("select * from acc_cl_bordereaux_variables where clbvar_bordereau_id = @p0", id).Rows);
+            Assert.Equal(3, AisHost.Select("select * from acc_cl_bordereaux_companies where clbcie_bordereau_id = @p0", id).Rows.Count);
+            Assert.Single(AisHost.Select("select * from acc_cl_bordereaux_variables where clbvar_bordereau_id = @p0", id).Rows);
 
-            Ok(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_CL, LanvoRoCmdOperationTypesEnum.DELETE, "acc_cl_bordereaux", Ids("type_table_id", id))));
+            AisHost.Ok(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_CL, LanvoRoCmdOperationTypesEnum.DELETE, "acc_cl_bordereaux", AisHost.Ids("type_table_id", id))));
 
-            Assert.Empty(Select("select * from acc_cl_bordereaux where clb_bordereau_id = @p0", id).Rows);
-            Assert.Empty(Select("select * from acc_cl_bordereaux_accounts where clba_bordereau_id = @p0", id).Rows);
-            Assert.Empty(Select("select * from acc_accounts where a_account_id = @p0", first).Rows);
-            Assert.Single(Select("select * from acc_accounts where a_account_id = @p0", claims[0]).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_cl_bordereaux where clb_bordereau_id = @p0", id).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_cl_bordereaux_accounts where clba_bordereau_id = @p0", id).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_accounts where a_account_id = @p0", first).Rows);
+            Assert.Single(AisHost.Select("select * from acc_accounts where a_account_id = @p0", claims[0]).Rows);
         }
 
         [Fact]
         public void ClBordereauOtherOperationIsNotImplemented()
         {
-            LanvoRo_Error error = Error(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_CL, LanvoRoCmdOperationTypesEnum.UPDATE, "acc_cl_bordereaux", Ids("type_table_id", 1))));
+            LanvoRo_Error error = AisHost.Error(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_CL, LanvoRoCmdOperationTypesEnum.UPDATE, "acc_cl_bordereaux", AisHost.Ids("type_table_id", 1))));
 
             Assert.Equal(LanvoRoErrorTypesEnum.NOT_IMPLEMENTED, error.type);
         }
@@ -439,7 +334,7 @@ namespace Tests
         private static DataTable TrnHeader(string sequence, string reference)
         {
             DataTable header = Table("acc_trn_bordereaux");
-            Add(header, "trnb_bordereau_id", -1, "trnb_branch_id", Branch, "trnb_currency_code", Currency, "trnb_user_code", AisHost.User,
+            Add(header, "trnb_bordereau_id", -1, "trnb_branch_id", AisHost.BranchId, "trnb_currency_code", Currency, "trnb_user_code", AisHost.User,
                 "trnb_operation_utc_date", new DateTime(2024, 3, 1, 10, 0, 0), "trnb_obs", "virements de mars", "trnb_tmp", false,
                 "trnb_amount_db", 0m, "trnb_amount_cr", 300m, "trnb_db", false, "trnb_cr", true, "trnb_sequence_code", sequence, "trnb_reference", reference);
             return header;
@@ -448,65 +343,65 @@ namespace Tests
         [Fact]
         public void TrnBordereauIsInsertedUpdatedWithItsReferenceKeptAndDeleted()
         {
-            int[] companies = { Actor("CIE"), Actor("CIE") };
+            int[] companies = { AisHost.Actor("CIE"), AisHost.Actor("CIE") };
             string sequence = Sequence(99);
             DataTable trnCompanies = Table("acc_trn_bordereaux_companies");
             Add(trnCompanies, "trnbcie_bordereau_id", -1, "trnbcie_company_id", companies[0]);
             Add(trnCompanies, "trnbcie_bordereau_id", -1, "trnbcie_company_id", companies[1]);
             DataTable departments = Table("acc_trn_bordereaux_departments");
-            Add(departments, "trnbdep_bordereau_id", -1, "trnbdep_branch_id", Branch, "trnbdep_department_code", "D1");
+            Add(departments, "trnbdep_bordereau_id", -1, "trnbdep_branch_id", AisHost.BranchId, "trnbdep_department_code", "D1");
 
             // A reference typed by the client is replaced by the sequence's number.
-            DataRow r = Assert.Single(Result(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.INSERT, "acc_trn_bordereaux",
+            DataRow r = Assert.Single(AisHost.Result(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.INSERT, "acc_trn_bordereaux",
                 TrnHeader(sequence, "TAPE"), trnCompanies, departments))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
 
             int id = r.AsInt("id");
             Assert.Equal("0000000100", r.AsString("txt"));
-            DataRow saved = Row("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id);
+            DataRow saved = AisHost.Row("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id);
             Assert.Equal("0000000100", saved.AsString("trnb_reference"));
-            Assert.Equal(new[] { companies[0], companies[1] }, Select("select trnbcie_company_id from acc_trn_bordereaux_companies where trnbcie_bordereau_id = @p0 order by 1", id)
+            Assert.Equal(new[] { companies[0], companies[1] }, AisHost.Select("select trnbcie_company_id from acc_trn_bordereaux_companies where trnbcie_bordereau_id = @p0 order by 1", id)
                 .Rows.Cast<DataRow>().Select(c => c.AsInt("trnbcie_company_id")).ToArray());
-            Assert.Single(Select("select * from acc_trn_bordereaux_departments where trnbdep_bordereau_id = @p0", id).Rows);
+            Assert.Single(AisHost.Select("select * from acc_trn_bordereaux_departments where trnbdep_bordereau_id = @p0", id).Rows);
 
             // The update keeps the reference: no number is drawn.
-            DataTable loaded = Select("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id);
+            DataTable loaded = AisHost.Select("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id);
             loaded.TableName = "acc_trn_bordereaux";
             loaded.Rows[0]["trnb_obs"] = "virements de mars, revus";
-            Ok(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.UPDATE, "acc_trn_bordereaux", loaded)));
+            AisHost.Ok(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.UPDATE, "acc_trn_bordereaux", loaded)));
 
-            saved = Row("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id);
+            saved = AisHost.Row("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id);
             Assert.Equal("virements de mars, revus", saved.AsString("trnb_obs"));
             Assert.Equal("0000000100", saved.AsString("trnb_reference"));
             Assert.Equal(100, Counter(sequence));
 
-            Ok(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.DELETE, "acc_trn_bordereaux", Ids("type_table_id", id))));
+            AisHost.Ok(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.DELETE, "acc_trn_bordereaux", AisHost.Ids("type_table_id", id))));
 
-            Assert.Empty(Select("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id).Rows);
-            Assert.Empty(Select("select * from acc_trn_bordereaux_companies where trnbcie_bordereau_id = @p0", id).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", id).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_trn_bordereaux_companies where trnbcie_bordereau_id = @p0", id).Rows);
         }
 
         [Fact]
         public void TrnBordereauUpdateWithoutReferenceDrawsOne()
         {
             string sequence = Sequence(0);
-            DataRow r = Assert.Single(Result(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.INSERT, "acc_trn_bordereaux",
+            DataRow r = Assert.Single(AisHost.Result(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.INSERT, "acc_trn_bordereaux",
                 TrnHeader(null, "TAPE")))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
             Assert.Equal("TAPE", r.AsString("txt"));
 
-            DataTable loaded = Select("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", r.AsInt("id"));
+            DataTable loaded = AisHost.Select("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", r.AsInt("id"));
             loaded.TableName = "acc_trn_bordereaux";
             loaded.Rows[0]["trnb_sequence_code"] = sequence;
             loaded.Rows[0]["trnb_reference"] = DBNull.Value;
-            Ok(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.UPDATE, "acc_trn_bordereaux", loaded)));
+            AisHost.Ok(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.UPDATE, "acc_trn_bordereaux", loaded)));
 
-            Assert.Equal("0000000001", Row("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", r.AsInt("id")).AsString("trnb_reference"));
+            Assert.Equal("0000000001", AisHost.Row("select * from acc_trn_bordereaux where trnb_bordereau_id = @p0", r.AsInt("id")).AsString("trnb_reference"));
             Assert.Equal(1, Counter(sequence));
         }
 
         [Fact]
         public void TrnBordereauWrongCommandNameAnswersWrongCode()
         {
-            LanvoRo_Error error = Error(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.INSERT, "acc_bordereaux", TrnHeader(null, "X"))));
+            LanvoRo_Error error = AisHost.Error(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_TRN, LanvoRoCmdOperationTypesEnum.INSERT, "acc_bordereaux", TrnHeader(null, "X"))));
 
             Assert.Equal(LanvoRoErrorTypesEnum.WrongCode, error.type);
             Assert.Equal("Command name acc_bordereaux not implemented !", error.message);
@@ -524,29 +419,17 @@ namespace Tests
         /// </summary>
         private static int DebitedInvoice(string holder, string iban, decimal amount, string lastOperation, string monthlyStatus, out int clientId, out int policyId)
         {
-            clientId = Actor("CLI");
-            int addressId = NextKey("adr_addresses", "adr_address_id");
-            Exec("insert into adr_addresses (adr_address_id, adr_complete_name) values (@p0, @p1)", addressId, holder);
-            Exec("update act_actors set act_address_id = @p0 where act_actor_id = @p1", addressId, clientId);
-            policyId = NextKey("pol_policies", "pol_policy_id");
-            int situationId = NextKey("pol_policies_situations", "pols_policy_situation_id");
-            Exec("insert into pol_policies (pol_policy_id, pol_currency_code, pol_client_id, pol_branch_id) values (@p0, @p1, @p2, @p3)", policyId, Xpf, clientId, Branch);
-            Exec("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@p0, @p1, @p2)", situationId, policyId, "POL" + policyId);
+            clientId = AisHost.Actor("CLI");
+            int addressId = AisHost.NextKey("adr_addresses", "adr_address_id");
+            AisHost.Exec("insert into adr_addresses (adr_address_id, adr_complete_name) values (@p0, @p1)", addressId, holder);
+            AisHost.Exec("update act_actors set act_address_id = @p0 where act_actor_id = @p1", addressId, clientId);
+            int id = Invoice(clientId, amount, lastOperation, monthlyStatus, Xpf, out policyId);
             if (iban != null)
             {
-                Exec("insert into act_accounts (aacc_account_number, aacc_actor_id, aacc_holder, aacc_bic) values (@p0, @p1, @p2, 'CEPAFRPP751')", iban, clientId, holder);
-                Exec("insert into pol_policies_accounts (polacc_policy_id, polacc_account_number, polacc_mandate_reference, polacc_mandate_date) values (@p0, @p1, @p2, @p3)",
+                AisHost.Exec("insert into act_accounts (aacc_account_number, aacc_actor_id, aacc_holder, aacc_bic) values (@p0, @p1, @p2, 'CEPAFRPP751')", iban, clientId, holder);
+                AisHost.Exec("insert into pol_policies_accounts (polacc_policy_id, polacc_account_number, polacc_mandate_reference, polacc_mandate_date) values (@p0, @p1, @p2, @p3)",
                     policyId, iban, "MDT" + policyId, new DateTime(2024, 2, 1));
             }
-            int id;
-            using (DBDatabase db = Db())
-            {
-                DataRow row = new TableAccAccounts(DBC.GetTableTypeInstance("acc_accounts"))
-                    .Add(-1, AccountsTypes.I.ToString(), Branch, amount, DateTime.UtcNow, null, Xpf, clientId).Row;
-                id = AisCache.TableIdentity.InsertRowWithIdentity(db, row, "acc_accounts", "a_account_id");
-            }
-            Exec("insert into acc_invoices (inv_invoice_id, inv_policy_situation_id, inv_start_date, inv_end_date, inv_ratio, inv_operation_code__last, inv_cr_date, inv_monthly_payment_status_code) " +
-                "values (@p0, @p1, @p2, @p3, 1, @p4, @p2, @p5)", id, situationId, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), lastOperation, monthlyStatus);
             return id;
         }
 
@@ -562,34 +445,34 @@ namespace Tests
         private static LanvoRo_Cmd NewMPayBordereau(string sequence, params int[] invoices)
         {
             DataTable header = Table("acc_mpay_bordereaux");
-            Add(header, "mpayb_bordereau_id", -1, "mpayb_sequence_code", sequence, "mpayb_branch_id", Branch, "mpayb_currency_code", Xpf,
+            Add(header, "mpayb_bordereau_id", -1, "mpayb_sequence_code", sequence, "mpayb_branch_id", AisHost.BranchId, "mpayb_currency_code", Xpf,
                 "mpayb_user_code", AisHost.User, "mpayb_status_code", MPayBordereauxStatuses.P.ToString());
             DataTable details = Table("acc_mpay_bordereaux_details");
             foreach (int invoice in invoices)
                 Add(details, "mpaybd_bordereau_id", -1, "mpaybd_invoice_id", invoice);
             DataTable banks = Table("acc_mpay_bordereaux_banks");
             Add(banks, "mpaybb_bordereau_id", -1, "mpaybb_bank_id", 1);
-            return Cmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.INSERT, "acc_mpay_bordereaux", header, details, banks);
+            return AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.INSERT, "acc_mpay_bordereaux", header, details, banks);
         }
 
         private static int InsertMPayBordereau(params int[] invoices)
         {
-            return Assert.Single(Result(Call(NewMPayBordereau(Sequence(0), invoices))).Tables["type_table_id_txt"].Rows.Cast<DataRow>()).AsInt("id");
+            return Assert.Single(AisHost.Result(Call(NewMPayBordereau(Sequence(0), invoices))).Tables["type_table_id_txt"].Rows.Cast<DataRow>()).AsInt("id");
         }
 
         private static LanvoRo_CmdResponse Move(int bordereauId, MPayBordereauxStatuses status)
         {
-            return Call(Cmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.UPDATE, status.ToString(), Ids("type_table_id", bordereauId)));
+            return Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.UPDATE, status.ToString(), AisHost.Ids("type_table_id", bordereauId)));
         }
 
         private static DataRow MPayBordereau(int id)
         {
-            return Row("select * from acc_mpay_bordereaux where mpayb_bordereau_id = @p0", id);
+            return AisHost.Row("select * from acc_mpay_bordereaux where mpayb_bordereau_id = @p0", id);
         }
 
         private static string MonthlyStatus(int invoiceId)
         {
-            return Row("select inv_monthly_payment_status_code from acc_invoices where inv_invoice_id = @p0", invoiceId).AsNullableString("inv_monthly_payment_status_code");
+            return AisHost.Row("select inv_monthly_payment_status_code from acc_invoices where inv_invoice_id = @p0", invoiceId).AsNullableString("inv_monthly_payment_status_code");
         }
 
         [Fact]
@@ -600,59 +483,59 @@ namespace Tests
             int unpaid = DebitedInvoice("Bob", null, 800m, InvoicesOperations.EC.ToString(), InvoiceMonthlyPaymentsStatuses.TOCOLL.ToString(), out unpaidClient, out unpaidPolicy);
             string sequence = Sequence(11);
 
-            DataRow r = Assert.Single(Result(Call(NewMPayBordereau(sequence, paid, unpaid))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
+            DataRow r = Assert.Single(AisHost.Result(Call(NewMPayBordereau(sequence, paid, unpaid))).Tables["type_table_id_txt"].Rows.Cast<DataRow>());
             int id = r.AsInt("id");
             Assert.Equal("0000000012", r.AsString("txt"));
             DataRow bordereau = MPayBordereau(id);
             Assert.Equal(MPayBordereauxStatuses.P.ToString(), bordereau.AsString("mpayb_status_code"));
             Assert.Equal(DateTime.UtcNow.Date, bordereau.AsDateTime("mpayb_cr_date"));
-            Assert.Equal(2, Select("select * from acc_mpay_bordereaux_details where mpaybd_bordereau_id = @p0", id).Rows.Count);
-            Assert.Single(Select("select * from acc_mpay_bordereaux_banks where mpaybb_bordereau_id = @p0", id).Rows);
+            Assert.Equal(2, AisHost.Select("select * from acc_mpay_bordereaux_details where mpaybd_bordereau_id = @p0", id).Rows.Count);
+            Assert.Single(AisHost.Select("select * from acc_mpay_bordereaux_banks where mpaybb_bordereau_id = @p0", id).Rows);
 
-            Ok(Move(id, MPayBordereauxStatuses.S));
+            AisHost.Ok(Move(id, MPayBordereauxStatuses.S));
             Assert.Equal(MPayBordereauxStatuses.S.ToString(), MPayBordereau(id).AsString("mpayb_status_code"));
             Assert.False(MPayBordereau(id).IsNull("mpayb_s_date"));
             Assert.Equal("S", MonthlyStatus(paid));
             Assert.Equal("S", MonthlyStatus(unpaid));
 
-            Ok(Move(id, MPayBordereauxStatuses.C));
+            AisHost.Ok(Move(id, MPayBordereauxStatuses.C));
             Assert.Equal(MPayBordereauxStatuses.C.ToString(), MPayBordereau(id).AsString("mpayb_status_code"));
             string obs = "Mensualisations - 0000000012";
 
             // The paid invoice (last operation T): a cashing of its amount that letters the invoice,
             // a payment transaction, the operation C and the status M.
-            DataRow cashing = Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CH'", paidClient);
+            DataRow cashing = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CH'", paidClient);
             int cashingId = cashing.AsInt("a_account_id");
             Assert.Equal(-1200m, cashing.AsDecimal("a_amount"));
             Assert.Equal(cashingId, cashing.AsInt("a_lettering"));
-            Assert.Equal(cashingId, AccountRow(paid).AsInt("a_lettering"));
-            DataRow transaction = Row("select * from acc_transactions where atrn_transaction_id = @p0", cashingId);
+            Assert.Equal(cashingId, AisHost.AccountRow(paid).AsInt("a_lettering"));
+            DataRow transaction = AisHost.Row("select * from acc_transactions where atrn_transaction_id = @p0", cashingId);
             Assert.Equal("MP", transaction.AsString("atrn_payment_code"));
             Assert.Equal("P", transaction.AsString("atrn_type_code"));
             Assert.Equal(obs, transaction.AsString("atrn_obs"));
             Assert.Equal(AisHost.User, transaction.AsString("atrn_user_code"));
-            DataRow operation = Row("select * from acc_invoices_operations where invop_invoice_id = @p0", paid);
+            DataRow operation = AisHost.Row("select * from acc_invoices_operations where invop_invoice_id = @p0", paid);
             Assert.Equal(InvoicesOperations.C.ToString(), operation.AsString("invop_operation_code"));
             Assert.Equal(obs, operation.AsString("invop_obs"));
             Assert.Equal(InvoiceMonthlyPaymentsStatuses.M.ToString(), MonthlyStatus(paid));
-            Assert.Empty(Select("select * from acc_advances where adv_lettering = @p0", cashingId).Rows);
+            Assert.Empty(AisHost.Select("select * from acc_advances where adv_lettering = @p0", cashingId).Rows);
 
             // The other invoice: its cashing is kept as an advance on its policy, lettered with it.
-            cashing = Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CH'", unpaidClient);
+            cashing = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CH'", unpaidClient);
             cashingId = cashing.AsInt("a_account_id");
             Assert.Equal(-800m, cashing.AsDecimal("a_amount"));
-            DataRow credit = Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CR'", unpaidClient);
+            DataRow credit = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CR'", unpaidClient);
             Assert.Equal(-800m, credit.AsDecimal("a_amount"));
             Assert.Equal(cashingId, credit.AsInt("a_lettering"));
-            DataRow advance = Row("select * from acc_advances where adv_advance_id = @p0", credit.AsInt("a_account_id"));
+            DataRow advance = AisHost.Row("select * from acc_advances where adv_advance_id = @p0", credit.AsInt("a_account_id"));
             Assert.Equal(unpaidPolicy, advance.AsInt("adv_policy_id"));
             Assert.Equal(cashingId, advance.AsInt("adv_lettering"));
-            Assert.Equal("S", Row("select * from acc_transactions where atrn_transaction_id = @p0", cashingId).AsString("atrn_type_code"));
-            Assert.True(AccountRow(unpaid).IsNull("a_lettering"));
-            Assert.Empty(Select("select * from acc_invoices_operations where invop_invoice_id = @p0", unpaid).Rows);
+            Assert.Equal("S", AisHost.Row("select * from acc_transactions where atrn_transaction_id = @p0", cashingId).AsString("atrn_type_code"));
+            Assert.True(AisHost.AccountRow(unpaid).IsNull("a_lettering"));
+            Assert.Empty(AisHost.Select("select * from acc_invoices_operations where invop_invoice_id = @p0", unpaid).Rows);
             Assert.Equal("S", MonthlyStatus(unpaid));
 
-            Ok(Move(id, MPayBordereauxStatuses.A));
+            AisHost.Ok(Move(id, MPayBordereauxStatuses.A));
             Assert.Equal(MPayBordereauxStatuses.A.ToString(), MPayBordereau(id).AsString("mpayb_status_code"));
             Assert.False(MPayBordereau(id).IsNull("mpayb_a_date"));
         }
@@ -663,10 +546,10 @@ namespace Tests
             int toCollect = DebitedInvoice(InvoicesOperations.T.ToString(), InvoiceMonthlyPaymentsStatuses.TOCOLL.ToString());
             int rescheduled = DebitedInvoice(InvoicesOperations.T.ToString(), InvoiceMonthlyPaymentsStatuses.REPROG.ToString());
             int id = InsertMPayBordereau(toCollect, rescheduled);
-            Ok(Move(id, MPayBordereauxStatuses.S));
+            AisHost.Ok(Move(id, MPayBordereauxStatuses.S));
             Assert.Equal("S", MonthlyStatus(rescheduled));
 
-            Ok(Move(id, MPayBordereauxStatuses.AN));
+            AisHost.Ok(Move(id, MPayBordereauxStatuses.AN));
 
             DataRow bordereau = MPayBordereau(id);
             Assert.Equal(MPayBordereauxStatuses.AN.ToString(), bordereau.AsString("mpayb_status_code"));
@@ -680,7 +563,7 @@ namespace Tests
         {
             int id = InsertMPayBordereau(DebitedInvoice(InvoicesOperations.T.ToString(), InvoiceMonthlyPaymentsStatuses.TOCOLL.ToString()));
 
-            LanvoRo_Error error = Error(Move(id, MPayBordereauxStatuses.A));
+            LanvoRo_Error error = AisHost.Error(Move(id, MPayBordereauxStatuses.A));
 
             Assert.Equal(LanvoRoErrorTypesEnum.DataModification, error.type);
             Assert.Equal("MSG_ERR_BDR_WRONG_STATUS", error.key);
@@ -694,16 +577,16 @@ namespace Tests
             int invoice = DebitedInvoice(InvoicesOperations.T.ToString(), InvoiceMonthlyPaymentsStatuses.TOCOLL.ToString());
             int id = InsertMPayBordereau(invoice);
 
-            Assert.Equal("MSG_ERR_BDR_WRONG_STATUS", Error(Move(id, MPayBordereauxStatuses.C)).key);
+            Assert.Equal("MSG_ERR_BDR_WRONG_STATUS", AisHost.Error(Move(id, MPayBordereauxStatuses.C)).key);
 
             Assert.Equal(MPayBordereauxStatuses.P.ToString(), MPayBordereau(id).AsString("mpayb_status_code"));
-            Assert.True(AccountRow(invoice).IsNull("a_lettering"));
+            Assert.True(AisHost.AccountRow(invoice).IsNull("a_lettering"));
         }
 
         [Fact]
         public void MPayBordereauUnknownAnswersItemNotFound()
         {
-            LanvoRo_Error error = Error(Move(-5, MPayBordereauxStatuses.S));
+            LanvoRo_Error error = AisHost.Error(Move(-5, MPayBordereauxStatuses.S));
 
             Assert.Equal(LanvoRoErrorTypesEnum.WrongCode, error.type);
             Assert.Equal("MSG_ERR_ITEM_NOT_FOUND", error.key);
@@ -734,7 +617,7 @@ namespace Tests
         [Fact]
         public void MPayBordereauSepaExportWritesAValidPain008AndTheRejectedDebtor()
         {
-            Exec("update nm_payment_modes set pmt_creditor_name = @p0, pmt_creditor_identifier = @p1, pmt_iban = @p2, pmt_bic = @p3, pmt_country_code = 'PF', pmt_file_name = @p4 " +
+            AisHost.Exec("update nm_payment_modes set pmt_creditor_name = @p0, pmt_creditor_identifier = @p1, pmt_iban = @p2, pmt_bic = @p3, pmt_country_code = 'PF', pmt_file_name = @p4 " +
                 "where pmt_monthly_payment = 1", "Cabinet de courtage", "FR12ZZZ123456", "FR7630006000011234567890189", "AGRIFRPP882", "Prelevements");
             int client, policy;
             int alice = DebitedInvoice("Alice Martin", "FR1420041010050500013M02606", 12000m, "T", "TOCOLL", out client, out policy);
@@ -742,7 +625,7 @@ namespace Tests
             int carol = DebitedInvoice("Carol Petit", null, 4300m, "T", "TOCOLL", out client, out policy);
             int id = InsertMPayBordereau(alice, bob, carol);
 
-            DataSet result = Result(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.S, "acc_mpay_bordereaux", Ids("type_table_id", id))));
+            DataSet result = AisHost.Result(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.S, "acc_mpay_bordereaux", AisHost.Ids("type_table_id", id))));
 
             DataRow file = Assert.Single(result.Tables[0].Rows.Cast<DataRow>());
             Assert.True(file.IsNull("SepaErrors"), file.AsNullableString("SepaErrors"));
@@ -790,19 +673,19 @@ namespace Tests
         [Fact]
         public void MPayBordereauSepaExportWithoutCreditorAccountIsRefused()
         {
-            string iban = Row("select pmt_iban from nm_payment_modes where pmt_monthly_payment = 1").AsNullableString("pmt_iban");
-            Exec("update nm_payment_modes set pmt_iban = null where pmt_monthly_payment = 1");
+            string iban = AisHost.Row("select pmt_iban from nm_payment_modes where pmt_monthly_payment = 1").AsNullableString("pmt_iban");
+            AisHost.Exec("update nm_payment_modes set pmt_iban = null where pmt_monthly_payment = 1");
             try
             {
                 int id = InsertMPayBordereau(DebitedInvoice(InvoicesOperations.T.ToString(), InvoiceMonthlyPaymentsStatuses.TOCOLL.ToString()));
 
-                LanvoRo_Error error = Error(Call(Cmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.S, "acc_mpay_bordereaux", Ids("type_table_id", id))));
+                LanvoRo_Error error = AisHost.Error(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.S, "acc_mpay_bordereaux", AisHost.Ids("type_table_id", id))));
 
                 Assert.Contains("Aucun compte paramétré pour la mensualisation", error.message);
             }
             finally
             {
-                Exec("update nm_payment_modes set pmt_iban = @p0 where pmt_monthly_payment = 1", (object)iban ?? DBNull.Value);
+                AisHost.Exec("update nm_payment_modes set pmt_iban = @p0 where pmt_monthly_payment = 1", (object)iban ?? DBNull.Value);
             }
         }
 

@@ -16,9 +16,7 @@ namespace Tests
     {
         public DataLayerTests()
         {
-            AisHost.EnsureStarted();
-            using (DBDatabase db = AisHost.Open())
-                DBC.LoadTablesDefinitions(db);
+            AisHost.Database().Dispose();
         }
 
         private static DataTable Collections(DBDatabase db, string obs)

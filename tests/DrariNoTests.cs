@@ -15,13 +15,6 @@ namespace Tests
     [Collection("ParametersDatabase")]
     public class DrariNoTests
     {
-        private static string NewFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "drarino-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         [Fact]
         public void ExportOfTwoListedTablesComesBackWithTheirRows()
         {
@@ -44,7 +37,7 @@ namespace Tests
                     Assert.Equal("Product DXP", product["prd_l1"]);
                     Assert.Equal("FDXP", product["prd_family_code"]);
                     DataRow productBranch = ds.Tables["pr_products_branches"].Select("prdb_product_code = 'DXP'").Single();
-                    Assert.Equal(ParametersDatabase.BranchId, productBranch["prdb_branch_id"]);
+                    Assert.Equal(AisHost.BranchId, productBranch["prdb_branch_id"]);
                 }
                 finally
                 {
@@ -56,7 +49,7 @@ namespace Tests
         [Fact]
         public void ImportOfAChangedSnapshotWritesTheChange()
         {
-            string excelFrom = NewFolder(), reportFrom = NewFolder(), excelTo = NewFolder(), reportTo = NewFolder();
+            string excelFrom = AisHost.NewFolder("drarino-"), reportFrom = AisHost.NewFolder("drarino-"), excelTo = AisHost.NewFolder("drarino-"), reportTo = AisHost.NewFolder("drarino-");
             File.WriteAllBytes(Path.Combine(excelFrom, "DIM.xlsx"), new byte[] { 1, 2, 3, 4 });
             Directory.CreateDirectory(Path.Combine(reportFrom, "reports"));
             File.WriteAllText(Path.Combine(reportFrom, "reports", "DIM.html"), "<html>DIM</html>");
@@ -92,7 +85,7 @@ namespace Tests
             snapshot.AcceptChanges();
 
             Import import = new Import();
-            import.PrepareData(db, snapshot, ParametersDatabase.BranchId, excelTo, reportTo);
+            import.PrepareData(db, snapshot, AisHost.BranchId, excelTo, reportTo);
             import.SaveModifications(db);
             import.WriteExcelFiles();
             import.WriteReportFiles();

@@ -27,55 +27,21 @@ namespace Tests
         }
 
         /// <summary>
-        /// A connection to the host's database, with the table maps loaded (the test reads before
-        /// any call does).
-        /// </summary>
-        private static DBDatabase Db()
-        {
-            AisHost.EnsureStarted();
-            DBDatabase db = AisHost.Open();
-            DBC.LoadTablesDefinitions(db);
-            return db;
-        }
-
-        private static string NewCode()
-        {
-            return "M" + Guid.NewGuid().ToString("N").Substring(0, 12);
-        }
-
-        private static void Execute(DBDatabase db, string sql, params object[] namesAndValues)
-        {
-            string[] names = new string[namesAndValues.Length / 2];
-            object[] values = new object[namesAndValues.Length / 2];
-            for (int i = 0; i < names.Length; i++)
-            {
-                names[i] = (string)namesAndValues[2 * i];
-                values[i] = namesAndValues[2 * i + 1] ?? DBNull.Value;
-            }
-            db.ExecuteNonQuery(sql, names, values);
-        }
-
-        private static int NextId(DBDatabase db, string table, string column)
-        {
-            return Convert.ToInt32(db.ExecuteDataTable("select isnull(max(" + column + "), 0) + 1 as id from " + table).Rows[0][0]);
-        }
-
-        /// <summary>
         /// An SMTP server row pointing at the stand-in, and a user of a branch of its own that sends
         /// through it. Returns the user's code.
         /// </summary>
-        private static string AddUserWithSmtpServer(DBDatabase db, string code)
+        private static string AddUserWithSmtpServer(string code)
         {
-            Execute(db, "insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host, smtp_port) values (@code, @code, @code, @host, @port)",
-                "code", code, "host", SmtpHost, "port", SmtpPort);
-            int branchId = NextId(db, "act_actors", "act_actor_id");
-            Execute(db, "insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@id, 'BR', @code)", "id", branchId, "code", code);
-            Execute(db, "insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code, br_smtpserver_code) values (@id, @code, @code, 'fr-BE', 'EUR', @code)",
-                "id", branchId, "code", code);
-            Execute(db, "insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (@id, 'D', 'D', 'D')", "id", branchId);
-            Execute(db, "insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) " +
-                "values (@code, 'ADMIN', @name, 'fr-BE', '', '', '', '')", "code", code, "name", "Mail " + code);
-            Execute(db, "insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@code, @id, 'D')", "code", code, "id", branchId);
+            AisHost.Exec("insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host, smtp_port) values (@p0, @p0, @p0, @p1, @p2)",
+                code, SmtpHost, SmtpPort);
+            int branchId = AisHost.NextKey("act_actors", "act_actor_id");
+            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@p0, 'BR', @p1)", branchId, code);
+            AisHost.Exec("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code, br_smtpserver_code) values (@p0, @p1, @p1, 'fr-BE', 'EUR', @p1)",
+                branchId, code);
+            AisHost.Exec("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (@p0, 'D', 'D', 'D')", branchId);
+            AisHost.Exec("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) " +
+                "values (@p0, 'ADMIN', @p1, 'fr-BE', '', '', '', '')", code, "Mail " + code);
+            AisHost.Exec("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@p0, @p1, 'D')", code, branchId);
             return code;
         }
 
@@ -122,41 +88,24 @@ namespace Tests
             return files;
         }
 
-        private static LanvoRo_Cmd DataSetCmd(AisCommandTypesEnum type, LanvoRoCmdOperationTypesEnum op, string name, params DataTable[] tables)
+        private static DataTable SmtpServerRow(string code)
         {
-            LanvoRo_Cmd cmd = new LanvoRo_Cmd(false, type, name, op);
-            DataSet ds = new DataSet();
-            ds.Tables.AddRange(tables);
-            cmd.DataSet = ds;
-            return cmd;
-        }
-
-        private static string Errors(LanvoRo_CmdResponse response)
-        {
-            return response.errors == null ? "" : string.Join("; ", response.errors.Select(e => e.key + " " + e.message));
-        }
-
-        private static DataTable SmtpServerRow(DBDatabase db, string code)
-        {
-            return db.ExecuteDataTable("select * from nm_smtp_servers where smtp_smtpserver_code = @code", new[] { "code" }, new object[] { code }, CommandType.Text);
+            DataTable smtp = AisHost.Select("select * from nm_smtp_servers where smtp_smtpserver_code = @p0", code);
+            smtp.TableName = "nm_smtp_servers";
+            return smtp;
         }
 
         [Fact]
         public void MailSendsItsTestMessageToTheAddressGiven()
         {
-            string code = NewCode();
+            string code = AisHost.NewCode("M");
             string address = code.ToLowerInvariant() + "@example.test";
-            DataTable smtp;
-            using (DBDatabase db = Db())
-            {
-                AddUserWithSmtpServer(db, code);
-                smtp = SmtpServerRow(db, code);
-            }
-            smtp.TableName = "nm_smtp_servers";
+            AddUserWithSmtpServer(code);
+            DataTable smtp = SmtpServerRow(code);
 
-            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.MAIL, LanvoRoCmdOperationTypesEnum.MAIL, address, smtp)).cmds[0];
+            LanvoRo_CmdResponse response = AisHost.Call(code, AisHost.DataSetCmd(AisCommandTypesEnum.MAIL, LanvoRoCmdOperationTypesEnum.MAIL, address, smtp)).cmds[0];
 
-            Assert.True(response.isok, Errors(response));
+            AisHost.Ok(response);
             string mail = Assert.Single(MailsTo(address, 1));
             Assert.Contains("X-Envelope-From: <office@garlatix-broker.example>", mail);
             Assert.Contains("Subject: Test", mail);
@@ -165,16 +114,11 @@ namespace Tests
         [Fact]
         public void MailAnswersBadInputForAnotherOp()
         {
-            string code = NewCode();
-            DataTable smtp;
-            using (DBDatabase db = Db())
-            {
-                AddUserWithSmtpServer(db, code);
-                smtp = SmtpServerRow(db, code);
-            }
-            smtp.TableName = "nm_smtp_servers";
+            string code = AisHost.NewCode("M");
+            AddUserWithSmtpServer(code);
+            DataTable smtp = SmtpServerRow(code);
 
-            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.MAIL, LanvoRoCmdOperationTypesEnum.SEND, code + "@example.test", smtp)).cmds[0];
+            LanvoRo_CmdResponse response = AisHost.Call(code, AisHost.DataSetCmd(AisCommandTypesEnum.MAIL, LanvoRoCmdOperationTypesEnum.SEND, code + "@example.test", smtp)).cmds[0];
 
             Assert.False(response.isok);
             Assert.Equal(LanvoRoErrorTypesEnum.BadInput, Assert.Single(response.errors).type);
@@ -184,35 +128,30 @@ namespace Tests
         [Fact]
         public void DocCollectionsMailsTheDocumentsAndMarksThemSent()
         {
-            string code = NewCode();
+            string code = AisHost.NewCode("M");
             string address = code.ToLowerInvariant() + "@example.test";
             byte[] first = Encoding.ASCII.GetBytes("%PDF-1.4 first document " + code);
             byte[] second = Encoding.ASCII.GetBytes("%PDF-1.4 second document, stored compressed " + code);
             int[] documentIds = new int[2];
             int[] objectIds = new int[2];
-            using (DBDatabase db = Db())
-            {
-                AddUserWithSmtpServer(db, code);
-                Execute(db, "insert into nm_mails (mail_mail_code, mail_l1, mail_lx, mail_from, mail_from_display, mail_subject_l1, mail_subject_l2, mail_subject_l3, mail_body_l1, mail_body_l2, mail_body_l3) " +
-                    "values (@code, @code, @code, 'contentieux@garlatix-broker.example', 'Contentieux', 'Rappel', 'Herinnering', 'Reminder', '<p>Veuillez trouver le document ci-joint.</p>', '<p>NL</p>', '<p>EN</p>')",
-                    "code", code);
-                int addressId = NextId(db, "adr_addresses", "adr_address_id");
-                Execute(db, "insert into adr_addresses (adr_address_id, adr_complete_name, adr_mail) values (@id, 'Jean Client', @mail)", "id", addressId, "mail", address);
-                int clientId = NextId(db, "act_actors", "act_actor_id");
-                Execute(db, "insert into act_actors (act_actor_id, act_type_code, act_internal_reference, act_address_id) values (@id, 'CL', @ref, @adr)",
-                    "id", clientId, "ref", code, "adr", addressId);
-                objectIds[0] = NextId(db, "obj_objects", "obj_object_id");
-                Execute(db, "insert into obj_objects (obj_object_id, obj_is_compressed, obj_binary) values (@id, 0, @bin)", "id", objectIds[0], "bin", first);
-                objectIds[1] = objectIds[0] + 1;
-                Execute(db, "insert into obj_objects (obj_object_id, obj_is_compressed, obj_compression_type, obj_binary) values (@id, 1, '7zip', @bin)",
-                    "id", objectIds[1], "bin", SevenZip.Compression.LZMA.SevenZipHelper.Compress(second));
-                int collectionId = Convert.ToInt32(db.ExecuteDataTable("insert into doc_collections (dc_type_code, dc_user_code, dc_operation_utc_date) values ('CTS', @code, @date); select scope_identity()",
-                    new[] { "code", "date" }, new object[] { code, DateTime.UtcNow }, CommandType.Text).Rows[0][0]);
-                for (int i = 0; i < 2; i++)
-                    documentIds[i] = Convert.ToInt32(db.ExecuteDataTable("insert into doc_collections_docs (dcd_collection_id, dcd_status_code, dcd_output_type_code, dcd_mail_code, dcd_object_id, dcd_actor_id) " +
-                        "values (@collection, 'M', 'PDF', @code, @object, @actor); select scope_identity()",
-                        new[] { "collection", "code", "object", "actor" }, new object[] { collectionId, code, objectIds[i], clientId }, CommandType.Text).Rows[0][0]);
-            }
+            AddUserWithSmtpServer(code);
+            AisHost.Exec("insert into nm_mails (mail_mail_code, mail_l1, mail_lx, mail_from, mail_from_display, mail_subject_l1, mail_subject_l2, mail_subject_l3, mail_body_l1, mail_body_l2, mail_body_l3) " +
+                "values (@p0, @p0, @p0, 'contentieux@garlatix-broker.example', 'Contentieux', 'Rappel', 'Herinnering', 'Reminder', '<p>Veuillez trouver le document ci-joint.</p>', '<p>NL</p>', '<p>EN</p>')",
+                code);
+            int addressId = AisHost.NextKey("adr_addresses", "adr_address_id");
+            AisHost.Exec("insert into adr_addresses (adr_address_id, adr_complete_name, adr_mail) values (@p0, 'Jean Client', @p1)", addressId, address);
+            int clientId = AisHost.NextKey("act_actors", "act_actor_id");
+            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference, act_address_id) values (@p0, 'CL', @p1, @p2)", clientId, code, addressId);
+            objectIds[0] = AisHost.NextKey("obj_objects", "obj_object_id");
+            AisHost.Exec("insert into obj_objects (obj_object_id, obj_is_compressed, obj_binary) values (@p0, 0, @p1)", objectIds[0], first);
+            objectIds[1] = objectIds[0] + 1;
+            AisHost.Exec("insert into obj_objects (obj_object_id, obj_is_compressed, obj_compression_type, obj_binary) values (@p0, 1, '7zip', @p1)",
+                objectIds[1], SevenZip.Compression.LZMA.SevenZipHelper.Compress(second));
+            int collectionId = Convert.ToInt32(AisHost.Select("insert into doc_collections (dc_type_code, dc_user_code, dc_operation_utc_date) values ('CTS', @p0, @p1); select scope_identity()",
+                code, DateTime.UtcNow).Rows[0][0]);
+            for (int i = 0; i < 2; i++)
+                documentIds[i] = Convert.ToInt32(AisHost.Select("insert into doc_collections_docs (dcd_collection_id, dcd_status_code, dcd_output_type_code, dcd_mail_code, dcd_object_id, dcd_actor_id) " +
+                    "values (@p0, 'M', 'PDF', @p1, @p2, @p3); select scope_identity()", collectionId, code, objectIds[i], clientId).Rows[0][0]);
 
             DataTable mailing = new DataTable("mailing");
             mailing.Columns.Add("name", typeof(string));
@@ -222,9 +161,9 @@ namespace Tests
             foreach (int id in documentIds)
                 ids.Rows.Add(id);
 
-            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing, ids)).cmds[0];
+            LanvoRo_CmdResponse response = AisHost.Call(code, AisHost.DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing, ids)).cmds[0];
 
-            Assert.True(response.isok, Errors(response));
+            AisHost.Ok(response);
             Assert.Equal(2, Convert.ToInt32(AdoNetHelper.DeserializeDataSet(response.databinary).Tables[0].Rows[0][0]));
 
             // The mails go out on a thread pool job: wait for the documents' statuses.
@@ -232,9 +171,8 @@ namespace Tests
             DateTime end = DateTime.UtcNow.AddSeconds(30);
             while (DateTime.UtcNow < end)
             {
-                using (DBDatabase db = Db())
-                    statuses = db.ExecuteDataTable("select dcd_status_code from doc_collections_docs where dcd_collection_id = (select dcd_collection_id from doc_collections_docs where dcd_document_id = @id) order by dcd_document_id",
-                        new[] { "id" }, new object[] { documentIds[0] }, CommandType.Text).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
+                statuses = AisHost.Select("select dcd_status_code from doc_collections_docs where dcd_collection_id = (select dcd_collection_id from doc_collections_docs where dcd_document_id = @p0) order by dcd_document_id",
+                    documentIds[0]).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
                 if (statuses.All(s => s == DocCollectionsStatuses.S.ToString()))
                     break;
                 Thread.Sleep(200);
@@ -253,14 +191,13 @@ namespace Tests
         [Fact]
         public void DocCollectionsAnswersEmptyGuid()
         {
-            string code = NewCode();
-            using (DBDatabase db = Db())
-                AddUserWithSmtpServer(db, code);
+            string code = AisHost.NewCode("M");
+            AddUserWithSmtpServer(code);
             DataTable mailing = new DataTable("mailing");
             mailing.Columns.Add("name", typeof(string));
             mailing.Rows.Add("");
 
-            LanvoRo_CmdResponse response = AisHost.Call(code, DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing)).cmds[0];
+            LanvoRo_CmdResponse response = AisHost.Call(code, AisHost.DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing)).cmds[0];
 
             Assert.False(response.isok);
             Assert.Equal("Empty GUID", Assert.Single(response.errors).message);

@@ -19,7 +19,6 @@ namespace Tests
     /// </summary>
     public class ParametersDatabase : IDisposable
     {
-        public const int BranchId = 1;
         public static string Url { get; private set; }
         public static string ConnectionString { get; private set; }
         /// <summary>the folder of the program's copy that serves this database</summary>
@@ -61,7 +60,8 @@ namespace Tests
                 using (DBDatabase db = Open())
                 {
                     DBC.LoadTablesDefinitions(db);
-                    AddBranch(db);
+                    db.ExecuteNonQuery("insert into usr_profils (pr_profil_code, pr_l1) values ('admin', 'Administrateur')");
+                    AisHost.AddUser(db);
                 }
 
                 HostFolder = Path.Combine(runFolder, "parameters-host");
@@ -88,19 +88,6 @@ namespace Tests
             DBDatabase db = new DBDatabase();
             db.Open(ConnectionString);
             return db;
-        }
-
-        /// <summary>
-        /// The branch, its department and the user of the calls.
-        /// </summary>
-        private static void AddBranch(DBDatabase db)
-        {
-            db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
-            db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
-            db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
-            db.ExecuteNonQuery("insert into usr_profils (pr_profil_code, pr_l1) values ('admin', 'Administrateur')");
-            db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@user, 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')", new[] { "user" }, new object[] { AisHost.User });
-            db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@user, 1, 'D1')", new[] { "user" }, new object[] { AisHost.User });
         }
 
         /// <summary>

@@ -25,20 +25,6 @@ namespace Tests
         private static readonly object _lock = new object();
         private static bool _product;
 
-        private static DBDatabase Db()
-        {
-            AisHost.EnsureStarted();
-            DBDatabase db = AisHost.Open();
-            DBC.LoadTablesDefinitions(db);
-            return db;
-        }
-
-        private static DataTable Select(string sql, int id)
-        {
-            using (DBDatabase db = Db())
-                return db.ExecuteDataTable(sql, new string[] { "p0" }, new object[] { id }, CommandType.Text);
-        }
-
         /// <summary>
         /// The product, its family whose risk scenario requires rcpl_zone_id for the rating, its
         /// variable V1 (split quarterly with the coefficient 1.05), the renewal types E and T
@@ -50,7 +36,7 @@ namespace Tests
             {
                 if (_product)
                     return;
-                using (DBDatabase db = Db())
+                using (DBDatabase db = AisHost.Database())
                 {
                     db.ExecuteNonQuery(
                         "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values ('SPOL', 'RISK', 'Risques PPOL');" +
@@ -129,7 +115,7 @@ namespace Tests
             LanvoRo_Cmd cmd = AisHost.Cmd(type, op, null, xmlParam);
             cmd.DataSet = ds;
             LanvoRo_CmdResponse response = AisHost.Call(cmd).cmds[0];
-            Assert.True(response.isok, response.errors == null ? "" : string.Join("; ", response.errors.Select(e => e.key + " " + e.message + " " + e.extra)));
+            AisHost.Ok(response);
             return response;
         }
 
@@ -173,7 +159,7 @@ namespace Tests
         public void PolicyCalculWritesTheFieldsOfTheLinkedActorsIntoTheWorkbook()
         {
             EnsureProduct();
-            using (DBDatabase db = Db())
+            using (DBDatabase db = AisHost.Database())
                 db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (90001, 'CLI', 'REF-90001');" +
                     "insert into pr_families (pf_family_code, pf_l1) values ('FACT', 'Famille PACT');" +
                     "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values ('PACT', 'FACT', 'Produit PACT');" +
@@ -235,14 +221,14 @@ namespace Tests
             Assert.True(validation.IsValidationOK);
             PolicyVPolicy policy = Assert.Single(validation.Policies);
             Assert.Equal("POL", policy.ValidationActCode);
-            Assert.Equal(policy.ValidationPolicySituationID, Select("select pol_last_policy_situation_id from pol_policies where pol_policy_id = @p0", policy.ValidationPolicyID).Rows[0][0]);
-            Assert.Equal("POL", Select("select pols_operation_code from pol_policies_situations where pols_policy_situation_id = @p0", policy.ValidationPolicySituationID).Rows[0][0]);
+            Assert.Equal(policy.ValidationPolicySituationID, AisHost.Select("select pol_last_policy_situation_id from pol_policies where pol_policy_id = @p0", policy.ValidationPolicyID).Rows[0][0]);
+            Assert.Equal("POL", AisHost.Select("select pols_operation_code from pol_policies_situations where pols_policy_situation_id = @p0", policy.ValidationPolicySituationID).Rows[0][0]);
             Assert.Equal(new[] { -1, -2 }, policy.Risks.Select(r => r.CalculRiskSituationID).ToArray());
-            DataTable variables = Select("select risv_premium from ris_variables inner join ris_risks_situations on riss_risk_situation_id = risv_risk_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID);
+            DataTable variables = AisHost.Select("select risv_premium from ris_variables inner join ris_risks_situations on riss_risk_situation_id = risv_risk_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID);
             Assert.Equal(new[] { 330m, 515m }, Column(variables, "risv_premium"));
-            Assert.Equal(new[] { 3m, 5m }, Column(Select("select rcpl_zone_id from ris_cpl inner join ris_risks_situations on riss_risk_situation_id = rcpl_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID), "rcpl_zone_id"));
+            Assert.Equal(new[] { 3m, 5m }, Column(AisHost.Select("select rcpl_zone_id from ris_cpl inner join ris_risks_situations on riss_risk_situation_id = rcpl_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID), "rcpl_zone_id"));
             PolicyVInvoice invoice = Assert.Single(policy.Invoices);
-            Assert.Equal(845m, Select("select a_amount from acc_accounts where a_account_id = @p0", invoice.InvoiceID).Rows[0][0]);
+            Assert.Equal(845m, AisHost.Select("select a_amount from acc_accounts where a_account_id = @p0", invoice.InvoiceID).Rows[0][0]);
         }
 
         [Fact]
@@ -272,8 +258,8 @@ namespace Tests
             PolicyVPolicy renewed = Assert.Single(renewal.Policies);
             Assert.Equal("RENEW", renewed.ValidationActCode);
             Assert.Equal(policy.ValidationPolicyID, renewed.ValidationPolicyID);
-            Assert.Equal(renewed.ValidationPolicySituationID, Select("select pol_last_policy_situation_id from pol_policies where pol_policy_id = @p0", policy.ValidationPolicyID).Rows[0][0]);
-            DataTable risks = Select("select * from ris_risks_situations inner join ris_variables on risv_risk_situation_id = riss_risk_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", renewed.ValidationPolicySituationID);
+            Assert.Equal(renewed.ValidationPolicySituationID, AisHost.Select("select pol_last_policy_situation_id from pol_policies where pol_policy_id = @p0", policy.ValidationPolicyID).Rows[0][0]);
+            DataTable risks = AisHost.Select("select * from ris_risks_situations inner join ris_variables on risv_risk_situation_id = riss_risk_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", renewed.ValidationPolicySituationID);
             Assert.Equal(policy.Risks.Select(r => (decimal)r.ValidationRiskSituationID).ToArray(), Column(risks, "riss_risk_situation_id_old"));
             Assert.Equal(Start.AddYears(1), risks.Rows[0]["riss_perception_invoice_start_date"]);
             Assert.Equal(Start.AddYears(2).AddDays(-1), risks.Rows[0]["riss_perception_invoice_end_date"]);
@@ -305,9 +291,9 @@ namespace Tests
             DataSet result = AdoNetHelper.DeserializeDataSet(Call(LanvoRoCmdOperationTypesEnum.PolicyDeleteLastSituation, null, ds).databinary);
 
             Assert.Equal(policy.ValidationPolicySituationID, Assert.Single(result.Tables[0].Rows.Cast<DataRow>())["pol_last_policy_situation_id"]);
-            Assert.Equal(0, Select("select * from ris_risks_situations where riss_policy_situation_id = @p0", renewed.ValidationPolicySituationID).Rows.Count);
-            Assert.Equal(0, Select("select * from acc_invoices where inv_invoice_id = @p0", renewed.Invoices[0].InvoiceID).Rows.Count);
-            Assert.Equal(1, Select("select * from ris_risks_situations where riss_policy_situation_id = @p0", policy.ValidationPolicySituationID).Rows.Count);
+            Assert.Equal(0, AisHost.Select("select * from ris_risks_situations where riss_policy_situation_id = @p0", renewed.ValidationPolicySituationID).Rows.Count);
+            Assert.Equal(0, AisHost.Select("select * from acc_invoices where inv_invoice_id = @p0", renewed.Invoices[0].InvoiceID).Rows.Count);
+            Assert.Equal(1, AisHost.Select("select * from ris_risks_situations where riss_policy_situation_id = @p0", policy.ValidationPolicySituationID).Rows.Count);
         }
     }
 }

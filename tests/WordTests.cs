@@ -98,17 +98,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// A connection to the host's database, with the table maps loaded as each call loads them.
-        /// </summary>
-        internal static DBDatabase Database()
-        {
-            AisHost.EnsureStarted();
-            DBDatabase db = AisHost.Open();
-            DBC.LoadTablesDefinitions(db);
-            return db;
-        }
-
-        /// <summary>
         /// A client of status A, a policy, its situation numbered number and two risks R1 and R2;
         /// the ids start at id.
         /// </summary>
@@ -127,13 +116,6 @@ namespace Tests
             }
         }
 
-        private static string Folder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "word-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            return folder;
-        }
-
         private static PridalinWordDocumentParams Params(DBDatabase db, string folder, string template, int policySituationId)
         {
             return new PridalinWordDocumentParams()
@@ -150,13 +132,13 @@ namespace Tests
         [Fact]
         public void TemplateMergesItsFieldAndRegionFromTheQueries()
         {
-            string folder = Folder();
+            string folder = AisHost.NewFolder("word-");
             WriteModel(folder);
             string template = Path.Combine(folder, "policy.docx");
             // The status of the client shows as its label in the data language (a linked table field).
             WriteTemplate(template, "Policy_pols_number", "Policy_cli_status_code_ltv");
 
-            using (DBDatabase db = Database())
+            using (DBDatabase db = AisHost.Database())
             {
                 db.ExecuteNonQuery("insert into md_link_tables (ltbl_link_table_name, ltbl_l1) values ('nm_status_clients', 'Statuts des clients')");
                 db.ExecuteNonQuery("insert into md_link_values (lval_link_table_name, lval_value, lval_l1, lval_l2, lval_l3) values ('nm_status_clients', 'A', 'Actif', 'Actief', 'Active')");
@@ -173,12 +155,12 @@ namespace Tests
         [Fact]
         public void MergeFieldMissingInItsQueryIsReported()
         {
-            string folder = Folder();
+            string folder = AisHost.NewFolder("word-");
             WriteModel(folder);
             string template = Path.Combine(folder, "policy.docx");
             WriteTemplate(template, "Policy_pols_premium");
 
-            using (DBDatabase db = Database())
+            using (DBDatabase db = AisHost.Database())
             {
                 AddPolicy(db, 6200, "P-6200");
                 PridalinWordDocumentParams wordParams = Params(db, folder, template, 6200);
@@ -247,7 +229,7 @@ namespace Tests
             string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
             WriteModel(documents);
             WriteTemplate(Path.Combine(documents, "word-tests", "policy.docx"), "Policy_pols_number");
-            using (DBDatabase db = Database())
+            using (DBDatabase db = AisHost.Database())
                 AddPolicy(db, 6300, "P/6300");
 
             LanvoRo_CallResponse response = AisHost.Call(WordCmd(FusionRequest(Path.Combine("word-tests", "policy.docx"), 6300)));
@@ -267,7 +249,7 @@ namespace Tests
             string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
             WriteModel(documents);
             WriteTemplate(Path.Combine(documents, "word-tests", "claim.docx"), "Claim_number");
-            using (DBDatabase db = Database())
+            using (DBDatabase db = AisHost.Database())
                 AddPolicy(db, 6400, "P-6400");
 
             LanvoRo_CallResponse response = AisHost.Call(WordCmd(FusionRequest(Path.Combine("word-tests", "claim.docx"), 6400)));
