@@ -204,38 +204,43 @@ namespace Tests
             Assert.Equal("Numéro", policy.Fields.Single(f => f.Name == "Policy_pols_number").L1);
         }
 
-        private static TTServerRequest FusionRequest(string relativePath, int policySituationId)
+        /// <summary>
+        /// Fusion, through the service, of a template of the folder word-tests of the documents
+        /// showing the policy field given, for the policy situation added with the id and number.
+        /// </summary>
+        private static LanvoRo_CmdResponse Fusion(string templateName, string policyField, int policySituationId, string number)
         {
-            return new TTServerRequest()
+            AisHost.EnsureStarted();
+            string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
+            WriteModel(documents);
+            WriteTemplate(Path.Combine(documents, "word-tests", templateName), policyField);
+            using (DBDatabase db = AisHost.Database())
+                AddPolicy(db, policySituationId, number);
+
+            TTServerRequest request = new TTServerRequest()
             {
                 Type = TTServerRequestType.FusionDocuments,
                 Documents = new List<TTWordDocumentRequest>()
                 {
                     new TTWordDocumentRequest()
                     {
-                        RelativePath = relativePath,
+                        RelativePath = Path.Combine("word-tests", templateName),
                         SaveFormat = TTWordSaveFormat.WORD,
                         ReturnContent = true,
                         Parameters = new List<TTWordParameter>() { new TTWordParameter(TTQueryParameterType.policy_situation_id, policySituationId) }
                     }
                 }
             };
+            return AisHost.Call(WordCmd(request)).cmds[0];
         }
 
         [Fact]
         public void FusionMergesAPolicyAndItsRisksIntoTheTemplate()
         {
-            AisHost.EnsureStarted();
-            string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
-            WriteModel(documents);
-            WriteTemplate(Path.Combine(documents, "word-tests", "policy.docx"), "Policy_pols_number");
-            using (DBDatabase db = AisHost.Database())
-                AddPolicy(db, 6300, "P/6300");
+            LanvoRo_CmdResponse response = Fusion("policy.docx", "Policy_pols_number", 6300, "P/6300");
 
-            LanvoRo_CallResponse response = AisHost.Call(WordCmd(FusionRequest(Path.Combine("word-tests", "policy.docx"), 6300)));
-
-            Assert.True(response.cmds[0].isok);
-            TTWordDocumentResponse document = Assert.Single(response.cmds[0].GetXmlResponseAsObj<TTServerResponse>().Documents);
+            Assert.True(response.isok);
+            TTWordDocumentResponse document = Assert.Single(response.GetXmlResponseAsObj<TTServerResponse>().Documents);
             // The output is named after the template and the policy number ("/" is not allowed in a file name).
             string output = Path.Combine(RessourcesFactory.GetBasePath(FileSystemBasePathType.Temp, "WordFusion", false), "policy_P_6300.doc");
             Assert.Equal(File.ReadAllBytes(output), document.Content);
@@ -245,17 +250,10 @@ namespace Tests
         [Fact]
         public void FusionOfATemplateWithAnUnknownMergeFieldIsRefused()
         {
-            AisHost.EnsureStarted();
-            string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
-            WriteModel(documents);
-            WriteTemplate(Path.Combine(documents, "word-tests", "claim.docx"), "Claim_number");
-            using (DBDatabase db = AisHost.Database())
-                AddPolicy(db, 6400, "P-6400");
+            LanvoRo_CmdResponse response = Fusion("claim.docx", "Claim_number", 6400, "P-6400");
 
-            LanvoRo_CallResponse response = AisHost.Call(WordCmd(FusionRequest(Path.Combine("word-tests", "claim.docx"), 6400)));
-
-            Assert.False(response.cmds[0].isok);
-            LanvoRo_Error error = Assert.Single(response.cmds[0].errors);
+            Assert.False(response.isok);
+            LanvoRo_Error error = Assert.Single(response.errors);
             Assert.Equal(LanvoRoErrorTypesEnum.PRIDALIN_XML_DOCUMENT_FIELDS_ERROR, error.type);
             Assert.Equal("Query Claim for field Claim_number not found", error.key);
         }
