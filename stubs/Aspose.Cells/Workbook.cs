@@ -339,14 +339,6 @@ namespace Aspose.Cells
         }
 
         /// <summary>
-        /// What the name refers to, with a leading '=', e.g. "=Sheet1!$B$2".
-        /// </summary>
-        public string RefersTo
-        {
-            get { return "=" + _name.RefersToFormula; }
-        }
-
-        /// <summary>
         /// The cells the name refers to, or null when it refers to no cell area (a constant, a
         /// formula, a deleted reference).
         /// </summary>
