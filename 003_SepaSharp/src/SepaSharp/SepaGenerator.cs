@@ -185,7 +185,7 @@ namespace SepaSharp
         /// <summary>
         /// Trimmed text of a column; null when the column is missing, null or blank.
         /// </summary>
-        private static string Text(DataRow row, string column)
+        internal static string Text(DataRow row, string column)
         {
             if (!row.Table.Columns.Contains(column) || row.IsNull(column))
                 return null;

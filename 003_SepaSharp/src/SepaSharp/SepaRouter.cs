@@ -46,9 +46,8 @@ namespace SepaSharp
 
             foreach (DataRow row in rows.Rows)
             {
-                string rowCurrency = rows.Columns.Contains(currencyColumn) && !row.IsNull(currencyColumn) && row[currencyColumn].ToString().Trim() != ""
-                    ? row[currencyColumn].ToString().Trim().ToUpperInvariant()
-                    : currency;
+                string rowCurrency = SepaGenerator.Text(row, currencyColumn);
+                rowCurrency = rowCurrency == null ? currency : rowCurrency.ToUpperInvariant();
                 SepaScheme scheme = rowCurrency == "XPF" ? SepaScheme.Cops : SepaScheme.Com;
 
                 var file = files.FirstOrDefault(f => f.Currency == rowCurrency && f.Scheme == scheme);
