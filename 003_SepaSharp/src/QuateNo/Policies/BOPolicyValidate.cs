@@ -43,7 +43,7 @@ namespace QuateNo.Policies
             PolicyCalculCache calcul = PolicyCalculCache.GetCalculFromCache(request.CalculGuid);
             DataSet ds = calcul.GetSelectedRisksDataSet(request, response);
 
-            HashSet<int> selectedRisks = new HashSet<int>(ds.Tables["ris_risks_situations"].AsEnumerable().Select(r => r.AsInt("riss_risk_situation_id")));
+            HashSet<int> selectedRisks = new HashSet<int>(ds.Tables["ris_risks_situations"].GetListIntFromColumn("riss_risk_situation_id"));
             foreach (RiskNotAccepted notAccepted in calcul.RisksNotAccepted.Values.Where(r => selectedRisks.Contains(r.RiskSituationId)))
                 response.Errors.Add(new PolicyError() { Code = STRC.MSG_ERR_RISK_NOT_ACCEPTED_FOR_VALIDATION, PolicySituationID = notAccepted.RiskSituationDataRow.AsInt("riss_policy_situation_id"), RiskSituationID = notAccepted.RiskSituationId });
             if (response.Errors.Count > 0)

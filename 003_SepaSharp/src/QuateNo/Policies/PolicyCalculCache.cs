@@ -65,7 +65,7 @@ namespace QuateNo.Policies
             DataSet ds = DataSet.Copy();
             HashSet<int> selected = new HashSet<int>(request.Policies.Where(p => p.Risks != null).SelectMany(p => p.Risks).Select(r => r.CalculRiskSituationID));
 
-            HashSet<int> calculated = new HashSet<int>(ds.Tables["ris_risks_situations"].AsEnumerable().Select(r => r.AsInt("riss_risk_situation_id")));
+            HashSet<int> calculated = new HashSet<int>(ds.Tables["ris_risks_situations"].GetListIntFromColumn("riss_risk_situation_id"));
             foreach (int riskSituationID in selected.Where(id => !calculated.Contains(id)))
                 response.Errors.Add(new PolicyError() { Code = STRC.MSG_ERR_DATA_MODIFIED_NEED_CALCUL, RiskSituationID = riskSituationID });
 
