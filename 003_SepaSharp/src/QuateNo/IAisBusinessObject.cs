@@ -25,9 +25,16 @@ namespace QuateNo {
 	/// result of a business object: a DataSet and/or an object sent back as the xml response
 	/// </summary>
 	public class AisBOResult {
+		/// <summary>
+		/// constructor
+		/// </summary>
 		public AisBOResult() {
 		}
 
+		/// <summary>
+		/// constructor of a result holding the DataSet
+		/// </summary>
+		/// <param name="dataSet"></param>
 		public AisBOResult(DataSet dataSet) {
 			DataSet = dataSet;
 		}
@@ -62,10 +69,29 @@ namespace QuateNo {
 	/// the calling user (usr_users) with his branch and department
 	/// </summary>
 	public class AisUser {
+		/// <summary>
+		/// usr_user_code
+		/// </summary>
 		public string Code { get; set; }
+
+		/// <summary>
+		/// usr_name
+		/// </summary>
 		public string Name { get; set; }
+
+		/// <summary>
+		/// the branch of the user (usrbdep_branch_id)
+		/// </summary>
 		public int BranchId { get; set; }
+
+		/// <summary>
+		/// the department of the user in his branch (usrbdep_department_code)
+		/// </summary>
 		public string DepartmentCode { get; set; }
+
+		/// <summary>
+		/// the language of the user's culture (clt_language_code)
+		/// </summary>
 		public LanvoRoLanguageTypesEnum Language { get; set; }
 	}
 }
