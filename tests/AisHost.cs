@@ -58,7 +58,7 @@ namespace Tests
         /// </summary>
         public static void AddUser(DBDatabase db)
         {
-            if (db.ExecuteDataTable("select usr_user_code from usr_users where usr_user_code = @user", new[] { "user" }, new object[] { User }, System.Data.CommandType.Text).Rows.Count > 0)
+            if (db.ExecuteDataTable("select usr_user_code from usr_users where usr_user_code = @user", new[] { "user" }, new object[] { User }, CommandType.Text).Rows.Count > 0)
                 return;
             db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
             db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
