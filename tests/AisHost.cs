@@ -58,13 +58,13 @@ namespace Tests
         /// </summary>
         public static void AddUser(DBDatabase db)
         {
-            if (db.ExecuteDataTable("select usr_user_code from usr_users where usr_user_code = @user", new[] { "user" }, new object[] { User }, CommandType.Text).Rows.Count > 0)
+            if (Select(db, "select usr_user_code from usr_users where usr_user_code = @p0", User).Rows.Count > 0)
                 return;
-            db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (1, 'BRA')");
-            db.ExecuteNonQuery("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (1, 'BR1', 'Branche 1', 'fr-BE', 'EUR')");
-            db.ExecuteNonQuery("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (1, 'D1', 'Dep 1', 'Dep 1')");
-            db.ExecuteNonQuery("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@user, 'admin', 'Tester', 'fr-BE', 'A', 'A', 'A', 'A')", new[] { "user" }, new object[] { User });
-            db.ExecuteNonQuery("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@user, 1, 'D1')", new[] { "user" }, new object[] { User });
+            Exec(db, "insert into act_actors (act_actor_id, act_type_code) values (@p0, @p1)", BranchId, "BRA");
+            Exec(db, "insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code) values (@p0, @p1, @p2, @p3, @p4)", BranchId, "BR1", "Branche 1", "fr-BE", "EUR");
+            Exec(db, "insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (@p0, @p1, @p2, @p2)", BranchId, "D1", "Dep 1");
+            Exec(db, "insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@p0, @p1, @p2, @p3, @p4, @p4, @p4, @p4)", User, "admin", "Tester", "fr-BE", "A");
+            Exec(db, "insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@p0, @p1, @p2)", User, BranchId, "D1");
         }
 
         public static LanvoRo_CallResponse Call(params LanvoRo_Cmd[] cmds)
@@ -183,7 +183,15 @@ namespace Tests
         public static DataTable Select(string sql, params object[] values)
         {
             using (DBDatabase db = Database())
-                return db.ExecuteDataTable(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
+                return Select(db, sql, values);
+        }
+
+        /// <summary>
+        /// The rows of the query on the database given; its parameters @p0, @p1... take the values in order.
+        /// </summary>
+        public static DataTable Select(DBDatabase db, string sql, params object[] values)
+        {
+            return db.ExecuteDataTable(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
         }
 
         /// <summary>
@@ -200,7 +208,15 @@ namespace Tests
         public static void Exec(string sql, params object[] values)
         {
             using (DBDatabase db = Database())
-                db.ExecuteNonQuery(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
+                Exec(db, sql, values);
+        }
+
+        /// <summary>
+        /// Runs the statement on the database given; its parameters @p0, @p1... take the values in order.
+        /// </summary>
+        public static void Exec(DBDatabase db, string sql, params object[] values)
+        {
+            db.ExecuteNonQuery(sql, values.Select((v, i) => "p" + i).ToArray(), values, CommandType.Text);
         }
 
         public static int NextKey(string table, string column)

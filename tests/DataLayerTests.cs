@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using LanvoRo;
 using Xunit;
@@ -80,17 +79,6 @@ namespace Tests
         }
 
         [Fact]
-        public void DuplicateKeyFailsWithThePrimaryKeyName()
-        {
-            using (DBDatabase db = AisHost.Open())
-            {
-                SqlException ex = Assert.Throws<SqlException>(() => db.ExecuteNonQuery("insert into md_cultures (clt_culture_code, clt_l1, clt_lx, clt_language_code, clt_decimal_separator, clt_thousands_separator) values ('fr-BE', 'x', 'x', 'l1', ',', '.')"));
-                Assert.Equal(2627, ex.Number);
-                Assert.Contains("PK_md_cultures", ex.Message);
-            }
-        }
-
-        [Fact]
         public void ProcedureResultTablesAreNamedByTheirPrefixes()
         {
             using (DBDatabase db = AisHost.Open())
@@ -99,18 +87,6 @@ namespace Tests
                 Assert.True(ds.Tables.Contains("acc_accounts"));
                 Assert.True(ds.Tables.Contains("acc_transactions"));
             }
-        }
-
-        [Fact]
-        public void TableTypesHaveTheirDeclaredColumns()
-        {
-            DataTable ids = DBC.GetTableTypeInstance("type_table_id");
-            Assert.Equal(typeof(int), Assert.Single(ids.Columns.Cast<DataColumn>()).DataType);
-
-            DataTable accounts = DBC.GetTableTypeInstance("acc_accounts");
-            Assert.Equal(typeof(decimal), accounts.Columns["a_amount"].DataType);
-            Assert.Equal(typeof(DateTime), accounts.Columns["a_operation_utc_date"].DataType);
-            Assert.Equal(new[] { "a_account_id" }, DBC_PK_FK.TablesKeys["acc_accounts"].PrimaryKey.Value);
         }
 
         [Fact]

@@ -134,8 +134,8 @@ namespace Tests
                 Assert.Equal("nvarchar", column.AsString("DATA_TYPE"));
                 Assert.Equal(30, column.AsInteger("CHARACTER_MAXIMUM_LENGTH"));
 
-                db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code) values (120, 'CIE')");
-                db.ExecuteNonQuery("insert into act_cpl (acpl_actor_id, acpl_dnote) values (120, '42')");
+                AisHost.Exec(db, "insert into act_actors (act_actor_id, act_type_code) values (@p0, @p1)", 120, "CIE");
+                AisHost.Exec(db, "insert into act_cpl (acpl_actor_id, acpl_dnote) values (@p0, @p1)", 120, "42");
 
                 // new type: the column is made again under a temporary name, filled from the old one,
                 // and renamed back
@@ -146,7 +146,7 @@ namespace Tests
                 column = Column(db, "acpl_dnote");
                 Assert.NotNull(column);
                 Assert.Equal("int", column.AsString("DATA_TYPE"));
-                Assert.Equal(42, Convert.ToInt32(db.ExecuteScalar("select acpl_dnote from act_cpl where acpl_actor_id = 120")));
+                Assert.Equal(42, Convert.ToInt32(AisHost.Select(db, "select acpl_dnote from act_cpl where acpl_actor_id = @p0", 120).Rows[0][0]));
                 Assert.DoesNotContain(HelperMetadata.GetMetadataTableAsDataStorage(db, "act_cpl").Keys, k => k.StartsWith("acpl_dnote", StringComparison.OrdinalIgnoreCase) && k.Length > "acpl_dnote".Length);
 
                 // deleted
@@ -155,7 +155,7 @@ namespace Tests
                 fields.Rows[0].Delete();
                 new ComplementsUpdate().Execute(fields, db, false);
                 Assert.Null(Column(db, "acpl_dnote"));
-                Assert.Equal(120, Convert.ToInt32(db.ExecuteScalar("select acpl_actor_id from act_cpl where acpl_actor_id = 120")));
+                Assert.Equal(120, Convert.ToInt32(AisHost.Select(db, "select acpl_actor_id from act_cpl where acpl_actor_id = @p0", 120).Rows[0][0]));
             }
         }
     }

@@ -60,7 +60,7 @@ namespace Tests
                 using (DBDatabase db = Open())
                 {
                     DBC.LoadTablesDefinitions(db);
-                    db.ExecuteNonQuery("insert into usr_profils (pr_profil_code, pr_l1) values ('admin', 'Administrateur')");
+                    AisHost.Exec(db, "insert into usr_profils (pr_profil_code, pr_l1) values (@p0, @p1)", "admin", "Administrateur");
                     AisHost.AddUser(db);
                 }
 

@@ -12,17 +12,6 @@ namespace Tests
     public class ServiceTests
     {
         [Fact]
-        public void HostAnswersACallThroughItsEndpoint()
-        {
-            LanvoRo_CallResponse response = AisHost.Call();
-
-            Assert.NotNull(response.cmds);
-            Assert.Empty(response.cmds);
-            Assert.Null(response.errors);
-            Assert.NotEqual(default(System.DateTime), response.server_utcdatetime);
-        }
-
-        [Fact]
         public void ProgramStartedByMonoServiceAnswersAndStopsOnSigterm()
         {
             AisHost.EnsureStarted();

@@ -15,7 +15,7 @@ namespace LanvoRo
         public static string CompleteMessage(this Exception ex)
         {
             // Takes the message, then inner exceptions recursively, each on a new line, then one
-            // line per error of an PridalinException. Any exception here is swallowed and the text
+            // line per error of a PridalinException. Any exception here is swallowed and the text
             // gathered so far is returned, so a null ex gives "".
             string message = "";
             try

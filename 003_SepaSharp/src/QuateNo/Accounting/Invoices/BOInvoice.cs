@@ -148,24 +148,24 @@ namespace QuateNo.Accounting.Invoices
 
                     #region Modificam structura care se intoarce la primm
 
-                        // The response groups invoices by validation policy situation, so a
-                        // situation seen twice gets one entry instead of two.
-                        if (response.ContainsPolicy(item.ValidationPolicySituationID))
+                    // The response groups invoices by validation policy situation, so a
+                    // situation seen twice gets one entry instead of two.
+                    if (response.ContainsPolicy(item.ValidationPolicySituationID))
+                    {
+                        PolicyVPolicy existing = response.GetPolicy(item.ValidationPolicySituationID);
+                        existing.Invoices.AddRange(item.Invoices);
+                    }
+                    else
+                    {
+                        response.AddPolicy(new PolicyVPolicy
                         {
-                            PolicyVPolicy existing = response.GetPolicy(item.ValidationPolicySituationID);
-                            existing.Invoices.AddRange(item.Invoices);
-                        }
-                        else
-                        {
-                            response.AddPolicy(new PolicyVPolicy
-                            {
-                                ValidationPolicyID = item.ValidationPolicyID,
-                                ValidationPolicyIDSpecified = true,
-                                ValidationPolicySituationID = item.ValidationPolicySituationID,
-                                ValidationPolicySituationIDSpecified = true,
-                                Invoices = new List<PolicyVInvoice>(item.Invoices)
-                            });
-                        }
+                            ValidationPolicyID = item.ValidationPolicyID,
+                            ValidationPolicyIDSpecified = true,
+                            ValidationPolicySituationID = item.ValidationPolicySituationID,
+                            ValidationPolicySituationIDSpecified = true,
+                            Invoices = new List<PolicyVInvoice>(item.Invoices)
+                        });
+                    }
 
                     #endregion
                 }
