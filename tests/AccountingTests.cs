@@ -146,14 +146,16 @@ namespace Tests
         #region AFFECTATIONS
 
         [Fact]
-        public void AffectationMovesACashedTransactionToTwoInvoices()
+        public void AffectationMovesAnAdvanceToTwoInvoices()
         {
             int client = AisHost.Actor("CLI");
             int policy;
             int situation = PolicySituation(client, out policy);
-            int source = Invoice(client, situation, 150);
-            int dst1 = Invoice(client, situation, 80);
-            int dst2 = Invoice(client, situation, 70);
+            string advanceRef = AisHost.NewCode("R");
+            AisHost.Ok(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.ADVANCES, LanvoRoCmdOperationTypesEnum.INSERT, "advance", Payment(client, 250), Transaction(client, advanceRef), Advance(advanceRef))).cmds[0]);
+            int source = (int)AisHost.Select("select adv_advance_id from acc_advances where adv_obs = @p0", advanceRef).Rows[0][0];
+            int dst1 = Invoice(client, situation, 100);
+            int dst2 = Invoice(client, situation, 150);
             string reference = AisHost.NewCode("R");
 
             LanvoRo_CallResponse response = AisHost.CallOk(
@@ -163,17 +165,16 @@ namespace Tests
                     AisHost.Ids("type_table_id", source), Transaction(client, AisHost.NewCode("R"))));
 
             AisHost.Ok(response.cmds[0]);
-            // The source is reimbursed by a transaction of its amount, reloaded and cashed into the
-            // destination invoices by a second transaction of the opposite sign.
+            // The advance of -250 is reimbursed by a transaction of 250, reloaded and cashed into the
+            // destination invoices by a second transaction of the opposite sign, which clears them.
             DataRow[] transactions = AisHost.Select("select a.* from acc_accounts a inner join acc_transactions t on t.atrn_transaction_id = a.a_account_id where t.atrn_reference = @p0 order by a.a_account_id", reference)
                 .Rows.Cast<DataRow>().ToArray();
             Assert.Equal(2, transactions.Length);
             int rmb = (int)transactions[0]["a_account_id"], ec = (int)transactions[1]["a_account_id"];
-            Assert.Equal(150m, transactions[0]["a_amount"]);
-            Assert.Equal(-150m, transactions[1]["a_amount"]);
+            Assert.Equal(250m, transactions[0]["a_amount"]);
+            Assert.Equal(-250m, transactions[1]["a_amount"]);
             Assert.Equal(new[] { rmb, ec }, transactions.Select(r => (int)r["a_lettering"]).ToArray());
 
-            Assert.Equal(InvoicesOperations.RMB.ToString(), InvoiceRow(source)["inv_operation_code__last"]);
             Assert.Equal(rmb, AisHost.AccountRow(source)["a_lettering"]);
             foreach (int dst in new[] { dst1, dst2 })
             {
@@ -189,7 +190,6 @@ namespace Tests
             Assert.Equal(ec, link["alnk_account_id__dst"]);
 
             Assert.Equal("Can't find dst table in dataset !", AisHost.Error(response.cmds[1]).key);
-            Assert.Single(Operations(source));
         }
 
         [Fact]
@@ -221,7 +221,7 @@ namespace Tests
                 .Rows.Cast<DataRow>().ToArray();
             Assert.Equal(3, transactions.Length);
             int rmb = (int)transactions[0]["a_account_id"];
-            Assert.Equal(-500m, transactions[0]["a_amount"]);
+            Assert.Equal(500m, transactions[0]["a_amount"]);
             Assert.Equal(rmb, AisHost.AccountRow(advance)["a_lettering"]);
 
             // 500 - 200 = 300 stay as a new advance of the company, tied to its own transaction.

@@ -125,8 +125,9 @@ namespace QuateNo.Accounting.Invoices
 
         /// <summary>
         /// Reimbursement of the accounts of the ids (invoices or advances): a transaction of their
-        /// total is written with the details of the first acc_transactions row, their accounts are
-        /// lettered with it and the invoices go to RMB.
+        /// total, each taken positive (advances are stored negated), is written with the details of
+        /// the first acc_transactions row, their accounts are lettered with it and the invoices go
+        /// to RMB.
         /// </summary>
         /// <returns>the id of the reimbursement transaction (its account id)</returns>
         public int ToRMB(DataTable typeTable, DataTable transactions, string obs, bool withTransaction)
@@ -136,7 +137,7 @@ namespace QuateNo.Accounting.Invoices
             DataSet ds = GetInvoices(typeTable);
             DataTable accounts = ds.Tables["acc_accounts"];
             RowAccAccounts first = new RowAccAccounts(accounts.Rows[0]);
-            decimal amount = accounts.AsEnumerable().Sum(r => r.ValueDecimal("a_amount", 0));
+            decimal amount = accounts.AsEnumerable().Sum(r => Math.Abs(r.ValueDecimal("a_amount", 0)));
 
             int transactionId = new Transaction(_db).Add(first.ABranchId, amount, _operationUtcDate, first.ACurrencyCode, new RowAccTransactions(transactions.Rows[0]));
 
