@@ -438,6 +438,31 @@ namespace Tests
         }
 
         [Fact]
+        public void DataFusionGenerateWritesTheInvoiceAndMovesThePolicysLastSituationToIt()
+        {
+            int client = AisHost.Actor("CLI");
+            int policy, other;
+            PolicySituation(client, out policy);
+            // A later situation of the policy, not yet its last.
+            int situation = PolicySituation(client, out other);
+            AisHost.Exec("update pol_policies_situations set pols_policy_id = @p0 where pols_policy_situation_id = @p1", policy, situation);
+
+            DataTable situations = AisHost.Table("pol_policies_situations", "pols_policy_situation_id", "virvf_invoice_start_date", "virvf_invoice_end_date", "virvf_invoice_ti");
+            situations.Rows.Add(situation, Start, End, 11m);
+            DataTable variables = AisHost.Table("pol_variables", "polv_policy_situation_id", "virvf_parent_id", "virvf_variable_id", "virvf_risk_situation_id",
+                "virvf_invoice_variable_tf", "virvf_invoice_variable_taxes", "virvf_invoice_variable_ti", "virvf_invoice_variable_commission_percent",
+                "virvf_invoice_variable_commission_tf", "virvf_invoice_variable_commission_taxes", "virvf_invoice_variable_commission_ti");
+            variables.Rows.Add(situation, 0, 1, 0, 10m, 1m, 0m, DBNull.Value, 0m, 0m, 0m);
+            AisHost.Ok(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.DataFusion, LanvoRoCmdOperationTypesEnum.Generate, "generate", situations, variables,
+                AisHost.Table("acc_invoices_policies_variables_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value"),
+                AisHost.Table("acc_invoices_policies_variables_commission_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value"))).cmds[0]);
+
+            int id = (int)AisHost.Row("select * from acc_invoices where inv_policy_situation_id = @p0", situation)["inv_invoice_id"];
+            Assert.Equal(11m, AisHost.AccountRow(id)["a_amount"]);
+            Assert.Equal(situation, AisHost.Row("select * from pol_policies where pol_policy_id = @p0", policy)["pol_last_policy_situation_id"]);
+        }
+
+        [Fact]
         public void PatchInvoicesMissingIntroducerWritesTheIntroducerRowsAndAnswersEachInvoiceOnce()
         {
             int client = AisHost.Actor("CLI");

@@ -111,6 +111,7 @@ namespace QuateNo.Service
                 case AisCommandTypesEnum.POLICIES:
                     return new BOPolicy();
                 case AisCommandTypesEnum.INVOICES:
+                case AisCommandTypesEnum.DataFusion:
                     return new BOInvoice();
                 case AisCommandTypesEnum.BORDEREAUX:
                     return new BOBordereau();

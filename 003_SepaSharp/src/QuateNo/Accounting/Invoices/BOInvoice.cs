@@ -230,9 +230,8 @@ namespace QuateNo.Accounting.Invoices
                                 DataRow[] rows = dtPolarDtl.AsEnumerable().Where(dr1 => dr1.Field<int>("pols_policy_id") == policyID).ToArray();
                                 int maxPolarId = rows.Max(r => r.Field<int>("pols_policy_situation_id"));
                                 dr["pol_last_policy_situation_id"] = maxPolarId;
-                                // AcceptChanges makes the new pointer the row's original value, so
-                                // it is not tracked as a pending modification.
-                                dr.Table.AcceptChanges();
+                                // The policy is saved with the invoice, in the same transaction.
+                                policyValidateTables.AddDataTable(dtPolicy);
                             }
 
                         }
