@@ -623,7 +623,10 @@ namespace Tests
             int alice = DebitedInvoice("Alice Martin", "FR1420041010050500013M02606", 12000m, "T", "TOCOLL", out client, out policy);
             int bob = DebitedInvoice("Bob Durand", "FR7630001007941234567890185", 8500m, "T", "TOCOLL", out client, out policy);
             int carol = DebitedInvoice("Carol Petit", null, 4300m, "T", "TOCOLL", out client, out policy);
-            int id = InsertMPayBordereau(alice, bob, carol);
+            int dave = DebitedInvoice("Dave Roux", "FR7630001007941234567890186", 5000m, "T", "TOCOLL", out client, out policy);
+            int eve = DebitedInvoice("Eve Blanc", "FR7630004000031234567890143", 3000m, "T", "TOCOLL", out client, out policy);
+            AisHost.Exec("update act_accounts set aacc_bic = @p0 where aacc_actor_id = @p1", "CRLY FRPP", client);
+            int id = InsertMPayBordereau(alice, bob, carol, dave, eve);
 
             DataSet result = AisHost.Result(Call(AisHost.DataSetCmd(AisCommandTypesEnum.BORDEREAUX_MPAY, LanvoRoCmdOperationTypesEnum.S, "acc_mpay_bordereaux", AisHost.Ids("type_table_id", id))));
 
@@ -649,25 +652,30 @@ namespace Tests
             XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
             ns.AddNamespace("p", "urn:iso:std:iso:20022:tech:xsd:pain.008.001.02");
             Assert.Equal("2", doc.SelectSingleNode("//p:GrpHdr/p:NbOfTxs", ns).InnerText);
+            Assert.Equal("20500", doc.SelectSingleNode("//p:GrpHdr/p:CtrlSum", ns).InnerText);
             Assert.Equal("FR7630006000011234567890189", doc.SelectSingleNode("//p:CdtrAcct/p:Id/p:IBAN", ns).InnerText);
             Assert.Equal(new[] { "FR1420041010050500013M02606", "FR7630001007941234567890185" },
                 doc.SelectNodes("//p:DrctDbtTxInf/p:DbtrAcct/p:Id/p:IBAN", ns).Cast<XmlNode>().Select(n => n.InnerText).ToArray());
             Assert.Equal(new[] { alice.ToString(), bob.ToString() },
                 doc.SelectNodes("//p:DrctDbtTxInf/p:PmtId/p:EndToEndId", ns).Cast<XmlNode>().Select(n => n.InnerText).ToArray());
 
-            // Carol has no bank account: her debit is left out and listed in the workbook.
+            // Carol has no bank account, Dave's IBAN fails mod 97 and Eve's BIC its pattern: their
+            // debits are left out and listed in the workbook with the reason.
             string xlsxName = file.AsString("ExcludedRowsXlsxFileName");
             Assert.Equal(Path.GetFileNameWithoutExtension(fileName) + "_lignes_en_erreur.xlsx", xlsxName);
             Assert.True(File.Exists(Path.Combine(SepaFolder(), xlsxName)));
             XSSFWorkbook workbook = new XSSFWorkbook(new MemoryStream((byte[])file["ExcludedRowsXlsxData"]));
             NPOI.SS.UserModel.ISheet sheet = workbook.GetSheetAt(0);
-            Assert.Equal(1, sheet.LastRowNum);
+            Assert.Equal(3, sheet.LastRowNum);
             string[] header = sheet.GetRow(0).Cells.Select(c => c.StringCellValue).ToArray();
             NPOI.SS.UserModel.IRow line = sheet.GetRow(1);
             Assert.Equal(carol.ToString(), line.GetCell(Array.IndexOf(header, "EndToEndId")).StringCellValue);
             Assert.Equal("Carol Petit", line.GetCell(Array.IndexOf(header, "DbtrNm")).StringCellValue);
             Assert.Equal("Motif", header[0]);
-            Assert.False(string.IsNullOrEmpty(line.GetCell(0).StringCellValue));
+            Assert.Equal(new[] { "IBAN et BIC du débiteur absents", "IBAN du débiteur invalide", "BIC du débiteur invalide" },
+                new[] { 1, 2, 3 }.Select(i => sheet.GetRow(i).GetCell(0).StringCellValue).ToArray());
+            Assert.Equal(new[] { dave.ToString(), eve.ToString() },
+                new[] { 2, 3 }.Select(i => sheet.GetRow(i).GetCell(Array.IndexOf(header, "EndToEndId")).StringCellValue).ToArray());
         }
 
         [Fact]

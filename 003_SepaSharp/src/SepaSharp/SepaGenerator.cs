@@ -5,6 +5,7 @@ namespace SepaSharp
     using System.Data;
     using System.Linq;
     using System.Text;
+    using System.Text.RegularExpressions;
     using System.Xml;
     using System.Xml.Serialization;
     using SepaSharp.Pain008V02;
@@ -19,8 +20,10 @@ namespace SepaSharp
 
         /// <summary>
         /// One payment block per sequence type, in the order FRST, RCUR, FNAL, OOFF. Rows without
-        /// debtor IBAN or BIC are left out and listed in ExcludedRows; the options decide whether
-        /// they are warnings or errors. A missing creditor IBAN, BIC or identifier is an error.
+        /// debtor IBAN or BIC, or whose IBAN (pattern of pain.008's IBAN2007Identifier, mod 97) or
+        /// BIC (BICIdentifier) is invalid, are left out and listed in ExcludedRows with the reason;
+        /// the options decide whether they are warnings or errors. A missing creditor IBAN, BIC or
+        /// identifier is an error.
         /// </summary>
         public SepaFileResult GenerateDirectDebits(DataTable rows, string currency, DateTime? collectionDate, SepaDirectDebitOptions options)
         {
@@ -56,6 +59,10 @@ namespace SepaSharp
                     reason = "IBAN du débiteur absent";
                 else if (string.IsNullOrEmpty(bic))
                     reason = "BIC du débiteur absent";
+                else if (!IbanValid(iban))
+                    reason = "IBAN du débiteur invalide";
+                else if (!Regex.IsMatch(bic, "^[A-Z]{6}[A-Z2-9][A-NP-Z0-9]([A-Z0-9]{3})?$"))
+                    reason = "BIC du débiteur invalide";
 
                 if (reason != null)
                 {
@@ -197,6 +204,16 @@ namespace SepaSharp
         private static string Iban(string iban)
         {
             return iban == null ? null : iban.Replace(" ", "").ToUpperInvariant();
+        }
+
+        /// <summary>
+        /// The pattern of IBAN2007Identifier and the check digits: the IBAN, its first four
+        /// characters moved to the end and its letters read as 10 to 35, leaves 1 modulo 97.
+        /// </summary>
+        private static bool IbanValid(string iban)
+        {
+            return Regex.IsMatch(iban, "^[A-Z]{2}[0-9]{2}[A-Z0-9]{1,30}$")
+                && (iban.Substring(4) + iban.Substring(0, 4)).Aggregate(0, (m, c) => (m * (c <= '9' ? 10 : 100) + (c <= '9' ? c - '0' : c - 'A' + 10)) % 97) == 1;
         }
 
         private static string Bic(string bic)
