@@ -33,8 +33,8 @@ namespace Tests
         {
             policyId = AisHost.NextKey("pol_policies", "pol_policy_id");
             int situationId = AisHost.NextKey("pol_policies_situations", "pols_policy_situation_id");
-            AisHost.Exec("insert into pol_policies (pol_policy_id, pol_currency_code, pol_client_id, pol_branch_id) values (@p0, 'EUR', @p1, @p2)", policyId, clientId, AisHost.BranchId);
-            AisHost.Exec("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@p0, @p1, 'P' + convert(nvarchar(10), @p0))", situationId, policyId);
+            AisHost.Exec("insert into pol_policies (pol_policy_id, pol_currency_code, pol_client_id, pol_branch_id) values (@p0, @p3, @p1, @p2)", policyId, clientId, AisHost.BranchId, "EUR");
+            AisHost.Exec("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@p0, @p1, @p2)", situationId, policyId, "P" + situationId);
             AisHost.Exec("update pol_policies set pol_last_policy_situation_id = @p0 where pol_policy_id = @p1", situationId, policyId);
             return situationId;
         }
@@ -53,7 +53,7 @@ namespace Tests
         {
             int id = AisHost.Account(AccountsTypes.I.ToString(), clientId, amount);
             AisHost.Exec("insert into acc_invoices (inv_invoice_id, inv_policy_situation_id, inv_start_date, inv_end_date, inv_ratio, inv_operation_code__last, inv_cr_date) " +
-                "values (@p0, @p1, @p2, @p3, 1, 'CR', @p2)", id, situationId, Start, End);
+                "values (@p0, @p1, @p2, @p3, @p4, @p5, @p2)", id, situationId, Start, End, 1, "CR");
             return id;
         }
 

@@ -426,7 +426,7 @@ namespace Tests
             int id = Invoice(clientId, amount, lastOperation, monthlyStatus, Xpf, out policyId);
             if (iban != null)
             {
-                AisHost.Exec("insert into act_accounts (aacc_account_number, aacc_actor_id, aacc_holder, aacc_bic) values (@p0, @p1, @p2, 'CEPAFRPP751')", iban, clientId, holder);
+                AisHost.Exec("insert into act_accounts (aacc_account_number, aacc_actor_id, aacc_holder, aacc_bic) values (@p0, @p1, @p2, @p3)", iban, clientId, holder, "CEPAFRPP751");
                 AisHost.Exec("insert into pol_policies_accounts (polacc_policy_id, polacc_account_number, polacc_mandate_reference, polacc_mandate_date) values (@p0, @p1, @p2, @p3)",
                     policyId, iban, "MDT" + policyId, new DateTime(2024, 2, 1));
             }
@@ -504,7 +504,7 @@ namespace Tests
 
             // The paid invoice (last operation T): a cashing of its amount that letters the invoice,
             // a payment transaction, the operation C and the status M.
-            DataRow cashing = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CH'", paidClient);
+            DataRow cashing = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = @p1", paidClient, "CH");
             int cashingId = cashing.AsInt("a_account_id");
             Assert.Equal(-1200m, cashing.AsDecimal("a_amount"));
             Assert.Equal(cashingId, cashing.AsInt("a_lettering"));
@@ -521,10 +521,10 @@ namespace Tests
             Assert.Empty(AisHost.Select("select * from acc_advances where adv_lettering = @p0", cashingId).Rows);
 
             // The other invoice: its cashing is kept as an advance on its policy, lettered with it.
-            cashing = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CH'", unpaidClient);
+            cashing = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = @p1", unpaidClient, "CH");
             cashingId = cashing.AsInt("a_account_id");
             Assert.Equal(-800m, cashing.AsDecimal("a_amount"));
-            DataRow credit = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = 'CR'", unpaidClient);
+            DataRow credit = AisHost.Row("select * from acc_accounts where a_actor_id = @p0 and a_type_code = @p1", unpaidClient, "CR");
             Assert.Equal(-800m, credit.AsDecimal("a_amount"));
             Assert.Equal(cashingId, credit.AsInt("a_lettering"));
             DataRow advance = AisHost.Row("select * from acc_advances where adv_advance_id = @p0", credit.AsInt("a_account_id"));
@@ -617,8 +617,8 @@ namespace Tests
         [Fact]
         public void MPayBordereauSepaExportWritesAValidPain008AndTheRejectedDebtor()
         {
-            AisHost.Exec("update nm_payment_modes set pmt_creditor_name = @p0, pmt_creditor_identifier = @p1, pmt_iban = @p2, pmt_bic = @p3, pmt_country_code = 'PF', pmt_file_name = @p4 " +
-                "where pmt_monthly_payment = 1", "Cabinet de courtage", "FR12ZZZ123456", "FR7630006000011234567890189", "AGRIFRPP882", "Prelevements");
+            AisHost.Exec("update nm_payment_modes set pmt_creditor_name = @p0, pmt_creditor_identifier = @p1, pmt_iban = @p2, pmt_bic = @p3, pmt_country_code = @p5, pmt_file_name = @p4 " +
+                "where pmt_monthly_payment = @p6", "Cabinet de courtage", "FR12ZZZ123456", "FR7630006000011234567890189", "AGRIFRPP882", "Prelevements", "PF", true);
             int client, policy;
             int alice = DebitedInvoice("Alice Martin", "FR1420041010050500013M02606", 12000m, "T", "TOCOLL", out client, out policy);
             int bob = DebitedInvoice("Bob Durand", "FR7630001007941234567890185", 8500m, "T", "TOCOLL", out client, out policy);
@@ -681,8 +681,8 @@ namespace Tests
         [Fact]
         public void MPayBordereauSepaExportWithoutCreditorAccountIsRefused()
         {
-            string iban = AisHost.Row("select pmt_iban from nm_payment_modes where pmt_monthly_payment = 1").AsNullableString("pmt_iban");
-            AisHost.Exec("update nm_payment_modes set pmt_iban = null where pmt_monthly_payment = 1");
+            string iban = AisHost.Row("select pmt_iban from nm_payment_modes where pmt_monthly_payment = @p0", true).AsNullableString("pmt_iban");
+            AisHost.Exec("update nm_payment_modes set pmt_iban = null where pmt_monthly_payment = @p0", true);
             try
             {
                 int id = InsertMPayBordereau(DebitedInvoice(InvoicesOperations.T.ToString(), InvoiceMonthlyPaymentsStatuses.TOCOLL.ToString()));
@@ -693,7 +693,7 @@ namespace Tests
             }
             finally
             {
-                AisHost.Exec("update nm_payment_modes set pmt_iban = @p0 where pmt_monthly_payment = 1", (object)iban ?? DBNull.Value);
+                AisHost.Exec("update nm_payment_modes set pmt_iban = @p0 where pmt_monthly_payment = @p1", (object)iban ?? DBNull.Value, true);
             }
         }
 

@@ -35,13 +35,13 @@ namespace Tests
             AisHost.Exec("insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host, smtp_port) values (@p0, @p0, @p0, @p1, @p2)",
                 code, SmtpHost, SmtpPort);
             int branchId = AisHost.NextKey("act_actors", "act_actor_id");
-            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@p0, 'BR', @p1)", branchId, code);
-            AisHost.Exec("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code, br_smtpserver_code) values (@p0, @p1, @p1, 'fr-BE', 'EUR', @p1)",
-                branchId, code);
-            AisHost.Exec("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (@p0, 'D', 'D', 'D')", branchId);
+            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@p0, @p2, @p1)", branchId, code, "BR");
+            AisHost.Exec("insert into act_branches (br_actor_id, br_short_code, br_display_name, br_culture_code, br_currency_code, br_smtpserver_code) values (@p0, @p1, @p1, @p2, @p3, @p1)",
+                branchId, code, "fr-BE", "EUR");
+            AisHost.Exec("insert into act_branches_departments (brdep_branch_id, brdep_department_code, brdep_l1, brdep_lx) values (@p0, @p1, @p1, @p1)", branchId, "D");
             AisHost.Exec("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) " +
-                "values (@p0, 'ADMIN', @p1, 'fr-BE', '', '', '', '')", code, "Mail " + code);
-            AisHost.Exec("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@p0, @p1, 'D')", code, branchId);
+                "values (@p0, @p2, @p1, @p3, @p4, @p4, @p4, @p4)", code, "Mail " + code, "ADMIN", "fr-BE", "");
+            AisHost.Exec("insert into usr_users_branches_departments (usrbdep_user_code, usrbdep_branch_id, usrbdep_department_code) values (@p0, @p1, @p2)", code, branchId, "D");
             return code;
         }
 
@@ -136,22 +136,22 @@ namespace Tests
             int[] objectIds = new int[2];
             AddUserWithSmtpServer(code);
             AisHost.Exec("insert into nm_mails (mail_mail_code, mail_l1, mail_lx, mail_from, mail_from_display, mail_subject_l1, mail_subject_l2, mail_subject_l3, mail_body_l1, mail_body_l2, mail_body_l3) " +
-                "values (@p0, @p0, @p0, 'contentieux@garlatix-broker.example', 'Contentieux', 'Rappel', 'Herinnering', 'Reminder', '<p>Veuillez trouver le document ci-joint.</p>', '<p>NL</p>', '<p>EN</p>')",
-                code);
+                "values (@p0, @p0, @p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
+                code, "contentieux@garlatix-broker.example", "Contentieux", "Rappel", "Herinnering", "Reminder", "<p>Veuillez trouver le document ci-joint.</p>", "<p>NL</p>", "<p>EN</p>");
             int addressId = AisHost.NextKey("adr_addresses", "adr_address_id");
-            AisHost.Exec("insert into adr_addresses (adr_address_id, adr_complete_name, adr_mail) values (@p0, 'Jean Client', @p1)", addressId, address);
+            AisHost.Exec("insert into adr_addresses (adr_address_id, adr_complete_name, adr_mail) values (@p0, @p2, @p1)", addressId, address, "Jean Client");
             int clientId = AisHost.NextKey("act_actors", "act_actor_id");
-            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference, act_address_id) values (@p0, 'CL', @p1, @p2)", clientId, code, addressId);
+            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference, act_address_id) values (@p0, @p3, @p1, @p2)", clientId, code, addressId, "CL");
             objectIds[0] = AisHost.NextKey("obj_objects", "obj_object_id");
-            AisHost.Exec("insert into obj_objects (obj_object_id, obj_is_compressed, obj_binary) values (@p0, 0, @p1)", objectIds[0], first);
+            AisHost.Exec("insert into obj_objects (obj_object_id, obj_is_compressed, obj_binary) values (@p0, @p2, @p1)", objectIds[0], first, false);
             objectIds[1] = objectIds[0] + 1;
-            AisHost.Exec("insert into obj_objects (obj_object_id, obj_is_compressed, obj_compression_type, obj_binary) values (@p0, 1, '7zip', @p1)",
-                objectIds[1], SevenZip.Compression.LZMA.SevenZipHelper.Compress(second));
-            int collectionId = Convert.ToInt32(AisHost.Select("insert into doc_collections (dc_type_code, dc_user_code, dc_operation_utc_date) values ('CTS', @p0, @p1); select scope_identity()",
-                code, DateTime.UtcNow).Rows[0][0]);
+            AisHost.Exec("insert into obj_objects (obj_object_id, obj_is_compressed, obj_compression_type, obj_binary) values (@p0, @p2, @p3, @p1)",
+                objectIds[1], SevenZip.Compression.LZMA.SevenZipHelper.Compress(second), true, "7zip");
+            int collectionId = Convert.ToInt32(AisHost.Select("insert into doc_collections (dc_type_code, dc_user_code, dc_operation_utc_date) values (@p2, @p0, @p1); select scope_identity()",
+                code, DateTime.UtcNow, "CTS").Rows[0][0]);
             for (int i = 0; i < 2; i++)
                 documentIds[i] = Convert.ToInt32(AisHost.Select("insert into doc_collections_docs (dcd_collection_id, dcd_status_code, dcd_output_type_code, dcd_mail_code, dcd_object_id, dcd_actor_id) " +
-                    "values (@p0, 'M', 'PDF', @p1, @p2, @p3); select scope_identity()", collectionId, code, objectIds[i], clientId).Rows[0][0]);
+                    "values (@p0, @p4, @p5, @p1, @p2, @p3); select scope_identity()", collectionId, code, objectIds[i], clientId, "M", "PDF").Rows[0][0]);
 
             DataTable mailing = new DataTable("mailing");
             mailing.Columns.Add("name", typeof(string));

@@ -99,29 +99,31 @@ namespace Tests
         {
             int cie = firstActorId, intro = firstActorId + 1;
             db.ExecuteNonQuery(
-                "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values (@scen, 'POLICY', @scenario_label);" +
+                "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values (@scen, @scen_type, @scenario_label);" +
                 "insert into dyn_forms (frm_form_code) values (@form);" +
-                "insert into dyn_scenarios_forms (sf_scen_code, sf_type_code, sf_form_code) values (@scen, 'POLICY', @form);" +
-                "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type, fld_size) values ('act_cpl', @field, @field_label, 'nvarchar', 50);" +
-                "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name) values (@scen, 'POLICY', 'act_cpl', @field);" +
-                "insert into act_actors (act_actor_id, act_type_code) values (@cie, 'CIE');" +
+                "insert into dyn_scenarios_forms (sf_scen_code, sf_type_code, sf_form_code) values (@scen, @scen_type, @form);" +
+                "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type, fld_size) values (@cpl_table, @field, @field_label, @field_type, @field_size);" +
+                "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name) values (@scen, @scen_type, @cpl_table, @field);" +
+                "insert into act_actors (act_actor_id, act_type_code) values (@cie, @cie_type);" +
                 "insert into act_cies (cie_actor_id) values (@cie);" +
                 "insert into adr_addresses (adr_address_id, adr_complete_name) values (@intro, @introducer_name);" +
-                "insert into act_actors (act_actor_id, act_type_code, act_address_id) values (@intro, 'INT', @intro);" +
+                "insert into act_actors (act_actor_id, act_type_code, act_address_id) values (@intro, @intro_type, @intro);" +
                 "insert into act_introducers (int_actor_id) values (@intro);" +
                 "insert into act_actors_addresses (adra_actor_id, adra_address_id) values (@intro, @intro);" +
-                "insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values (@tax, @tax_label, 9.25);" +
+                "insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values (@tax, @tax_label, @rate);" +
                 "insert into pr_families (pf_family_code, pf_l1, pf_policy_scen_code) values (@form, @family_label, @scen);" +
-                "insert into pr_families_branches (pfb_family_code, pfb_branch_id) values (@form, 1);" +
+                "insert into pr_families_branches (pfb_family_code, pfb_branch_id) values (@form, @branch);" +
                 "insert into pr_families_cies (prfc_family_code, prfc_company_id) values (@form, @cie);" +
                 "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values (@code, @form, @product_label);" +
-                "insert into pr_products_branches (prdb_product_code, prdb_branch_id) values (@code, 1);" +
-                "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_company_id, prdv_default_value) values (@code, 'V1', @cie, '10');" +
-                "insert into pr_products_introducers (prdint_product_code, prdint_branch_id, prdint_introducer_id) values (@code, 1, @intro);" +
-                "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values (@code, 'V1', 1, @tax);" +
-                "insert into pr_products_variables_commission_taxes (prdvct_product_code, prdvct_variable_code, prdvct_branch_id, prdvct_tax_code) values (@code, 'V1', 1, @tax)",
-                new[] { "code", "scen", "form", "field", "tax", "scenario_label", "field_label", "tax_label", "family_label", "product_label", "introducer_name", "cie", "intro" },
-                new object[] { code, "S" + code, "F" + code, "f" + code, "T" + code, "Scenario " + code, "Field " + code, "Tax " + code, "Family " + code, "Product " + code, "Introducer " + code, cie, intro });
+                "insert into pr_products_branches (prdb_product_code, prdb_branch_id) values (@code, @branch);" +
+                "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_company_id, prdv_default_value) values (@code, @variable, @cie, @default_value);" +
+                "insert into pr_products_introducers (prdint_product_code, prdint_branch_id, prdint_introducer_id) values (@code, @branch, @intro);" +
+                "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values (@code, @variable, @branch, @tax);" +
+                "insert into pr_products_variables_commission_taxes (prdvct_product_code, prdvct_variable_code, prdvct_branch_id, prdvct_tax_code) values (@code, @variable, @branch, @tax)",
+                new[] { "code", "scen", "form", "field", "tax", "scenario_label", "field_label", "tax_label", "family_label", "product_label", "introducer_name", "cie", "intro",
+                    "scen_type", "cpl_table", "field_type", "field_size", "cie_type", "intro_type", "variable", "default_value", "rate", "branch" },
+                new object[] { code, "S" + code, "F" + code, "f" + code, "T" + code, "Scenario " + code, "Field " + code, "Tax " + code, "Family " + code, "Product " + code, "Introducer " + code, cie, intro,
+                    "POLICY", "act_cpl", "nvarchar", 50, "CIE", "INT", "V1", "10", 9.25m, AisHost.BranchId });
         }
 
         /// <summary>
