@@ -17,7 +17,8 @@ namespace Tests
     /// POLICIES (calculation in the product's workbook, validation, renewal, deletion of the last
     /// situation) and the INVOICES Action on a calculation, through the service. The product PPOL
     /// rates its variable V1 in PPOL.xlsx with one formula over two risk values:
-    /// risv_premium__V1 = rcpl_zone_id * 100 + rcpl_class_id * 7.5, at most 1000.
+    /// risv_premium__V1 = rcpl_zone_id * 100 + rcpl_class_id * 7.5, at most 1000, taxed by its
+    /// product at 9 % and 1 % in EUR (acc_taxes 901 and 902).
     /// </summary>
     public class PolicyTests
     {
@@ -27,7 +28,7 @@ namespace Tests
 
         /// <summary>
         /// The product, its family whose risk scenario requires rcpl_zone_id for the rating, its
-        /// variable V1 (split quarterly with the coefficient 1.05), the renewal types E and T
+        /// variable V1 (split quarterly with the coefficient 1.05) and its two taxes, the renewal types E and T
         /// (tacit) with their splits, and the workbook in the templates folder.
         /// </summary>
         private static void EnsureProduct()
@@ -50,6 +51,10 @@ namespace Tests
                         "insert into nm_pol_renew_types (nmprt_renew_type_code, nmprt_tacit) values ('T', 1);" +
                         "insert into nm_pol_renew_types_split (nmprts_renew_type_code, nmprts_renew_split_code, nmprts_months) values ('E', 'A', 12);" +
                         "insert into nm_pol_renew_types_split (nmprts_renew_type_code, nmprts_renew_split_code, nmprts_months) values ('T', 'A', 12)");
+                foreach (object[] tax in new[] { new object[] { "TPOL9", 9m, 901 }, new object[] { "TPOL1", 1m, 902 } })
+                    AisHost.Exec("insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values (@p0, @p0, @p1);" +
+                        "insert into acc_taxes (tax_tax_id, tax_tax_code, tax_currency_code) values (@p2, @p0, @p3);" +
+                        "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values (@p4, @p5, @p6, @p0)", tax[0], tax[1], tax[2], "EUR", "PPOL", "V1", 1);
                 }
 
                 Workbook("PPOL.xlsx", "rcpl_zone_id", "", "rcpl_class_id", "", "risv_premium__V1", "=A1*100+A2*7.5");
@@ -153,6 +158,10 @@ namespace Tests
             DataTable variables = AdoNetHelper.DeserializeDataSet(response.databinary).Tables["ris_variables"];
             Assert.Equal(new[] { 330m, 515m }, Column(variables, "risv_premium"));
             Assert.Equal(new[] { 330m, 515m }, Column(variables, "risv_tf"));
+            Assert.Equal(new[] { 33m, 51.5m }, Column(variables, "risv_taxes"));
+            DataTable taxes = AdoNetHelper.DeserializeDataSet(response.databinary).Tables["ris_variables_taxes"];
+            Assert.Equal(new[] { 3.3m, 29.7m, 5.15m, 46.35m }, Column(taxes, "risvt_tax_value"));
+            Assert.Equal(new[] { 902m, 901m, 902m, 901m }, Column(taxes, "risvt_tax_id"));
         }
 
         [Fact]
@@ -181,9 +190,9 @@ namespace Tests
         {
             DataTable variables = AdoNetHelper.DeserializeDataSet(Call(LanvoRoCmdOperationTypesEnum.CALCUL, null, NewPolicy("E", "Q", 4, 0)).databinary).Tables["ris_variables"];
 
-            // a quarter of 400 with the quarterly coefficient 1.05
+            // a quarter of 400 with the quarterly coefficient 1.05, taxed at 9 % + 1 %
             Assert.Equal(new[] { 105m }, Column(variables, "risv_premium_splited"));
-            Assert.Equal(new[] { 105m }, Column(variables, "risv_ti"));
+            Assert.Equal(new[] { 115.5m }, Column(variables, "risv_ti"));
         }
 
         [Fact]
@@ -227,8 +236,9 @@ namespace Tests
             DataTable variables = AisHost.Select("select risv_premium from ris_variables inner join ris_risks_situations on riss_risk_situation_id = risv_risk_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID);
             Assert.Equal(new[] { 330m, 515m }, Column(variables, "risv_premium"));
             Assert.Equal(new[] { 3m, 5m }, Column(AisHost.Select("select rcpl_zone_id from ris_cpl inner join ris_risks_situations on riss_risk_situation_id = rcpl_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID), "rcpl_zone_id"));
+            Assert.Equal(84.5m, AisHost.Select("select sum(risvt_tax_value) from ris_variables_taxes inner join ris_risks_situations on riss_risk_situation_id = risvt_risk_situation_id where riss_policy_situation_id = @p0", policy.ValidationPolicySituationID).Rows[0][0]);
             PolicyVInvoice invoice = Assert.Single(policy.Invoices);
-            Assert.Equal(845m, AisHost.Select("select a_amount from acc_accounts where a_account_id = @p0", invoice.InvoiceID).Rows[0][0]);
+            Assert.Equal(929.5m, AisHost.Select("select a_amount from acc_accounts where a_account_id = @p0", invoice.InvoiceID).Rows[0][0]);
         }
 
         [Fact]
@@ -244,7 +254,8 @@ namespace Tests
             DataSet ds = AdoNetHelper.DeserializeDataSet(response.databinary);
             Assert.Equal("POL", ds.Tables["pol_policies_situations"].Rows[0]["pols_operation_code"]);
             Assert.Equal(new[] { 515m }, Column(ds.Tables["acc_invoices_risks_variables"], "invrisv_tf"));
-            Assert.Equal(new[] { 515m }, Column(ds.Tables["acc_accounts"], "a_amount"));
+            Assert.Equal(new[] { 5.15m, 46.35m }, Column(ds.Tables["acc_invoices_risks_variables_taxes"], "invrisvt_tax_value"));
+            Assert.Equal(new[] { 566.5m }, Column(ds.Tables["acc_accounts"], "a_amount"));
         }
 
         [Fact]
@@ -264,7 +275,7 @@ namespace Tests
             Assert.Equal(Start.AddYears(1), risks.Rows[0]["riss_perception_invoice_start_date"]);
             Assert.Equal(Start.AddYears(2).AddDays(-1), risks.Rows[0]["riss_perception_invoice_end_date"]);
             Assert.Equal(new[] { 330m, 515m }, Column(risks, "risv_premium"));
-            Assert.Single(renewed.Invoices);
+            Assert.Equal(929.5m, AisHost.Select("select a_amount from acc_accounts where a_account_id = @p0", Assert.Single(renewed.Invoices).InvoiceID).Rows[0][0]);
         }
 
         [Fact]

@@ -1208,6 +1208,15 @@ CREATE TABLE nm_taxes (
 )
 GO
 
+CREATE TABLE acc_taxes (
+    tax_tax_id int NOT NULL,
+    tax_tax_code nvarchar(20) NOT NULL,
+    tax_currency_code nvarchar(3) NOT NULL,
+    CONSTRAINT PK_acc_taxes PRIMARY KEY (tax_tax_id),
+    CONSTRAINT FK_acc_taxes_nm_taxes FOREIGN KEY (tax_tax_code) REFERENCES nm_taxes (nmtax_tax_code)
+)
+GO
+
 CREATE TABLE dyn_scenarios (
     sc_scen_code nvarchar(20) NOT NULL,
     sc_type_code nvarchar(10) NOT NULL,
@@ -1508,6 +1517,7 @@ CREATE TABLE ris_variables_taxes (
     risvt_tax_net_included bit NOT NULL CONSTRAINT DF_ris_variables_taxes_risvt_tax_net_included DEFAULT ((0)),
     risvt_tax_calculated_in_excel bit NOT NULL CONSTRAINT DF_ris_variables_taxes_risvt_tax_calculated_in_excel DEFAULT ((0)),
     CONSTRAINT PK_ris_variables_taxes_1 PRIMARY KEY (risvt_risk_situation_id, risvt_variable_id, risvt_tax_id),
+    CONSTRAINT FK_ris_variables_taxes_acc_taxes FOREIGN KEY (risvt_tax_id) REFERENCES acc_taxes (tax_tax_id),
     CONSTRAINT FK_ris_variables_taxes_ris_variables1 FOREIGN KEY (risvt_risk_situation_id, risvt_variable_id) REFERENCES ris_variables (risv_risk_situation_id, risv_variable_id)
 )
 GO

@@ -35,7 +35,9 @@ namespace QuateNo.Policies
         /// - a premium above prdv_max_value or below prdv_min_value refuses the risk
         /// (RiskNotAccepted, error of the response);
         /// - the premium split and prorated for the risk's invoice period (RowPrProductsVariablesEx,
-        /// Prorata) is the tf; the taxes follow the same ratio and ti = tf + taxes.
+        /// Prorata) is the tf; each tax of the variable for the branch, in the policy's currency
+        /// (pr_products_variables_taxes, acc_taxes), gets its ris_variables_taxes row at its rate
+        /// (nm_taxes) of the tf; the taxes are their sum and ti = tf + taxes.
         /// </summary>
         internal AisBOResult Calcul(DBDatabase db, DataSet ds)
         {
@@ -48,9 +50,11 @@ namespace QuateNo.Policies
             Dictionary<string, RiskNotAccepted> risksNotAccepted = new Dictionary<string, RiskNotAccepted>();
             bool fieldsMissing = false;
 
-            ds.RemoveTables(new List<string>() { "ris_variables" });
+            ds.RemoveTables(new List<string>() { "ris_variables", "ris_variables_taxes" });
             DataTable risVariables = DBC.GetTableTypeInstance("ris_variables");
             ds.Tables.Add(risVariables);
+            TableRisVariablesTaxes risVariablesTaxes = new TableRisVariablesTaxes(null);
+            ds.Tables.Add(risVariablesTaxes.Table);
 
             foreach (DataRow polsDr in ds.Tables["pol_policies_situations"].Rows)
             {
@@ -126,7 +130,14 @@ namespace QuateNo.Policies
                         decimal factor = variableRatio * variableCoefReduction;
                         varDr["risv_premium_splited"] = Math.Round(premium * factor, 2);
                         varDr["risv_tf"] = varDr["risv_premium_splited"];
-                        varDr["risv_taxes"] = Math.Round(varDr.ValueDecimal("risv_taxes") * factor, 2);
+                        decimal taxes = 0;
+                        foreach (DataRow taxDr in productParams.Tables["pr_products_variables_taxes"].AsEnumerable().Where(r => r.AsString("prdvt_variable_code") == variableCode && r.AsString("tax_currency_code") == polDr.AsString("pol_currency_code")))
+                        {
+                            decimal tax = Math.Round(varDr.ValueDecimal("risv_tf") * taxDr.AsDecimal("nmtax_rate") / 100, 2);
+                            risVariablesTaxes.Add(riskSituationID, prdvDr.AsInt("prdv_variable_id"), taxDr.AsInt("tax_tax_id"), tax, taxDr.AsDecimal("nmtax_rate"), false, false);
+                            taxes += tax;
+                        }
+                        varDr["risv_taxes"] = taxes;
                         varDr["risv_ti"] = varDr.ValueDecimal("risv_tf") + varDr.ValueDecimal("risv_taxes");
                     }
                     policy.Risks.Add(new PolicyVRisk() { CalculRiskSituationID = riskSituationID });
