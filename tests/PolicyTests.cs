@@ -102,13 +102,21 @@ namespace Tests
         private static DataSet NewPolicy(string renewType, string split, params int?[] zonesClasses)
         {
             EnsureProduct();
-            DataSet ds = new DataSet();
-            AddRow(ds, "pol_policies", "pol_policy_id", -1, "pol_currency_code", "EUR", "pol_client_id", 1, "pol_branch_id", 1, "pol_product_code", "PPOL");
-            AddRow(ds, "pol_policies_situations", "pols_policy_situation_id", -1, "pols_policy_id", -1, "pols_number", "PPOL-1", "pols_renew_type_code", renewType, "pols_renew_split_code", split);
+            return AddPolicy(new DataSet(), -1, renewType, split, zonesClasses);
+        }
+
+        /// <summary>
+        /// Adds to the DataSet such a policy, with its situation, under the id given; its risks
+        /// follow those of the DataSet (-1, -2...).
+        /// </summary>
+        private static DataSet AddPolicy(DataSet ds, int id, string renewType, string split, params int?[] zonesClasses)
+        {
+            AddRow(ds, "pol_policies", "pol_policy_id", id, "pol_currency_code", "EUR", "pol_client_id", 1, "pol_branch_id", 1, "pol_product_code", "PPOL");
+            AddRow(ds, "pol_policies_situations", "pols_policy_situation_id", id, "pols_policy_id", id, "pols_number", "PPOL" + id, "pols_renew_type_code", renewType, "pols_renew_split_code", split);
             for (int i = 0; i < zonesClasses.Length; i += 2)
             {
-                int risk = -1 - i / 2;
-                AddRow(ds, "ris_risks_situations", "riss_risk_situation_id", risk, "riss_policy_situation_id", -1,
+                int risk = -1 - (ds.Tables.Contains("ris_risks_situations") ? ds.Tables["ris_risks_situations"].Rows.Count : 0);
+                AddRow(ds, "ris_risks_situations", "riss_risk_situation_id", risk, "riss_policy_situation_id", id,
                        "riss_perception_invoice_start_date", Start, "riss_perception_invoice_end_date", Start.AddYears(1).AddDays(-1));
                 AddRow(ds, "ris_cpl", "rcpl_situation_id", risk, "rcpl_zone_id", (object)zonesClasses[i] ?? DBNull.Value, "rcpl_class_id", zonesClasses[i + 1]);
             }
@@ -244,15 +252,16 @@ namespace Tests
         [Fact]
         public void InvoicesActionInvoicesACalculation()
         {
-            PolicyVResponseDataModel calcul = Calcul(NewPolicy("E", "A", 3, 4, 5, 2));
+            PolicyVResponseDataModel calcul = Calcul(AddPolicy(NewPolicy("E", "A", 3, 4, 5, 2), -2, "E", "A", 4, 0));
             calcul.Policies[0].Risks.RemoveAt(0);
+            calcul.Policies.RemoveAt(1);
             PolicyVRequestDataModel request = new PolicyVRequestDataModel() { CalculGuid = calcul.CalculGuid, Operation = PolicyCOperation.POL, Policies = calcul.Policies };
 
             LanvoRo_CmdResponse response = Call(LanvoRoCmdOperationTypesEnum.Action, request, null, AisCommandTypesEnum.INVOICES);
 
             Assert.True(response.GetXmlResponseAsObj<PolicyVResponseDataModel>().IsValidationOK);
             DataSet ds = AdoNetHelper.DeserializeDataSet(response.databinary);
-            Assert.Equal("POL", ds.Tables["pol_policies_situations"].Rows[0]["pols_operation_code"]);
+            Assert.Equal("POL", Assert.Single(ds.Tables["pol_policies_situations"].Rows.Cast<DataRow>())["pols_operation_code"]);
             Assert.Equal(new[] { 515m }, Column(ds.Tables["acc_invoices_risks_variables"], "invrisv_tf"));
             Assert.Equal(new[] { 5.15m, 46.35m }, Column(ds.Tables["acc_invoices_risks_variables_taxes"], "invrisvt_tax_value"));
             Assert.Equal(new[] { 566.5m }, Column(ds.Tables["acc_accounts"], "a_amount"));

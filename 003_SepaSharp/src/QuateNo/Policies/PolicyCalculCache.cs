@@ -57,8 +57,8 @@ namespace QuateNo.Policies
         /// A copy of the calculated DataSet holding only the risks situations of the request
         /// (PolicyVRisk.CalculRiskSituationID of its policies): the rows of every table with a
         /// risk situation column (its prefix + "risk_situation_id") are kept for the selected
-        /// risks only. A requested risk situation that the calculation does not hold is an error
-        /// of the response.
+        /// risks only, and the policy situations of those risks only. A requested risk situation
+        /// that the calculation does not hold is an error of the response.
         /// </summary>
         public DataSet GetSelectedRisksDataSet(PolicyVRequestDataModel request, PolicyVResponseDataModel response)
         {
@@ -77,6 +77,9 @@ namespace QuateNo.Policies
                 foreach (DataRow row in table.AsEnumerable().Where(r => !selected.Contains(r.AsInt(prefix + "risk_situation_id"))).ToList())
                     table.Rows.Remove(row);
             }
+            List<int> situations = ds.Tables["ris_risks_situations"].GetListIntFromColumn("riss_policy_situation_id");
+            foreach (DataRow polsDr in ds.Tables["pol_policies_situations"].AsEnumerable().Where(r => !situations.Contains(r.AsInt("pols_policy_situation_id"))).ToList())
+                ds.Tables["pol_policies_situations"].Rows.Remove(polsDr);
             return ds;
         }
     }
