@@ -233,13 +233,16 @@ namespace Tests
         [Fact]
         public void PolicyValidateSavesTheCalculationWithItsInvoice()
         {
-            PolicyVResponseDataModel validation = Validate(Calcul(NewPolicy("E", "A", 3, 4, 5, 2)));
+            PolicyVResponseDataModel calcul = Calcul(AddPolicy(NewPolicy("E", "A", 3, 4, 5, 2), -2, "E", "A", 4, 0));
+            calcul.Policies.RemoveAt(1);
+            PolicyVResponseDataModel validation = Validate(calcul);
 
             Assert.True(validation.IsValidationOK);
             PolicyVPolicy policy = Assert.Single(validation.Policies);
             Assert.Equal("POL", policy.ValidationActCode);
             Assert.Equal(policy.ValidationPolicySituationID, AisHost.Select("select pol_last_policy_situation_id from pol_policies where pol_policy_id = @p0", policy.ValidationPolicyID).Rows[0][0]);
             Assert.Equal("POL", AisHost.Select("select pols_operation_code from pol_policies_situations where pols_policy_situation_id = @p0", policy.ValidationPolicySituationID).Rows[0][0]);
+            Assert.Empty(AisHost.Select("select * from pol_policies where pol_product_code = @p0 and pol_policy_id not in (select pols_policy_id from pol_policies_situations)", "PPOL").Rows);
             Assert.Equal(new[] { -1, -2 }, policy.Risks.Select(r => r.CalculRiskSituationID).ToArray());
             DataTable variables = AisHost.Select("select risv_premium from ris_variables inner join ris_risks_situations on riss_risk_situation_id = risv_risk_situation_id where riss_policy_situation_id = @p0 order by riss_risk_situation_id", policy.ValidationPolicySituationID);
             Assert.Equal(new[] { 330m, 515m }, Column(variables, "risv_premium"));

@@ -27,9 +27,10 @@ namespace QuateNo.Policies
         /// <summary>
         /// The risks of the request (PolicyCalculCache.GetSelectedRisksDataSet) must all be
         /// accepted by the calculation. The policy situations of the request and their risks get
-        /// new ids (AisCache), new policies too; the policy's last situation is the new one, the
-        /// situations take the request's operation (pols_operation_code). The response maps the
-        /// calculation's ids to the new ones, with the act of the operation and the invoices.
+        /// new ids (AisCache), their new policies too, and the other policies stay out; the
+        /// policy's last situation is the new one, the situations take the request's operation
+        /// (pols_operation_code). The response maps the calculation's ids to the new ones, with
+        /// the act of the operation and the invoices.
         /// </summary>
         internal AisBOResult Validate(DBDatabase db, PolicyVRequestDataModel request, AisUser user)
         {
@@ -63,11 +64,13 @@ namespace QuateNo.Policies
                 situations.Add(polsDr.AsInt("pols_policy_situation_id"), AisCache.TableIdentity.NextId("pol_policies_situations"));
                 polsDr["pols_operation_code"] = operation.ToString();
             }
-            foreach (DataRow polDr in ds.Tables["pol_policies"].Rows)
+            foreach (DataRow polDr in ds.Tables["pol_policies"].AsEnumerable().ToList())
             {
                 int policyID = polDr.AsInt("pol_policy_id");
                 DataRow polsDr = ds.Tables["pol_policies_situations"].AsEnumerable().LastOrDefault(r => r.AsInt("pols_policy_id") == policyID);
-                if (policyID < 1)
+                if (polsDr == null)
+                    ds.Tables["pol_policies"].Rows.Remove(polDr);
+                else if (policyID < 1)
                     policies.Add(policyID, AisCache.TableIdentity.NextId("pol_policies"));
                 else
                     polDr.AcceptChanges();
