@@ -182,15 +182,21 @@ namespace Tests
                     "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values ('PACT', 'FACT', 'Produit PACT');" +
                     "insert into pr_products_branches (prdb_product_code, prdb_branch_id, prdb_excel_file_name) values ('PACT', 1, 'PACT.xlsx');" +
                     "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_variable_id) values ('PACT', 'V1', 1)");
+            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@p0, @p1, @p2)", 90002, "CLI", "REF-90002");
             Workbook("PACT.xlsx", "rcpl_zone_id", "", "pcpl_class_id.act_internal_reference", "", "risv_premium__V1", "=A1*10", "risv_umr_value__V1", "=A2");
-            DataSet ds = NewPolicy("E", "A", 3, 0);
-            ds.Tables["pol_policies"].Rows[0]["pol_product_code"] = "PACT";
-            AddRow(ds, "pol_cpl", "pcpl_situation_id", -1, "pcpl_class_id", 90001);
 
-            DataRow variable = AdoNetHelper.DeserializeDataSet(Call(LanvoRoCmdOperationTypesEnum.CALCUL, null, ds).databinary).Tables["ris_variables"].Rows[0];
+            // each calculation reads the field of its own actor
+            foreach (int actor in new[] { 90001, 90002 })
+            {
+                DataSet ds = NewPolicy("E", "A", 3, 0);
+                ds.Tables["pol_policies"].Rows[0]["pol_product_code"] = "PACT";
+                AddRow(ds, "pol_cpl", "pcpl_situation_id", -1, "pcpl_class_id", actor);
 
-            Assert.Equal(30m, variable["risv_premium"]);
-            Assert.Equal("REF-90001", variable["risv_umr_value"]);
+                DataRow variable = AdoNetHelper.DeserializeDataSet(Call(LanvoRoCmdOperationTypesEnum.CALCUL, null, ds).databinary).Tables["ris_variables"].Rows[0];
+
+                Assert.Equal(30m, variable["risv_premium"]);
+                Assert.Equal("REF-" + actor, variable["risv_umr_value"]);
+            }
         }
 
         [Fact]

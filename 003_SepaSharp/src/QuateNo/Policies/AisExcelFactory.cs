@@ -39,22 +39,14 @@ namespace QuateNo.Policies
                     lst.ForEach(cpl => _cplActors.Remove(cpl));
                 }
 
-                if (!_cplActors.ContainsKey(cpIndex))
-                {
-                    cplFields = new CplAisActorFields();
-                    // Init queries the database while holding the lock, so concurrent callers wait
-                    // for it. The values loaded from this call's dataset are cached and reused by
-                    // later calls with the same key.
-                    cplFields.Init(Excel, Database, inputDataSet);
-                    _cplActors.Add(cpIndex, cplFields);
-                }
-                else
-                {
-                    cplFields = _cplActors[cpIndex];
-                }
+                cplFields = new CplAisActorFields();
+                // Init queries the database while holding the lock, so concurrent callers wait
+                // for it. The values are loaded from each call's dataset, whose actors they are.
+                cplFields.Init(Excel, Database, inputDataSet);
+                _cplActors[cpIndex] = cplFields;
             }
             // Each workbook gets its own deep copy, so a caller that changes its sets or tables
-            // never touches the cached template shared by later calls.
+            // never touches the cached entry.
             CplAisActorFields act = cplFields.Clone();
             Excel.Tag = act;
             return Excel;
