@@ -6,7 +6,7 @@ using System.Linq;
 using FastSerializer.Serialization;
 using LanvoRo;
 using NPOI.SS.Util;
-using NPOI.XSSF.UserModel;
+using NPOI.XSSF.Streaming;
 using QuateNo;
 using TalmeRex;
 using Xunit;
@@ -64,11 +64,11 @@ namespace Tests
 
         /// <summary>
         /// A workbook in the templates folder whose cells A1, A2... hold the contents given (a
-        /// formula after '='), each under the name given before it.
+        /// formula after '=', else an inline string), each under the name given before it.
         /// </summary>
         private static void Workbook(string fileName, params string[] namesContents)
         {
-            XSSFWorkbook book = new XSSFWorkbook();
+            SXSSFWorkbook book = new SXSSFWorkbook();
             var sheet = book.CreateSheet("Tarif");
             for (int i = 0; i < namesContents.Length / 2; i++)
             {

@@ -246,6 +246,10 @@ namespace Aspose.Cells
                     _cell.SetCellValue(d);
                     break;
                 case string s:
+                    // NPOI writes a string into an inline string cell as its value, which the cell's
+                    // inline text hides: the cell is blanked first.
+                    if (_cell.CellType == CellType.String)
+                        _cell.SetBlank();
                     _cell.SetCellValue(s);
                     break;
                 case IConvertible c when IsNumber(value):
