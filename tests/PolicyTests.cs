@@ -28,8 +28,8 @@ namespace Tests
 
         /// <summary>
         /// The product, its family whose risk scenario requires rcpl_zone_id for the rating, its
-        /// variable V1 (split quarterly with the coefficient 1.05) and its two taxes, the renewal types E and T
-        /// (tacit) with their splits, and the workbook in the templates folder.
+        /// variable V1 (split quarterly with the coefficient 1.05) with its two taxes, the renewal
+        /// types E and T (tacit) with their splits, and the workbook in the templates folder.
         /// </summary>
         private static void EnsureProduct()
         {
