@@ -206,51 +206,56 @@ namespace Tests
 
         /// <summary>
         /// Fusion, through the service, of a template of the folder word-tests of the documents
-        /// showing the policy field given, for the policy situation added with the id and number.
+        /// showing the policy field given and the user (doc_input_fields) last, for the policy
+        /// situations added with the ids (numbered P/id), the first in fr-BE, the second in nl-BE.
         /// </summary>
-        private static LanvoRo_CmdResponse Fusion(string templateName, string policyField, int policySituationId, string number)
+        private static LanvoRo_CmdResponse Fusion(string templateName, string policyField, params int[] policySituationIds)
         {
             AisHost.EnsureStarted();
             string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
-            WriteModel(documents);
-            WriteTemplate(Path.Combine(documents, "word-tests", templateName), policyField);
+            TTServerDataModel model = Model();
+            model.Queries.Add(new TTQuery() { Key = "dif", L1 = "Document" });
+            model.SaveToXMLFile(Path.Combine(documents, AisWord.RELATIONAL_MODEL_FILE_NAME), Encoding.UTF8, true);
+            WriteTemplate(Path.Combine(documents, "word-tests", templateName), policyField, "dif_dif_user_code");
+            string[] cultures = { "fr-BE", "nl-BE" };
+            TTServerRequest request = new TTServerRequest() { Type = TTServerRequestType.FusionDocuments, Documents = new List<TTWordDocumentRequest>() };
             using (DBDatabase db = AisHost.Database())
-                AddPolicy(db, policySituationId, number);
-
-            TTServerRequest request = new TTServerRequest()
             {
-                Type = TTServerRequestType.FusionDocuments,
-                Documents = new List<TTWordDocumentRequest>()
+                for (int i = 0; i < policySituationIds.Length; i++)
                 {
-                    new TTWordDocumentRequest()
+                    AddPolicy(db, policySituationIds[i], "P/" + policySituationIds[i]);
+                    request.Documents.Add(new TTWordDocumentRequest()
                     {
                         RelativePath = Path.Combine("word-tests", templateName),
                         SaveFormat = TTWordSaveFormat.WORD,
                         ReturnContent = true,
-                        Parameters = new List<TTWordParameter>() { new TTWordParameter(TTQueryParameterType.policy_situation_id, policySituationId) }
-                    }
+                        CultureSettings = new TTCultureSettings() { CultureCode = cultures[i] },
+                        Parameters = new List<TTWordParameter>() { new TTWordParameter(TTQueryParameterType.policy_situation_id, policySituationIds[i]) }
+                    });
                 }
-            };
+            }
             return AisHost.Call(WordCmd(request)).cmds[0];
         }
 
         [Fact]
         public void FusionMergesAPolicyAndItsRisksIntoTheTemplate()
         {
-            LanvoRo_CmdResponse response = Fusion("policy.docx", "Policy_pols_number", 6300, "P/6300");
+            LanvoRo_CmdResponse response = Fusion("policy.docx", "Policy_pols_number", 6300, 6310);
 
-            Assert.True(response.isok);
-            TTWordDocumentResponse document = Assert.Single(response.GetXmlResponseAsObj<TTServerResponse>().Documents);
+            Assert.True(response.isok, AisHost.Errors(response.errors));
+            List<TTWordDocumentResponse> documents = response.GetXmlResponseAsObj<TTServerResponse>().Documents;
+            Assert.Equal(2, documents.Count);
             // The output is named after the template and the policy number ("/" is not allowed in a file name).
             string output = Path.Combine(RessourcesFactory.GetBasePath(FileSystemBasePathType.Temp, "WordFusion", false), "policy_P_6300.doc");
-            Assert.Equal(File.ReadAllBytes(output), document.Content);
-            Assert.Equal(new[] { "Police P/6300", "Risque R1", "Risque R2" }, Paragraphs(output));
+            Assert.Equal(File.ReadAllBytes(output), documents[0].Content);
+            Assert.Equal(new[] { "Police P/6300 tester", "Risque R1", "Risque R2" }, Paragraphs(output));
+            Assert.Equal(new[] { "Police P/6310 tester", "Risque R1", "Risque R2" }, Paragraphs(output.Replace("6300", "6310")));
         }
 
         [Fact]
         public void FusionOfATemplateWithAnUnknownMergeFieldIsRefused()
         {
-            LanvoRo_CmdResponse response = Fusion("claim.docx", "Claim_number", 6400, "P-6400");
+            LanvoRo_CmdResponse response = Fusion("claim.docx", "Claim_number", 6400);
 
             Assert.False(response.isok);
             LanvoRo_Error error = Assert.Single(response.errors);

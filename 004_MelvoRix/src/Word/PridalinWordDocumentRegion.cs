@@ -176,7 +176,6 @@ namespace MelvoRix.Word
         private static DataTable Join(DataTable left, DataTable right, List<Tuple<string, string>> relationColumns)
         {
             DataTable joinedTable = new DataTable();
-            joinedTable.Locale = right.Locale;
 
             foreach (DataColumn column in left.Columns)
                 joinedTable.Columns.Add(column.ColumnName, column.DataType);
