@@ -28,9 +28,9 @@ namespace Tests
             }
         }
 
-        private static LanvoRo_CmdResponse Send(AEIRequest request)
+        private static LanvoRo_CmdResponse Send(AEIRequest request, string url = null)
         {
-            LanvoRo_CallResponse response = ParametersDatabase.Call(AisHost.Cmd(AisCommandTypesEnum.EXPORT_IMPORT_PARAMETERS, LanvoRoCmdOperationTypesEnum.UNKNOWN, "aei", request));
+            LanvoRo_CallResponse response = AisHost.CallAt(url ?? ParametersDatabase.Url, AisHost.User, AisHost.Cmd(AisCommandTypesEnum.EXPORT_IMPORT_PARAMETERS, LanvoRoCmdOperationTypesEnum.UNKNOWN, "aei", request));
             return Assert.Single(response.cmds);
         }
 
@@ -41,9 +41,9 @@ namespace Tests
             return cmd.GetXmlResponseAsObj<AEIResponse>().Export;
         }
 
-        private static AEIImportResponse Import(AEIImportRequest request)
+        private static AEIImportResponse Import(AEIImportRequest request, string url = null)
         {
-            LanvoRo_CmdResponse cmd = Send(new AEIRequest() { Import = request });
+            LanvoRo_CmdResponse cmd = Send(new AEIRequest() { Import = request }, url);
             Assert.True(cmd.isok);
             return cmd.GetXmlResponseAsObj<AEIResponse>().Import;
         }
@@ -165,6 +165,32 @@ namespace Tests
                 Assert.Equal("TJIM", db.ExecuteScalar("select prdvct_tax_code from pr_products_variables_commission_taxes where prdvct_product_code = 'JIM'"));
                 DataTable imports = db.ExecuteDataTable("select * from parameters_import where pari_export_id = @id", new[] { "id" }, new object[] { exportId }, CommandType.Text);
                 Assert.Equal(name, Assert.Single(imports.Rows.Cast<DataRow>())["pari_file_path"]);
+            }
+        }
+
+        [Fact]
+        public void ImportIntoANewInstallationWritesTheExportedProducts()
+        {
+            using (DBDatabase db = ParametersDatabase.Open())
+            {
+                ParametersDatabase.AddProduct(db, "JNA", 260);
+                ParametersDatabase.AddProduct(db, "JNB", 270);
+                // the branch sends through an SMTP server that a new installation lacks
+                db.ExecuteNonQuery("insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host) values (@code, @code, @code, '127.0.0.1'); update act_branches set br_smtpserver_code = @code",
+                    new[] { "code" }, new object[] { "SMTPJN" });
+            }
+            AEIExportResponse export = Export(AEIExportOperation.ExportAndDownload);
+
+            using (ParametersDatabase installation = new ParametersDatabase("new-installation"))
+            {
+                Assert.Empty(Import(new AEIImportRequest() { Operation = AEIImportOperation.Upload, File = export.File }, installation.InstallationUrl).Errors);
+                int exportId = int.Parse(export.File.Name.Substring(0, 5));
+                AEIImportResponse import = Import(new AEIImportRequest() { Operation = AEIImportOperation.Import, ExportID = exportId, ExportIDSpecified = true }, installation.InstallationUrl);
+
+                Assert.True(import.Errors.Count == 0, string.Join(" ", import.Errors.Select(e => e.Message)));
+                using (DBDatabase db = ParametersDatabase.Open(installation.InstallationConnectionString))
+                    Assert.Equal(2, db.ExecuteDataTable("select * from pr_products inner join pr_products_branches on prdb_product_code = prd_product_code where prd_product_code in (@a, @b)",
+                        new[] { "a", "b" }, new object[] { "JNA", "JNB" }, CommandType.Text).Rows.Count);
             }
         }
 

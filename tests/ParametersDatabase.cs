@@ -27,8 +27,21 @@ namespace Tests
         private readonly Process _sqlServer;
         private readonly Process _service;
         public string RootPath { get; private set; }
+        /// <summary>the endpoint and the database of this installation</summary>
+        public string InstallationUrl { get; private set; }
+        public string InstallationConnectionString { get; private set; }
 
-        public ParametersDatabase()
+        public ParametersDatabase() : this("parameters")
+        {
+            Url = InstallationUrl;
+            ConnectionString = InstallationConnectionString;
+            HostFolder = Path.Combine(RootPath, "run", "tests", "parameters-host");
+        }
+
+        /// <summary>
+        /// An installation of its own, its database file and program folder named after name.
+        /// </summary>
+        internal ParametersDatabase(string name)
         {
             RootPath = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(RootPath, "Backend.sln")))
@@ -37,13 +50,13 @@ namespace Tests
             string runFolder = Path.Combine(RootPath, "run", "tests");
             Directory.CreateDirectory(runFolder);
             int sqlPort = FreePort();
-            Url = "http://127.0.0.1:" + FreePort() + "/AisService/";
-            ConnectionString = "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=Ais;User ID=ais;Password=ais;Encrypt=false;Pooling=true";
+            InstallationUrl = "http://127.0.0.1:" + FreePort() + "/AisService/";
+            InstallationConnectionString = "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=Ais;User ID=ais;Password=ais;Encrypt=false;Pooling=true";
             string standIn = Path.Combine(RootPath, "stubs", "SqlServer", "bin", "Release", "SqlServer.dll");
             if (!File.Exists(standIn))
                 standIn = Path.Combine(RootPath, "stubs", "SqlServer", "bin", "Debug", "SqlServer.dll");
             _sqlServer = Process.Start(new ProcessStartInfo("dotnet",
-                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" --database Ais", standIn, sqlPort, Path.Combine(RootPath, "006_LanvoRo", "Database"), Path.Combine(runFolder, "parameters.db")))
+                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" --database Ais", standIn, sqlPort, Path.Combine(RootPath, "006_LanvoRo", "Database"), Path.Combine(runFolder, name + ".db")))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -57,15 +70,14 @@ namespace Tests
             {
                 AisHost.WaitPort(sqlPort);
 
-                using (DBDatabase db = Open())
+                using (DBDatabase db = Open(InstallationConnectionString))
                 {
                     DBC.LoadTablesDefinitions(db);
                     AisHost.Exec(db, "insert into usr_profils (pr_profil_code, pr_l1) values (@p0, @p1)", "admin", "Administrateur");
                     AisHost.AddUser(db);
                 }
 
-                HostFolder = Path.Combine(runFolder, "parameters-host");
-                _service = AisHost.StartService(HostFolder, sqlPort, Url);
+                _service = AisHost.StartService(Path.Combine(runFolder, name + "-host"), sqlPort, InstallationUrl);
             }
             catch
             {
@@ -83,10 +95,10 @@ namespace Tests
             return port;
         }
 
-        public static DBDatabase Open()
+        public static DBDatabase Open(string connectionString = null)
         {
             DBDatabase db = new DBDatabase();
-            db.Open(ConnectionString);
+            db.Open(connectionString ?? ConnectionString);
             return db;
         }
 
@@ -124,14 +136,6 @@ namespace Tests
                     "scen_type", "cpl_table", "field_type", "field_size", "cie_type", "intro_type", "variable", "default_value", "rate", "branch" },
                 new object[] { code, "S" + code, "F" + code, "f" + code, "T" + code, "Scenario " + code, "Field " + code, "Tax " + code, "Family " + code, "Product " + code, "Introducer " + code, cie, intro,
                     "POLICY", "act_cpl", "nvarchar", 50, "CIE", "INT", "V1", "10", 9.25m, AisHost.BranchId });
-        }
-
-        /// <summary>
-        /// Calls the service of this database, as AisHost.Call calls the main one.
-        /// </summary>
-        public static LanvoRo_CallResponse Call(params LanvoRo_Cmd[] cmds)
-        {
-            return AisHost.CallAt(Url, AisHost.User, cmds);
         }
 
         public void Dispose()

@@ -826,6 +826,7 @@ INSERT INTO act_types (at_type_code, at_l1, at_sys) VALUES ('TRT', 'TRT', 1)
 INSERT INTO act_types (at_type_code, at_l1, at_sys) VALUES ('Legal', 'Legal', 0)
 
 -- tables of a parameter export, in insert order (parents first); deleted in the reverse order
+INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('nm_smtp_servers', 0, 33)
 INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('ais_options', 1, 32)
 INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('md_tables_export', 2, 31)
 INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('md_types', 3, 30)
