@@ -40,8 +40,16 @@ namespace Tests
             t.Rows.Add(d, "d");
             t.Rows[0]["iddt_l1"] = "a2";
             t.Rows[1].Delete();
+            // users whose usr_date_setup came from getdate(), read back and changed: the date goes back as the original value
+            string[] users = Enumerable.Range(0, 5).Select(i => AisHost.NewCode("U")).ToArray();
+            foreach (string user in users)
+                AisHost.Exec("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@p0, 'admin', 'u', 'fr-BE', 'A', 'A', 'A', 'A')", user);
+            DataTable u = AisHost.Select("select * from usr_users where usr_user_code in (@p0, @p1, @p2, @p3, @p4)", users);
+            u.TableName = "usr_users";
+            foreach (DataRow r in u.Rows)
+                r["usr_name"] = "u2";
 
-            DataSet saved = AisHost.Result(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.TABLE_UPDATE, LanvoRoCmdOperationTypesEnum.UNKNOWN, null, t)).cmds[0]);
+            DataSet saved = AisHost.Result(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.TABLE_UPDATE, LanvoRoCmdOperationTypesEnum.UNKNOWN, null, t, u)).cmds[0]);
 
             Assert.Equal(new[] { a + "=a2", c + "=c", d + "=d" },
                 saved.Tables["nm_input_data_dump_types"].Rows.Cast<DataRow>().Select(r => r["iddt_type_code"] + "=" + r["iddt_l1"]).ToArray());
@@ -50,6 +58,7 @@ namespace Tests
                 .SelectMany(code => AisHost.Select("select iddt_type_code, iddt_l1 from nm_input_data_dump_types where iddt_type_code = @p0", code).Rows.Cast<DataRow>())
                 .Select(r => r["iddt_type_code"] + "=" + r["iddt_l1"]).ToArray();
             Assert.Equal(new[] { a + "=a2", c + "=c", d + "=d" }, stored);
+            Assert.Equal(5, AisHost.Select("select * from usr_users where usr_name = 'u2' and usr_user_code in (@p0, @p1, @p2, @p3, @p4)", users).Rows.Count);
         }
 
         [Fact]

@@ -64,8 +64,8 @@ namespace SqlServerStandIn
             {"object_id", "__object_id"}, {"db_name", "__db_name"}, {"user_name", "__user_name"}, {"suser_sname", "__user_name"},
         };
 
-        const string GetDateSql = "strftime('%Y-%m-%d %H:%M:%f','now','localtime')";
-        const string GetUtcDateSql = "strftime('%Y-%m-%d %H:%M:%f','now')";
+        const string GetDateSql = "__datetime(strftime('%Y-%m-%d %H:%M:%f','now','localtime'))";
+        const string GetUtcDateSql = "__datetime(strftime('%Y-%m-%d %H:%M:%f','now'))";
 
         readonly List<Token> T;
         readonly IScope _scope;
