@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -8,6 +9,8 @@ using DocumentFormat.OpenXml.Packaging;
 using LanvoRo;
 using MelvoRix.Word;
 using QuateNo;
+using QuateNo.DocCollections;
+using QuateNo.Office;
 using TalmeRex;
 using Xunit;
 using W = DocumentFormat.OpenXml.Wordprocessing;
@@ -250,6 +253,18 @@ namespace Tests
             Assert.Equal(File.ReadAllBytes(output), documents[0].Content);
             Assert.Equal(new[] { "Police P/6300 tester", "Risque R1", "Risque R2" }, Paragraphs(output));
             Assert.Equal(new[] { "Police P/6310 tester", "Risque R1", "Risque R2" }, Paragraphs(output.Replace("6300", "6310")));
+        }
+
+        [Fact]
+        public void FusionOfAnOutputTypeThatTheSaveFormatsLackIsRefused()
+        {
+            DataTable t = AisHost.Table("vir", "vir_document_relative_path", "vir_sequence_code", "vir_output_type_code", "vir_pagebreak_code", "vir_mail_code", "pol_branch_id", "pol_client_id", "cli_culture_code", "clt_language_code");
+            t.Rows.Add("word-tests/policy.docx", "", "7", "C", "", AisHost.BranchId, 6300, "fr-BE", "l1");
+            AisCustomData customData = new AisCustomData() { User = new AisUser() { Code = AisHost.User } };
+
+            PridalinException ex = Assert.Throws<PridalinException>(() => new BOWord().Fusion(new DocumentParams(t.Rows[0]), new QueryParams(t.Rows[0]), customData));
+
+            Assert.Equal("Invalid OUTPUT_TYPE_CODE value, please check 'TTWordSaveFormat' enum", Assert.Single(ex.Exceptions).key);
         }
 
         [Fact]
