@@ -18,7 +18,7 @@ namespace Tests
     /// situation) and the INVOICES Action on a calculation, through the service. The product PPOL
     /// rates its variable V1 in PPOL.xlsx with one formula over two risk values:
     /// risv_premium__V1 = rcpl_zone_id * 100 + rcpl_class_id * 7.5, at most 1000, taxed by its
-    /// product at 9 % and 1 % in EUR (acc_taxes 901 and 902).
+    /// product at 9 % and 1 % (acc_taxes 901 and 902).
     /// </summary>
     public class PolicyTests
     {
@@ -37,25 +37,22 @@ namespace Tests
             {
                 if (_product)
                     return;
-                using (DBDatabase db = AisHost.Database())
-                {
-                    db.ExecuteNonQuery(
-                        "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values ('SPOL', 'RISK', 'Risques PPOL');" +
-                        "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type) values ('ris_cpl', 'rcpl_zone_id', 'Zone', 'int');" +
-                        "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name, scf_tariff_required) values ('SPOL', 'RISK', 'ris_cpl', 'rcpl_zone_id', 1);" +
-                        "insert into pr_families (pf_family_code, pf_l1, pf_risk_scen_code) values ('FPOL', 'Famille PPOL', 'SPOL');" +
-                        "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values ('PPOL', 'FPOL', 'Produit PPOL');" +
-                        "insert into pr_products_branches (prdb_product_code, prdb_branch_id, prdb_excel_file_name) values ('PPOL', 1, 'PPOL.xlsx');" +
-                        "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_variable_id, prdv_max_value, prdv_splittable, prdv_coef_quarterly) values ('PPOL', 'V1', 1, 1000, 1, 1.05);" +
-                        "insert into nm_pol_renew_types (nmprt_renew_type_code, nmprt_tacit) values ('E', 0);" +
-                        "insert into nm_pol_renew_types (nmprt_renew_type_code, nmprt_tacit) values ('T', 1);" +
-                        "insert into nm_pol_renew_types_split (nmprts_renew_type_code, nmprts_renew_split_code, nmprts_months) values ('E', 'A', 12);" +
-                        "insert into nm_pol_renew_types_split (nmprts_renew_type_code, nmprts_renew_split_code, nmprts_months) values ('T', 'A', 12)");
+                AisHost.Exec(
+                    "insert into dyn_scenarios (sc_scen_code, sc_type_code, sc_l1) values (@p0, @p1, @p2);" +
+                    "insert into md_fields_cpl (fld_table_name, fld_field_name, fld_l1, fld_type) values (@p3, @p4, @p5, @p6);" +
+                    "insert into dyn_scenarios_fields (scf_scen_code, scf_type_code, scf_table_name, scf_field_name, scf_tariff_required) values (@p0, @p1, @p3, @p4, @p7);" +
+                    "insert into pr_families (pf_family_code, pf_l1, pf_risk_scen_code) values (@p8, @p9, @p0);" +
+                    "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values (@p10, @p8, @p11);" +
+                    "insert into pr_products_branches (prdb_product_code, prdb_branch_id, prdb_excel_file_name) values (@p10, @p12, @p13);" +
+                    "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_variable_id, prdv_max_value, prdv_splittable, prdv_coef_quarterly) values (@p10, @p14, @p15, @p16, @p7, @p17);" +
+                    "insert into nm_pol_renew_types (nmprt_renew_type_code, nmprt_tacit) values (@p18, @p20), (@p19, @p7);" +
+                    "insert into nm_pol_renew_types_split (nmprts_renew_type_code, nmprts_renew_split_code, nmprts_months) values (@p18, @p21, @p22), (@p19, @p21, @p22)",
+                    "SPOL", "RISK", "Risques PPOL", "ris_cpl", "rcpl_zone_id", "Zone", "int", true, "FPOL", "Famille PPOL", "PPOL", "Produit PPOL", AisHost.BranchId, "PPOL.xlsx",
+                    "V1", 1, 1000m, 1.05m, "E", "T", false, "A", 12);
                 foreach (object[] tax in new[] { new object[] { "TPOL9", 9m, 901 }, new object[] { "TPOL1", 1m, 902 } })
                     AisHost.Exec("insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values (@p0, @p0, @p1);" +
-                        "insert into acc_taxes (tax_tax_id, tax_tax_code, tax_currency_code) values (@p2, @p0, @p3);" +
-                        "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values (@p4, @p5, @p6, @p0)", tax[0], tax[1], tax[2], "EUR", "PPOL", "V1", 1);
-                }
+                        "insert into acc_taxes (tax_tax_id, tax_tax_code) values (@p2, @p0);" +
+                        "insert into pr_products_variables_taxes (prdvt_product_code, prdvt_variable_code, prdvt_branch_id, prdvt_tax_code) values (@p3, @p4, @p5, @p0)", tax[0], tax[1], tax[2], "PPOL", "V1", AisHost.BranchId);
 
                 Workbook("PPOL.xlsx", "rcpl_zone_id", "", "rcpl_class_id", "", "risv_premium__V1", "=A1*100+A2*7.5");
                 _product = true;
@@ -176,13 +173,13 @@ namespace Tests
         public void PolicyCalculWritesTheFieldsOfTheLinkedActorsIntoTheWorkbook()
         {
             EnsureProduct();
-            using (DBDatabase db = AisHost.Database())
-                db.ExecuteNonQuery("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (90001, 'CLI', 'REF-90001');" +
-                    "insert into pr_families (pf_family_code, pf_l1) values ('FACT', 'Famille PACT');" +
-                    "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values ('PACT', 'FACT', 'Produit PACT');" +
-                    "insert into pr_products_branches (prdb_product_code, prdb_branch_id, prdb_excel_file_name) values ('PACT', 1, 'PACT.xlsx');" +
-                    "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_variable_id) values ('PACT', 'V1', 1)");
-            AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@p0, @p1, @p2)", 90002, "CLI", "REF-90002");
+            AisHost.Exec("insert into pr_families (pf_family_code, pf_l1) values (@p0, @p1);" +
+                "insert into pr_products (prd_product_code, prd_family_code, prd_l1) values (@p2, @p0, @p3);" +
+                "insert into pr_products_branches (prdb_product_code, prdb_branch_id, prdb_excel_file_name) values (@p2, @p4, @p5);" +
+                "insert into pr_products_variables (prdv_product_code, prdv_variable_code, prdv_variable_id) values (@p2, @p6, @p7)",
+                "FACT", "Famille PACT", "PACT", "Produit PACT", AisHost.BranchId, "PACT.xlsx", "V1", 1);
+            foreach (int actor in new[] { 90001, 90002 })
+                AisHost.Exec("insert into act_actors (act_actor_id, act_type_code, act_internal_reference) values (@p0, @p1, @p2)", actor, "CLI", "REF-" + actor);
             Workbook("PACT.xlsx", "rcpl_zone_id", "", "pcpl_class_id.act_internal_reference", "", "risv_premium__V1", "=A1*10", "risv_umr_value__V1", "=A2");
 
             // each calculation reads the field of its own actor

@@ -1211,7 +1211,6 @@ GO
 CREATE TABLE acc_taxes (
     tax_tax_id int NOT NULL,
     tax_tax_code nvarchar(20) NOT NULL,
-    tax_currency_code nvarchar(3) NOT NULL,
     CONSTRAINT PK_acc_taxes PRIMARY KEY (tax_tax_id),
     CONSTRAINT FK_acc_taxes_nm_taxes FOREIGN KEY (tax_tax_code) REFERENCES nm_taxes (nmtax_tax_code)
 )

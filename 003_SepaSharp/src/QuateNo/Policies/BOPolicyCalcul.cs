@@ -35,8 +35,8 @@ namespace QuateNo.Policies
         /// - a premium above prdv_max_value or below prdv_min_value refuses the risk
         /// (RiskNotAccepted, error of the response);
         /// - the premium split and prorated for the risk's invoice period (RowPrProductsVariablesEx,
-        /// Prorata) is the tf; each tax of the variable for the branch, in the policy's currency
-        /// (pr_products_variables_taxes, acc_taxes), gets its ris_variables_taxes row at its rate
+        /// Prorata) is the tf; each tax of the variable for the branch
+        /// (pr_products_variables_taxes, acc_taxes) gets its ris_variables_taxes row at its rate
         /// (nm_taxes) of the tf; the taxes are their sum and ti = tf + taxes.
         /// </summary>
         internal AisBOResult Calcul(DBDatabase db, DataSet ds)
@@ -131,7 +131,7 @@ namespace QuateNo.Policies
                         varDr["risv_premium_splited"] = Math.Round(premium * factor, 2);
                         varDr["risv_tf"] = varDr["risv_premium_splited"];
                         decimal taxes = 0;
-                        foreach (DataRow taxDr in productParams.Tables["pr_products_variables_taxes"].AsEnumerable().Where(r => r.AsString("prdvt_variable_code") == variableCode && r.AsString("tax_currency_code") == polDr.AsString("pol_currency_code")))
+                        foreach (DataRow taxDr in productParams.Tables["pr_products_variables_taxes"].AsEnumerable().Where(r => r.AsString("prdvt_variable_code") == variableCode))
                         {
                             decimal tax = Math.Round(varDr.ValueDecimal("risv_tf") * taxDr.AsDecimal("nmtax_rate") / 100, 2);
                             risVariablesTaxes.Add(riskSituationID, prdvDr.AsInt("prdv_variable_id"), taxDr.AsInt("tax_tax_id"), tax, taxDr.AsDecimal("nmtax_rate"), false, false);
