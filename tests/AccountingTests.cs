@@ -348,9 +348,9 @@ namespace Tests
             int policy;
             int situation = PolicySituation(client, out policy);
             int invoice = Invoice(client, situation, 100);
-            AisHost.Exec("insert into acc_invoices_policies_variables (invpolv_invoice_id, invpolv_policy_situation_id, invpolv_variable_id, invpolv_tf, invpolv_ti) values (@p0, @p1, 1, 100, 100)", invoice, situation);
-            AisHost.Exec("insert into acc_invoices_policies_variables_introducers (invpolvi_invoice_id, invpolvi_policy_situation_id, invpolvi_variable_id, invpolvi_introducer_id, invpolvi_value, invpolvi_commission_sharing_deduced) values (@p0, @p1, 1, @p2, 8, 1)", invoice, situation, introducer);
-            AisHost.Exec("insert into acc_invoices_policies_variables_introducers (invpolvi_invoice_id, invpolvi_policy_situation_id, invpolvi_variable_id, invpolvi_introducer_id, invpolvi_value, invpolvi_commission_sharing_deduced) values (@p0, @p1, 1, @p2, 5, 0)", invoice, situation, other);
+            AisHost.Exec("insert into acc_invoices_policies_variables (invpolv_invoice_id, invpolv_policy_situation_id, invpolv_variable_id, invpolv_tf, invpolv_ti) values (@p0, @p1, @p2, @p3, @p3)", invoice, situation, 1, 100m);
+            AisHost.Exec("insert into acc_invoices_policies_variables_introducers (invpolvi_invoice_id, invpolvi_policy_situation_id, invpolvi_variable_id, invpolvi_introducer_id, invpolvi_value, invpolvi_commission_sharing_deduced) values (@p0, @p1, @p3, @p2, @p4, @p5)", invoice, situation, introducer, 1, 8m, true);
+            AisHost.Exec("insert into acc_invoices_policies_variables_introducers (invpolvi_invoice_id, invpolvi_policy_situation_id, invpolvi_variable_id, invpolvi_introducer_id, invpolvi_value, invpolvi_commission_sharing_deduced) values (@p0, @p1, @p3, @p2, @p4, @p5)", invoice, situation, other, 1, 5m, false);
             string reference = AisHost.NewCode("R");
 
             LanvoRo_Cmd cmd = AisHost.DataSetCmd(AisCommandTypesEnum.INVOICES, LanvoRoCmdOperationTypesEnum.Post, "EC",
@@ -381,8 +381,8 @@ namespace Tests
             int policy;
             int situation = PolicySituation(client, out policy);
             int r1 = RiskSituation(situation), r2 = RiskSituation(situation);
-            AisHost.Exec("insert into pol_policies_situations_repartitions (polsr_policy_situation_id, polsr_company_id, polsr_leader, polsr_premium_part) values (@p0, @p1, 1, 0.6)", situation, cie1);
-            AisHost.Exec("insert into pol_policies_situations_repartitions (polsr_policy_situation_id, polsr_company_id, polsr_leader, polsr_premium_part) values (@p0, @p1, 0, 0.4)", situation, cie2);
+            AisHost.Exec("insert into pol_policies_situations_repartitions (polsr_policy_situation_id, polsr_company_id, polsr_leader, polsr_premium_part) values (@p0, @p1, @p2, @p3)", situation, cie1, true, 0.6m);
+            AisHost.Exec("insert into pol_policies_situations_repartitions (polsr_policy_situation_id, polsr_company_id, polsr_leader, polsr_premium_part) values (@p0, @p1, @p2, @p3)", situation, cie2, false, 0.4m);
 
             DataTable situations = AisHost.Table("pol_policies_situations", "pols_policy_situation_id", "virvf_invoice_start_date", "virvf_invoice_end_date", "virvf_invoice_ti");
             situations.Rows.Add(situation, Start, End, 338m);
@@ -470,12 +470,12 @@ namespace Tests
             int policy;
             int situation = PolicySituation(client, out policy);
             int risk = RiskSituation(situation);
-            AisHost.Exec("insert into pol_policies_situations_introducers (polsi_policy_situation_id, polsi_introducer_id, polsi_commission_percent, polsi_fixed_value, polsi_commission_sharing_deduced) values (@p0, @p1, 10, 0, 1)", situation, introducer);
+            AisHost.Exec("insert into pol_policies_situations_introducers (polsi_policy_situation_id, polsi_introducer_id, polsi_commission_percent, polsi_fixed_value, polsi_commission_sharing_deduced) values (@p0, @p1, @p2, @p3, @p4)", situation, introducer, 10m, 0m, true);
             int i1 = Invoice(client, situation, 100), i2 = Invoice(client, situation, 250);
-            AisHost.Exec("insert into acc_invoices_policies_variables (invpolv_invoice_id, invpolv_policy_situation_id, invpolv_variable_id, invpolv_tf) values (@p0, @p1, 1, 100)", i1, situation);
-            AisHost.Exec("insert into acc_invoices_policies_variables (invpolv_invoice_id, invpolv_policy_situation_id, invpolv_variable_id, invpolv_tf) values (@p0, @p1, 1, 50)", i2, situation);
+            AisHost.Exec("insert into acc_invoices_policies_variables (invpolv_invoice_id, invpolv_policy_situation_id, invpolv_variable_id, invpolv_tf) values (@p0, @p1, @p2, @p3)", i1, situation, 1, 100m);
+            AisHost.Exec("insert into acc_invoices_policies_variables (invpolv_invoice_id, invpolv_policy_situation_id, invpolv_variable_id, invpolv_tf) values (@p0, @p1, @p2, @p3)", i2, situation, 1, 50m);
             AisHost.Exec("insert into acc_invoices_risks_situations (invris_invoice_id, invris_risk_situation_id, invris_start_date, invris_end_date) values (@p0, @p1, @p2, @p3)", i2, risk, Start, End);
-            AisHost.Exec("insert into acc_invoices_risks_variables (invrisv_invoice_id, invrisv_risk_situation_id, invrisv_variable_id, invrisv_tf) values (@p0, @p1, 2, 200)", i2, risk);
+            AisHost.Exec("insert into acc_invoices_risks_variables (invrisv_invoice_id, invrisv_risk_situation_id, invrisv_variable_id, invrisv_tf) values (@p0, @p1, @p2, @p3)", i2, risk, 2, 200m);
 
             PolicyVRequestDataModel request = new PolicyVRequestDataModel()
             {

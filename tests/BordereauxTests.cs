@@ -27,13 +27,13 @@ namespace Tests
         {
             string code = AisHost.NewCode("B");
             AisHost.Exec("insert into sq_sequences (sq_sequence_code, sq_l1) values (@p0, @p0)", code);
-            AisHost.Exec("insert into sq_sequences_counters (sqc_sequence_code, sqc_branch_id, sqc_counter) values (@p0, -1, @p1)", code, counter);
+            AisHost.Exec("insert into sq_sequences_counters (sqc_sequence_code, sqc_branch_id, sqc_counter) values (@p0, @p2, @p1)", code, counter, -1);
             return code;
         }
 
         private static int Counter(string sequence)
         {
-            return Convert.ToInt32(AisHost.Row("select sqc_counter from sq_sequences_counters where sqc_sequence_code = @p0 and sqc_branch_id = -1", sequence)[0]);
+            return Convert.ToInt32(AisHost.Row("select sqc_counter from sq_sequences_counters where sqc_sequence_code = @p0 and sqc_branch_id = @p1", sequence, -1)[0]);
         }
 
         /// <summary>

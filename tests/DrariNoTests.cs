@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using DrariNo;
 using LanvoRo;
@@ -15,90 +14,6 @@ namespace Tests
     [Collection("ParametersDatabase")]
     public class DrariNoTests
     {
-        [Fact]
-        public void ExportOfTwoListedTablesComesBackWithTheirRows()
-        {
-            using (DBDatabase db = ParametersDatabase.Open())
-            {
-                ParametersDatabase.AddProduct(db, "DXP", 100);
-                int products = Convert.ToInt32(db.ExecuteScalar("select count(*) from pr_products"));
-                db.BeginTransaction();
-                try
-                {
-                    db.ExecuteNonQuery("delete from md_tables_export");
-                    db.ExecuteNonQuery("insert into md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) values ('pr_products', 1, 2)");
-                    db.ExecuteNonQuery("insert into md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) values ('pr_products_branches', 2, 1)");
-
-                    DataSet ds = new Export().ReadParamsToDataSet(db);
-
-                    Assert.Equal(new[] { "pr_products", "pr_products_branches" }, ds.Tables.Cast<DataTable>().Select(t => t.TableName).ToArray());
-                    Assert.Equal(products, ds.Tables["pr_products"].Rows.Count);
-                    DataRow product = ds.Tables["pr_products"].Select("prd_product_code = 'DXP'").Single();
-                    Assert.Equal("Product DXP", product["prd_l1"]);
-                    Assert.Equal("FDXP", product["prd_family_code"]);
-                    DataRow productBranch = ds.Tables["pr_products_branches"].Select("prdb_product_code = 'DXP'").Single();
-                    Assert.Equal(AisHost.BranchId, productBranch["prdb_branch_id"]);
-                }
-                finally
-                {
-                    db.RollbackTransaction();
-                }
-            }
-        }
-
-        [Fact]
-        public void ImportOfAChangedSnapshotWritesTheChange()
-        {
-            string excelFrom = AisHost.NewFolder("drarino-"), reportFrom = AisHost.NewFolder("drarino-"), excelTo = AisHost.NewFolder("drarino-"), reportTo = AisHost.NewFolder("drarino-");
-            File.WriteAllBytes(Path.Combine(excelFrom, "DIM.xlsx"), new byte[] { 1, 2, 3, 4 });
-            Directory.CreateDirectory(Path.Combine(reportFrom, "reports"));
-            File.WriteAllText(Path.Combine(reportFrom, "reports", "DIM.html"), "<html>DIM</html>");
-            using (DBDatabase db = ParametersDatabase.Open())
-            {
-                ParametersDatabase.AddProduct(db, "DIM", 110);
-                db.ExecuteNonQuery("update pr_products_branches set prdb_excel_file_name = 'DIM.xlsx' where prdb_product_code = 'DIM'");
-
-                try
-                {
-                    ImportChangedSnapshot(db, excelFrom, reportFrom, excelTo, reportTo);
-                }
-                finally
-                {
-                    // the workbook is in this test's folder only: the other exports go without it
-                    db.ExecuteNonQuery("update pr_products_branches set prdb_excel_file_name = null where prdb_product_code = 'DIM'");
-                }
-            }
-            Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(Path.Combine(excelTo, "DIM.xlsx")));
-            Assert.Equal("<html>DIM</html>", File.ReadAllText(Path.Combine(reportTo, "reports", "DIM.html")));
-        }
-
-        private static void ImportChangedSnapshot(DBDatabase db, string excelFrom, string reportFrom, string excelTo, string reportTo)
-        {
-            DataSet snapshot = new Export().DoExport(db, 1, excelFrom, reportFrom);
-            snapshot.Tables["pr_products"].Select("prd_product_code = 'DIM'").Single()["prd_l1"] = "Product DIM imported";
-            snapshot.Tables["pr_products_variables"].Select("prdv_product_code = 'DIM'").Single()["prdv_default_value"] = "25";
-            DataRow variable = snapshot.Tables["pr_products_variables"].NewRow();
-            variable["prdv_product_code"] = "DIM";
-            variable["prdv_variable_code"] = "V2";
-            variable["prdv_default_value"] = "7";
-            snapshot.Tables["pr_products_variables"].Rows.Add(variable);
-            snapshot.AcceptChanges();
-
-            Import import = new Import();
-            import.PrepareData(db, snapshot, AisHost.BranchId, excelTo, reportTo);
-            import.SaveModifications(db);
-            import.WriteExcelFiles();
-            import.WriteReportFiles();
-
-            Assert.Equal("Product DIM imported", db.ExecuteScalar("select prd_l1 from pr_products where prd_product_code = 'DIM'"));
-            Assert.Equal("25", db.ExecuteScalar("select prdv_default_value from pr_products_variables where prdv_product_code = 'DIM' and prdv_variable_code = 'V1'"));
-            Assert.Equal("7", db.ExecuteScalar("select prdv_default_value from pr_products_variables where prdv_product_code = 'DIM' and prdv_variable_code = 'V2'"));
-            // Nothing else of the database differed from the snapshot.
-            Assert.Equal(new[] { "pr_products", "pr_products_variables" },
-                import.ImportAddEditDataSet.Tables.Cast<DataTable>().Where(t => t.Rows.Count > 0).Select(t => t.TableName).OrderBy(n => n).ToArray());
-            Assert.DoesNotContain(import.ImportDeleteDataSet.Tables.Cast<DataTable>(), t => t.Rows.Count > 0);
-        }
-
         private static DataTable ComplementField(DBDatabase db, string name, string type, int size)
         {
             DataTable fields = db.ExecuteDataTable("select * from md_fields_cpl where 1 = 2");

@@ -72,6 +72,7 @@ namespace Tests
             Assert.True(File.Exists(file));
             DataSet snapshot = AdoNetHelper.DeserializeDataSet(SevenZip.Compression.LZMA.SevenZipHelper.Decompress(File.ReadAllBytes(file)));
             Assert.Equal("Product JEX", snapshot.Tables["pr_products"].Select("prd_product_code = 'JEX'").Single()["prd_l1"]);
+            Assert.Equal(AisHost.BranchId, snapshot.Tables["pr_products_branches"].Select("prdb_product_code = 'JEX'").Single()["prdb_branch_id"]);
             Assert.Equal(export.File.Name, snapshot.Tables["ExportHeader"].Rows[0]["FileName"]);
             using (DBDatabase db = ParametersDatabase.Open())
             {
@@ -141,18 +142,29 @@ namespace Tests
         [Fact]
         public void ImportOfAnExportWritesBackTheProductParameters()
         {
+            // the product's workbook and a report travel with the export
+            string staticContent = Path.Combine(ParametersDatabase.HostFolder, "data", "StaticContent");
+            string workbook = Path.Combine(staticContent, "JIM.xlsx"), report = Path.Combine(staticContent, "html", "reports", "JIM.html");
+            Directory.CreateDirectory(Path.GetDirectoryName(report));
+            File.WriteAllBytes(workbook, new byte[] { 1, 2, 3, 4 });
+            File.WriteAllText(report, "<html>JIM</html>");
             using (DBDatabase db = ParametersDatabase.Open())
+            {
                 ParametersDatabase.AddProduct(db, "JIM", 230);
+                AisHost.Exec(db, "update pr_products_branches set prdb_excel_file_name = @p0 where prdb_product_code = @p1", "JIM.xlsx", "JIM");
+            }
             string name = NewExport();
             int exportId;
             using (DBDatabase db = ParametersDatabase.Open())
             {
-                exportId = Convert.ToInt32(db.ExecuteDataTable("select pare_id from parameters_export where pare_file_path = @file", new[] { "file" }, new object[] { name }, CommandType.Text).Rows[0][0]);
-                // the database's product parameters now differ from the export
-                db.ExecuteNonQuery("update pr_products set prd_l1 = 'Changed' where prd_product_code = 'JIM'");
-                db.ExecuteNonQuery("update pr_products_variables set prdv_default_value = '99' where prdv_product_code = 'JIM'");
-                db.ExecuteNonQuery("delete from pr_products_variables_commission_taxes where prdvct_product_code = 'JIM'");
+                exportId = Convert.ToInt32(AisHost.Select(db, "select pare_id from parameters_export where pare_file_path = @p0", name).Rows[0][0]);
+                // the database's product parameters and files now differ from the export
+                AisHost.Exec(db, "update pr_products set prd_l1 = @p0 where prd_product_code = @p1", "Changed", "JIM");
+                AisHost.Exec(db, "update pr_products_variables set prdv_default_value = @p0 where prdv_product_code = @p1", "99", "JIM");
+                AisHost.Exec(db, "delete from pr_products_variables_commission_taxes where prdvct_product_code = @p0", "JIM");
             }
+            File.Delete(workbook);
+            File.Delete(report);
 
             AEIImportResponse import = Import(new AEIImportRequest() { Operation = AEIImportOperation.Import, ExportID = exportId, ExportIDSpecified = true });
 
@@ -160,12 +172,14 @@ namespace Tests
             Assert.True(import.ImportOK);
             using (DBDatabase db = ParametersDatabase.Open())
             {
-                Assert.Equal("Product JIM", db.ExecuteScalar("select prd_l1 from pr_products where prd_product_code = 'JIM'"));
-                Assert.Equal("10", db.ExecuteScalar("select prdv_default_value from pr_products_variables where prdv_product_code = 'JIM'"));
-                Assert.Equal("TJIM", db.ExecuteScalar("select prdvct_tax_code from pr_products_variables_commission_taxes where prdvct_product_code = 'JIM'"));
-                DataTable imports = db.ExecuteDataTable("select * from parameters_import where pari_export_id = @id", new[] { "id" }, new object[] { exportId }, CommandType.Text);
+                Assert.Equal("Product JIM", AisHost.Select(db, "select prd_l1 from pr_products where prd_product_code = @p0", "JIM").Rows[0][0]);
+                Assert.Equal("10", AisHost.Select(db, "select prdv_default_value from pr_products_variables where prdv_product_code = @p0", "JIM").Rows[0][0]);
+                Assert.Equal("TJIM", AisHost.Select(db, "select prdvct_tax_code from pr_products_variables_commission_taxes where prdvct_product_code = @p0", "JIM").Rows[0][0]);
+                DataTable imports = AisHost.Select(db, "select * from parameters_import where pari_export_id = @p0", exportId);
                 Assert.Equal(name, Assert.Single(imports.Rows.Cast<DataRow>())["pari_file_path"]);
             }
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(workbook));
+            Assert.Equal("<html>JIM</html>", File.ReadAllText(report));
         }
 
         [Fact]
@@ -176,8 +190,7 @@ namespace Tests
                 ParametersDatabase.AddProduct(db, "JNA", 260);
                 ParametersDatabase.AddProduct(db, "JNB", 270);
                 // the branch sends through an SMTP server that a new installation lacks
-                db.ExecuteNonQuery("insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host) values (@code, @code, @code, '127.0.0.1'); update act_branches set br_smtpserver_code = @code",
-                    new[] { "code" }, new object[] { "SMTPJN" });
+                AisHost.Exec(db, "insert into nm_smtp_servers (smtp_smtpserver_code, smtp_l1, smtp_lx, smtp_host) values (@p0, @p0, @p0, @p1); update act_branches set br_smtpserver_code = @p0", "SMTPJN", "127.0.0.1");
             }
             AEIExportResponse export = Export(AEIExportOperation.ExportAndDownload);
 
@@ -189,8 +202,7 @@ namespace Tests
 
                 Assert.True(import.Errors.Count == 0, string.Join(" ", import.Errors.Select(e => e.Message)));
                 using (DBDatabase db = ParametersDatabase.Open(installation.InstallationConnectionString))
-                    Assert.Equal(2, db.ExecuteDataTable("select * from pr_products inner join pr_products_branches on prdb_product_code = prd_product_code where prd_product_code in (@a, @b)",
-                        new[] { "a", "b" }, new object[] { "JNA", "JNB" }, CommandType.Text).Rows.Count);
+                    Assert.Equal(2, AisHost.Select(db, "select * from pr_products inner join pr_products_branches on prdb_product_code = prd_product_code where prd_product_code in (@p0, @p1)", "JNA", "JNB").Rows.Count);
             }
         }
 

@@ -43,7 +43,7 @@ namespace Tests
             // users whose usr_date_setup came from getdate(), read back and changed: the date goes back as the original value
             string[] users = Enumerable.Range(0, 5).Select(i => AisHost.NewCode("U")).ToArray();
             foreach (string user in users)
-                AisHost.Exec("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@p0, 'admin', 'u', 'fr-BE', 'A', 'A', 'A', 'A')", user);
+                AisHost.Exec("insert into usr_users (usr_user_code, usr_profil_code, usr_name, usr_culture_code, usr_action_code__fn, usr_action_code__fnr, usr_action_code__cs, usr_action_code__ct) values (@p0, @p1, @p2, @p3, @p4, @p4, @p4, @p4)", user, "admin", "u", "fr-BE", "A");
             DataTable u = AisHost.Select("select * from usr_users where usr_user_code in (@p0, @p1, @p2, @p3, @p4)", users);
             u.TableName = "usr_users";
             foreach (DataRow r in u.Rows)
@@ -58,7 +58,7 @@ namespace Tests
                 .SelectMany(code => AisHost.Select("select iddt_type_code, iddt_l1 from nm_input_data_dump_types where iddt_type_code = @p0", code).Rows.Cast<DataRow>())
                 .Select(r => r["iddt_type_code"] + "=" + r["iddt_l1"]).ToArray();
             Assert.Equal(new[] { a + "=a2", c + "=c", d + "=d" }, stored);
-            Assert.Equal(5, AisHost.Select("select * from usr_users where usr_name = 'u2' and usr_user_code in (@p0, @p1, @p2, @p3, @p4)", users).Rows.Count);
+            Assert.Equal(5, AisHost.Select("select * from usr_users where usr_name = @p5 and usr_user_code in (@p0, @p1, @p2, @p3, @p4)", users.Concat(new[] { "u2" }).ToArray()).Rows.Count);
         }
 
         [Fact]

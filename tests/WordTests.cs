@@ -106,8 +106,8 @@ namespace Tests
         /// </summary>
         internal static void AddPolicy(DBDatabase db, int id, string number)
         {
-            db.ExecuteNonQuery("insert into act_clients (cli_actor_id, cli_culture_code, cli_status_code) values (@id, 'fr-BE', 'A')",
-                new[] { "id" }, new object[] { id });
+            db.ExecuteNonQuery("insert into act_clients (cli_actor_id, cli_culture_code, cli_status_code) values (@id, @culture, @status)",
+                new[] { "id", "culture", "status" }, new object[] { id, "fr-BE", "A" });
             db.ExecuteNonQuery("insert into pol_policies (pol_policy_id, pol_client_id) values (@id, @id)",
                 new[] { "id" }, new object[] { id });
             db.ExecuteNonQuery("insert into pol_policies_situations (pols_policy_situation_id, pols_policy_id, pols_number) values (@id, @id, @number)",
@@ -130,29 +130,6 @@ namespace Tests
                 ParamsValues = new Dictionary<TTQueryParameterType, object>() { { TTQueryParameterType.policy_situation_id, policySituationId } },
                 UserCode = AisHost.User
             };
-        }
-
-        [Fact]
-        public void TemplateMergesItsFieldAndRegionFromTheQueries()
-        {
-            string folder = AisHost.NewFolder("word-");
-            WriteModel(folder);
-            string template = Path.Combine(folder, "policy.docx");
-            // The status of the client shows as its label in the data language (a linked table field).
-            WriteTemplate(template, "Policy_pols_number", "Policy_cli_status_code_ltv");
-
-            using (DBDatabase db = AisHost.Database())
-            {
-                db.ExecuteNonQuery("insert into md_link_tables (ltbl_link_table_name, ltbl_l1) values ('nm_status_clients', 'Statuts des clients')");
-                db.ExecuteNonQuery("insert into md_link_values (lval_link_table_name, lval_value, lval_l1, lval_l2, lval_l3) values ('nm_status_clients', 'A', 'Actif', 'Actief', 'Active')");
-                AddPolicy(db, 6100, "P-6100");
-                PridalinWordDocumentParams wordParams = Params(db, folder, template, 6100);
-                wordParams.CultureSettings.DataLanguageType = TTDataLanguageTypesEnum.l2;
-
-                new AisWord().MailMergeTTServer(wordParams);
-
-                Assert.Equal(new[] { "Police P-6100 Actief", "Risque R1", "Risque R2" }, Paragraphs(wordParams.DocOutputFilePath));
-            }
         }
 
         [Fact]
@@ -209,18 +186,20 @@ namespace Tests
 
         /// <summary>
         /// Fusion, through the service, of a template of the folder word-tests of the documents
-        /// showing the policy field given and the user (doc_input_fields) last, for the policy
-        /// situations added with the ids (numbered P/id), the first in fr-BE, the second in nl-BE.
+        /// showing the policy fields given and the user (doc_input_fields) last, for the policy
+        /// situations added with the ids (numbered P/id), the first in fr-BE with the data in l1,
+        /// the second in nl-BE with the data in l2.
         /// </summary>
-        private static LanvoRo_CmdResponse Fusion(string templateName, string policyField, params int[] policySituationIds)
+        private static LanvoRo_CmdResponse Fusion(string templateName, string[] policyFields, params int[] policySituationIds)
         {
             AisHost.EnsureStarted();
             string documents = RessourcesFactory.GetBasePath(FileSystemBasePathType.Documents, null, true);
             TTServerDataModel model = Model();
             model.Queries.Add(new TTQuery() { Key = "dif", L1 = "Document" });
             model.SaveToXMLFile(Path.Combine(documents, AisWord.RELATIONAL_MODEL_FILE_NAME), Encoding.UTF8, true);
-            WriteTemplate(Path.Combine(documents, "word-tests", templateName), policyField, "dif_dif_user_code");
+            WriteTemplate(Path.Combine(documents, "word-tests", templateName), policyFields.Concat(new[] { "dif_dif_user_code" }).ToArray());
             string[] cultures = { "fr-BE", "nl-BE" };
+            TTDataLanguageTypesEnum[] languages = { TTDataLanguageTypesEnum.l1, TTDataLanguageTypesEnum.l2 };
             TTServerRequest request = new TTServerRequest() { Type = TTServerRequestType.FusionDocuments, Documents = new List<TTWordDocumentRequest>() };
             using (DBDatabase db = AisHost.Database())
             {
@@ -232,7 +211,7 @@ namespace Tests
                         RelativePath = Path.Combine("word-tests", templateName),
                         SaveFormat = TTWordSaveFormat.WORD,
                         ReturnContent = true,
-                        CultureSettings = new TTCultureSettings() { CultureCode = cultures[i] },
+                        CultureSettings = new TTCultureSettings() { CultureCode = cultures[i], DataLanguageType = languages[i] },
                         Parameters = new List<TTWordParameter>() { new TTWordParameter(TTQueryParameterType.policy_situation_id, policySituationIds[i]) }
                     });
                 }
@@ -243,7 +222,12 @@ namespace Tests
         [Fact]
         public void FusionMergesAPolicyAndItsRisksIntoTheTemplate()
         {
-            LanvoRo_CmdResponse response = Fusion("policy.docx", "Policy_pols_number", 6300, 6310);
+            // The status of the client shows as its label in the data language (a linked table field).
+            AisHost.Exec("insert into md_link_tables (ltbl_link_table_name, ltbl_l1) values (@p0, @p1);" +
+                "insert into md_link_values (lval_link_table_name, lval_value, lval_l1, lval_l2, lval_l3) values (@p0, @p2, @p3, @p4, @p5)",
+                "nm_status_clients", "Statuts des clients", "A", "Actif", "Actief", "Active");
+
+            LanvoRo_CmdResponse response = Fusion("policy.docx", new[] { "Policy_pols_number", "Policy_cli_status_code_ltv" }, 6300, 6310);
 
             Assert.True(response.isok, AisHost.Errors(response.errors));
             List<TTWordDocumentResponse> documents = response.GetXmlResponseAsObj<TTServerResponse>().Documents;
@@ -251,8 +235,8 @@ namespace Tests
             // The output is named after the template and the policy number ("/" is not allowed in a file name).
             string output = Path.Combine(RessourcesFactory.GetBasePath(FileSystemBasePathType.Temp, "WordFusion", false), "policy_P_6300.doc");
             Assert.Equal(File.ReadAllBytes(output), documents[0].Content);
-            Assert.Equal(new[] { "Police P/6300 tester", "Risque R1", "Risque R2" }, Paragraphs(output));
-            Assert.Equal(new[] { "Police P/6310 tester", "Risque R1", "Risque R2" }, Paragraphs(output.Replace("6300", "6310")));
+            Assert.Equal(new[] { "Police P/6300 Actif tester", "Risque R1", "Risque R2" }, Paragraphs(output));
+            Assert.Equal(new[] { "Police P/6310 Actief tester", "Risque R1", "Risque R2" }, Paragraphs(output.Replace("6300", "6310")));
         }
 
         [Fact]
@@ -270,7 +254,7 @@ namespace Tests
         [Fact]
         public void FusionOfATemplateWithAnUnknownMergeFieldIsRefused()
         {
-            LanvoRo_CmdResponse response = Fusion("claim.docx", "Claim_number", 6400);
+            LanvoRo_CmdResponse response = Fusion("claim.docx", new[] { "Claim_number" }, 6400);
 
             Assert.False(response.isok);
             LanvoRo_Error error = Assert.Single(response.errors);
