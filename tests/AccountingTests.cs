@@ -373,6 +373,25 @@ namespace Tests
 
         #region INVOICES Generate, PatchInvoicesMissingIntroducer, Action
 
+        /// <summary>
+        /// The tables of a Generate of the situation, invoiced at ti for the year: the situation,
+        /// then its variables, their taxes and their commission taxes, which the caller fills.
+        /// </summary>
+        private static DataTable[] GenerateTables(int situation, decimal ti)
+        {
+            DataTable situations = AisHost.Table("pol_policies_situations", "pols_policy_situation_id", "virvf_invoice_start_date", "virvf_invoice_end_date", "virvf_invoice_ti");
+            situations.Rows.Add(situation, Start, End, ti);
+            return new[]
+            {
+                situations,
+                AisHost.Table("pol_variables", "polv_policy_situation_id", "virvf_parent_id", "virvf_variable_id", "virvf_risk_situation_id",
+                    "virvf_invoice_variable_tf", "virvf_invoice_variable_taxes", "virvf_invoice_variable_ti", "virvf_invoice_variable_commission_percent",
+                    "virvf_invoice_variable_commission_tf", "virvf_invoice_variable_commission_taxes", "virvf_invoice_variable_commission_ti"),
+                AisHost.Table("acc_invoices_policies_variables_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value"),
+                AisHost.Table("acc_invoices_policies_variables_commission_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value")
+            };
+        }
+
         [Fact]
         public void InvoicesGenerateWritesTheInvoiceOfASituationWithTwoRisks()
         {
@@ -384,22 +403,16 @@ namespace Tests
             AisHost.Exec("insert into pol_policies_situations_repartitions (polsr_policy_situation_id, polsr_company_id, polsr_leader, polsr_premium_part) values (@p0, @p1, @p2, @p3)", situation, cie1, true, 0.6m);
             AisHost.Exec("insert into pol_policies_situations_repartitions (polsr_policy_situation_id, polsr_company_id, polsr_leader, polsr_premium_part) values (@p0, @p1, @p2, @p3)", situation, cie2, false, 0.4m);
 
-            DataTable situations = AisHost.Table("pol_policies_situations", "pols_policy_situation_id", "virvf_invoice_start_date", "virvf_invoice_end_date", "virvf_invoice_ti");
-            situations.Rows.Add(situation, Start, End, 338m);
-            DataTable variables = AisHost.Table("pol_variables", "polv_policy_situation_id", "virvf_parent_id", "virvf_variable_id", "virvf_risk_situation_id",
-                "virvf_invoice_variable_tf", "virvf_invoice_variable_taxes", "virvf_invoice_variable_ti", "virvf_invoice_variable_commission_percent",
-                "virvf_invoice_variable_commission_tf", "virvf_invoice_variable_commission_taxes", "virvf_invoice_variable_commission_ti");
-            variables.Rows.Add(situation, 0, 1, 0, 10m, 1m, 0m, DBNull.Value, 2m, 0m, 0m);
-            variables.Rows.Add(situation, r1, 2, r1, 100m, 9m, 0m, 15m, 0m, 1.5m, 0m);
-            variables.Rows.Add(situation, r2, 2, r2, 200m, 18m, 0m, 10m, 0m, 0m, 0m);
-            DataTable taxes = AisHost.Table("acc_invoices_policies_variables_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value");
-            taxes.Rows.Add(0, 1, 7, 1m);
-            taxes.Rows.Add(r1, 2, 7, 9m);
-            taxes.Rows.Add(r2, 2, 7, 18m);
-            DataTable commissionTaxes = AisHost.Table("acc_invoices_policies_variables_commission_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value");
-            commissionTaxes.Rows.Add(r1, 2, 8, 1.5m);
+            DataTable[] tables = GenerateTables(situation, 338m);
+            tables[1].Rows.Add(situation, 0, 1, 0, 10m, 1m, 0m, DBNull.Value, 2m, 0m, 0m);
+            tables[1].Rows.Add(situation, r1, 2, r1, 100m, 9m, 0m, 15m, 0m, 1.5m, 0m);
+            tables[1].Rows.Add(situation, r2, 2, r2, 200m, 18m, 0m, 10m, 0m, 0m, 0m);
+            tables[2].Rows.Add(0, 1, 7, 1m);
+            tables[2].Rows.Add(r1, 2, 7, 9m);
+            tables[2].Rows.Add(r2, 2, 7, 18m);
+            tables[3].Rows.Add(r1, 2, 8, 1.5m);
 
-            AisHost.Ok(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.INVOICES, LanvoRoCmdOperationTypesEnum.Generate, "generate", situations, variables, taxes, commissionTaxes)).cmds[0]);
+            AisHost.Ok(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.INVOICES, LanvoRoCmdOperationTypesEnum.Generate, "generate", tables)).cmds[0]);
 
             DataRow inv = AisHost.Row("select * from acc_invoices where inv_policy_situation_id = @p0", situation);
             int id = (int)inv["inv_invoice_id"];
@@ -447,15 +460,9 @@ namespace Tests
             int situation = PolicySituation(client, out other);
             AisHost.Exec("update pol_policies_situations set pols_policy_id = @p0 where pols_policy_situation_id = @p1", policy, situation);
 
-            DataTable situations = AisHost.Table("pol_policies_situations", "pols_policy_situation_id", "virvf_invoice_start_date", "virvf_invoice_end_date", "virvf_invoice_ti");
-            situations.Rows.Add(situation, Start, End, 11m);
-            DataTable variables = AisHost.Table("pol_variables", "polv_policy_situation_id", "virvf_parent_id", "virvf_variable_id", "virvf_risk_situation_id",
-                "virvf_invoice_variable_tf", "virvf_invoice_variable_taxes", "virvf_invoice_variable_ti", "virvf_invoice_variable_commission_percent",
-                "virvf_invoice_variable_commission_tf", "virvf_invoice_variable_commission_taxes", "virvf_invoice_variable_commission_ti");
-            variables.Rows.Add(situation, 0, 1, 0, 10m, 1m, 0m, DBNull.Value, 0m, 0m, 0m);
-            AisHost.Ok(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.DataFusion, LanvoRoCmdOperationTypesEnum.Generate, "generate", situations, variables,
-                AisHost.Table("acc_invoices_policies_variables_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value"),
-                AisHost.Table("acc_invoices_policies_variables_commission_taxes", "virvf_parent_id", "virvf_variable_id", "virvf_tax_id", "virvf_tax_value"))).cmds[0]);
+            DataTable[] tables = GenerateTables(situation, 11m);
+            tables[1].Rows.Add(situation, 0, 1, 0, 10m, 1m, 0m, DBNull.Value, 0m, 0m, 0m);
+            AisHost.Ok(AisHost.CallOk(AisHost.DataSetCmd(AisCommandTypesEnum.DataFusion, LanvoRoCmdOperationTypesEnum.Generate, "generate", tables)).cmds[0]);
 
             int id = (int)AisHost.Row("select * from acc_invoices where inv_policy_situation_id = @p0", situation)["inv_invoice_id"];
             Assert.Equal(11m, AisHost.AccountRow(id)["a_amount"]);
