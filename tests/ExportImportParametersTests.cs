@@ -202,7 +202,8 @@ namespace Tests
 
                 Assert.True(import.Errors.Count == 0, string.Join(" ", import.Errors.Select(e => e.Message)));
                 using (DBDatabase db = ParametersDatabase.Open(installation.InstallationConnectionString))
-                    Assert.Equal(2, AisHost.Select(db, "select * from pr_products inner join pr_products_branches on prdb_product_code = prd_product_code where prd_product_code in (@p0, @p1)", "JNA", "JNB").Rows.Count);
+                    Assert.Equal(2, AisHost.Select(db, "select * from pr_products inner join pr_products_branches on prdb_product_code = prd_product_code " +
+                        "inner join pr_products_variables_taxes on prdvt_product_code = prd_product_code inner join acc_taxes on tax_tax_code = prdvt_tax_code where prd_product_code in (@p0, @p1)", "JNA", "JNB").Rows.Count);
             }
         }
 

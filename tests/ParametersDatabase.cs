@@ -123,6 +123,7 @@ namespace Tests
                 "insert into act_introducers (int_actor_id) values (@intro);" +
                 "insert into act_actors_addresses (adra_actor_id, adra_address_id) values (@intro, @intro);" +
                 "insert into nm_taxes (nmtax_tax_code, nmtax_l1, nmtax_rate) values (@tax, @tax_label, @rate);" +
+                "insert into acc_taxes (tax_tax_id, tax_tax_code) values (@cie, @tax);" +
                 "insert into pr_families (pf_family_code, pf_l1, pf_policy_scen_code) values (@form, @family_label, @scen);" +
                 "insert into pr_families_branches (pfb_family_code, pfb_branch_id) values (@form, @branch);" +
                 "insert into pr_families_cies (prfc_family_code, prfc_company_id) values (@form, @cie);" +

@@ -733,6 +733,9 @@ INSERT INTO md_tables (tbl_table_name, tbl_l1, tbl_lx, tbl_prefix, tbl_virtual) 
 INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('nm_taxes', 'nmtax_tax_code', 'nmtax_tax_code', 'nmtax_tax_code', 'nvarchar', 1, NULL, 1)
 INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('nm_taxes', 'nmtax_l1', 'nmtax_l1', 'nmtax_l1', 'nvarchar', 0, NULL, 2)
 INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('nm_taxes', 'nmtax_rate', 'nmtax_rate', 'nmtax_rate', 'decimal', 0, NULL, 3)
+INSERT INTO md_tables (tbl_table_name, tbl_l1, tbl_lx, tbl_prefix, tbl_virtual) VALUES ('acc_taxes', 'acc_taxes', 'acc_taxes', 'tax', 0)
+INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('acc_taxes', 'tax_tax_id', 'tax_tax_id', 'tax_tax_id', 'int', 1, NULL, 1)
+INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('acc_taxes', 'tax_tax_code', 'tax_tax_code', 'tax_tax_code', 'nvarchar', 0, 'nm_taxes', 2)
 INSERT INTO md_tables (tbl_table_name, tbl_l1, tbl_lx, tbl_prefix, tbl_virtual) VALUES ('dyn_scenarios', 'dyn_scenarios', 'dyn_scenarios', 'sc', 0)
 INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('dyn_scenarios', 'sc_scen_code', 'sc_scen_code', 'sc_scen_code', 'nvarchar', 1, NULL, 1)
 INSERT INTO md_fields (fld_table_name, fld_field_name, fld_l1, fld_lx, fld_type, fld_pk, fld_link_table_name, fld_ordinal_position) VALUES ('dyn_scenarios', 'sc_type_code', 'sc_type_code', 'sc_type_code', 'nvarchar', 1, NULL, 2)
@@ -859,6 +862,7 @@ INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_or
 INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('pr_products_introducers', 30, 3)
 INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('pr_products_variables_taxes', 31, 2)
 INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('pr_products_variables_commission_taxes', 32, 1)
+INSERT INTO md_tables_export (tble_table_name, tble_insert_order, tble_delete_order) VALUES ('acc_taxes', 33, 0)
 
 -- OFFICE_WORD (BOWord; MelvoRix PridalinWordDocument): act_clients, doc_input_fields, md_link_values, type_table_name_field_name_field_value
 INSERT INTO md_tables (tbl_table_name, tbl_l1, tbl_lx, tbl_prefix, tbl_virtual) VALUES ('act_clients', 'act_clients', 'act_clients', 'cli', 0)
