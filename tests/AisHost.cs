@@ -116,9 +116,10 @@ namespace Tests
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(folder);
-            foreach (string file in Directory.GetFiles(bin, "*.dll"))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), true);
-            File.Copy(Path.Combine(bin, "AisSrvServiceHost.exe"), Path.Combine(folder, "AisSrvServiceHost.exe"), true);
+            // Copied by reading and writing: Mono's File.Copy (sendfile) was once seen to spin for
+            // ever on a file that the build had just written.
+            foreach (string file in Directory.GetFiles(bin, "*.dll").Concat(new[] { Path.Combine(bin, "AisSrvServiceHost.exe") }))
+                File.WriteAllBytes(Path.Combine(folder, Path.GetFileName(file)), File.ReadAllBytes(file));
             File.WriteAllText(Path.Combine(folder, "AisSrvServiceHost.exe.config"), File.ReadAllText(Path.Combine(bin, "AisSrvServiceHost.exe.config"))
                 .Replace("127.0.0.1,14330", "127.0.0.1," + sqlPort).Replace(Url, url));
             Process service = Process.Start(new ProcessStartInfo("mono-service", "--no-daemon -l:service.lock AisSrvServiceHost.exe") { WorkingDirectory = folder, UseShellExecute = false });
