@@ -11,44 +11,21 @@ namespace QuateNo.Policies
     public class AisExcelFactory
     {
         static private Action<String> pw;
-        static object _syncRoot = new object();
-        static CaseInsenzitiveStringDictionary<CplAisActorFields> _cplActors = new CaseInsenzitiveStringDictionary<CplAisActorFields>();
 
         public static AisExcel GetAisExcel(string productCode, string excelFilePath, DBDatabase Database, DataSet inputDataSet)
         {
             // The path is taken relative to the templates root. Path.Combine returns the second
             // argument unchanged when it is already rooted.
             excelFilePath = System.IO.Path.Combine(RessourcesFactory.GetBasePath(TalmeRex.FileSystemBasePathType.RootTemplatesFolderPath), excelFilePath);
-            // Cache key is product code and full template path, e.g. "P1|" followed by the path,
-            // so one template used by two products is cached twice.
-            String cpIndex = productCode + "|" + excelFilePath;
 
             bool Modifed = false;
             PridalinExcelWorkBook wb = MelvoRix.Excel.PridalinExcelWorkBookFactory.GetWorkBook(excelFilePath, out Modifed, true);
 
-            CplAisActorFields cplFields = null;
             AisExcel Excel = new AisExcel(wb);
-            lock (_syncRoot)
-            {
-                if (Modifed)
-                {
-                    // Removes the cached entry of every product for this file, because the key
-                    // ends with the file path; the entry is then rebuilt from the changed workbook
-                    // just below.
-                    List<string> lst = _cplActors.Keys.Where(key => key.EndsWith(excelFilePath)).ToList();
-                    lst.ForEach(cpl => _cplActors.Remove(cpl));
-                }
-
-                cplFields = new CplAisActorFields();
-                // Init queries the database while holding the lock, so concurrent callers wait
-                // for it. The values are loaded from each call's dataset, whose actors they are.
-                cplFields.Init(Excel, Database, inputDataSet);
-                _cplActors[cpIndex] = cplFields;
-            }
-            // Each workbook gets its own deep copy, so a caller that changes its sets or tables
-            // never touches the cached entry.
-            CplAisActorFields act = cplFields.Clone();
-            Excel.Tag = act;
+            // The linked actors' values are loaded from each call's dataset, whose actors they are.
+            CplAisActorFields cplFields = new CplAisActorFields();
+            cplFields.Init(Excel, Database, inputDataSet);
+            Excel.Tag = cplFields;
             return Excel;
         }
 
