@@ -364,21 +364,30 @@ namespace TalmeRex {
         }
 
         public void AddRisk(PolicyVRisk risk) {
+            if (this.risks == null) {
+                this.risks = new List<PolicyVRisk>();
+            }
             _risks.Add(risk.ValidationRiskSituationID, risk);
             Risks.Add(risk);
         }
         
         public PolicyVRisk GetRisk(int riskSituationID) {
+            if (!_risks.ContainsKey(riskSituationID) && Risks != null) {
+                PolicyVRisk found = Risks.Find(r => r.ValidationRiskSituationID == riskSituationID);
+                if (found != null) {
+                    return found;
+                }
+            }
             return _risks[riskSituationID];
         }
         
         public void RemoveRisk(int riskSituationID) {
-            Risks.Remove(_risks[riskSituationID]);
+            Risks.Remove(GetRisk(riskSituationID));
             _risks.Remove(riskSituationID);
         }
         
         public bool ContainsRisk(int riskSituationID) {
-            return _risks.ContainsKey(riskSituationID);
+            return _risks.ContainsKey(riskSituationID) || (Risks != null && Risks.Exists(r => r.ValidationRiskSituationID == riskSituationID));
         }
     }
 
