@@ -118,6 +118,8 @@ namespace TalmeRex {
 
         public void AddPolicy(PolicyVPolicy policy)
         {
+            if (Policies == null)
+                Policies = new List<PolicyVPolicy>();
             _policies.Add(policy.ValidationPolicySituationID, policy);
             Policies.Add(policy);
         }
