@@ -142,16 +142,17 @@ namespace Tests
         [Fact]
         public void ImportOfAnExportWritesBackTheProductParameters()
         {
-            // the product's workbook and a report travel with the export
+            // the product's workbook, in a folder of its own, and a report travel with the export
             string staticContent = Path.Combine(ParametersDatabase.HostFolder, "data", "StaticContent");
-            string workbook = Path.Combine(staticContent, "JIM.xlsx"), report = Path.Combine(staticContent, "html", "reports", "JIM.html");
+            string workbook = Path.Combine(staticContent, "products", "JIM.xlsx"), report = Path.Combine(staticContent, "html", "reports", "JIM.html");
+            Directory.CreateDirectory(Path.GetDirectoryName(workbook));
             Directory.CreateDirectory(Path.GetDirectoryName(report));
             File.WriteAllBytes(workbook, new byte[] { 1, 2, 3, 4 });
             File.WriteAllText(report, "<html>JIM</html>");
             using (DBDatabase db = ParametersDatabase.Open())
             {
                 ParametersDatabase.AddProduct(db, "JIM", 230);
-                AisHost.Exec(db, "update pr_products_branches set prdb_excel_file_name = @p0 where prdb_product_code = @p1", "JIM.xlsx", "JIM");
+                AisHost.Exec(db, "update pr_products_branches set prdb_excel_file_name = @p0 where prdb_product_code = @p1", "products/JIM.xlsx", "JIM");
             }
             string name = NewExport();
             int exportId;
@@ -163,7 +164,7 @@ namespace Tests
                 AisHost.Exec(db, "update pr_products_variables set prdv_default_value = @p0 where prdv_product_code = @p1", "99", "JIM");
                 AisHost.Exec(db, "delete from pr_products_variables_commission_taxes where prdvct_product_code = @p0", "JIM");
             }
-            File.Delete(workbook);
+            Directory.Delete(Path.GetDirectoryName(workbook), true);
             File.Delete(report);
 
             AEIImportResponse import = Import(new AEIImportRequest() { Operation = AEIImportOperation.Import, ExportID = exportId, ExportIDSpecified = true });

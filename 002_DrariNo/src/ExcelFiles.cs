@@ -188,6 +188,7 @@ namespace DrariNo
                     SevenZip.Compression.LZMA.SevenZipHelper.Decompress(compressedContents);
 
                 string absoluteFilePath = GetAbsoluteFilePathInBase(excelFilesBasePath, fileRelativePath);
+                Directory.CreateDirectory(Path.GetDirectoryName(absoluteFilePath));
 
                 // Overwrites any existing file at the resolved path without backup.
                 File.WriteAllBytes(absoluteFilePath, fileContents);
