@@ -180,6 +180,8 @@ namespace QuateNo.Export_Import_Parameters
             // would resolve outside the export folder.
             if (!IsInsideFolder(exportFolder, compressedFilePath))
                 throw new ArgumentException(string.Format("The Export FileName {0} is not valid", exportFileName), "exportFileName");
+            if (Database.ExecuteDataTable("select pare_id from parameters_export where pare_file_path = @file", new[] { "file" }, new object[] { exportFileName }, CommandType.Text).Rows.Count > 0)
+                throw new IOException(string.Format("The Export FileName {0} already exists on server", exportFileName));
             // The file is written before the database row is added. If the update below fails, the
             // file is left on disk with no row pointing to it.
             File.WriteAllBytes(compressedFilePath, compressedBytes);
