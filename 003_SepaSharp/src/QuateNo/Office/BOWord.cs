@@ -141,7 +141,10 @@ namespace QuateNo.Office
                     const char charRepleacement = '_';
                     var policyNumber = GetPolicyNumberFromParams(doc.Parameters, Database);
                     string zipNameFile = !string.IsNullOrEmpty(policyNumber) ? Path.GetInvalidFileNameChars().Aggregate(policyNumber, (current, c) => current.Replace(c, charRepleacement)) : Guid.NewGuid().ToString();
-                    string inputWordFilePath = Path.Combine(wordTemplateBasePath, doc.RelativePath);
+                    string inputWordFilePath = Path.GetFullPath(Path.Combine(wordTemplateBasePath, doc.RelativePath));
+                    string templateRootPath = Path.GetFullPath(wordTemplateBasePath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
+                    if (!inputWordFilePath.StartsWith(templateRootPath, StringComparison.OrdinalIgnoreCase))
+                        throw new UnauthorizedAccessException("Invalid document path: " + doc.RelativePath);
                     string outputWordFilePath = Path.Combine(wordFusionPath, Path.GetFileNameWithoutExtension(inputWordFilePath) + "_" + zipNameFile + ".doc");
 
                     parameters.DocOutputFilePath = outputWordFilePath;
