@@ -154,6 +154,44 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void RegionInARegionWhoseRowsShareTheirJoinValueMergesUnderEachRow()
+        {
+            // Risk, and in it Policy: both risks of the situation join its one policy row.
+            string folder = AisHost.NewFolder("word-");
+            TTQueryParameter situation = new TTQueryParameter() { DBParamName = "policy_situation_id", Type = TTQueryParameterType.policy_situation_id };
+            TTQuery policy = new TTQuery()
+            {
+                Key = "Policy", L1 = "Police", Sql = PolicyQuerySql, SqlType = TTQuerySqlType.Text,
+                Parameters = new List<TTQueryParameter>() { situation },
+                DataRelations = new List<TTQueryRelation>() { new TTQueryRelation("Risk_riss_policy_situation_id", "Policy_pols_policy_situation_id") }
+            };
+            TTQuery risk = new TTQuery()
+            {
+                Key = "Risk", L1 = "Risques", Sql = RiskQuerySql, SqlType = TTQuerySqlType.Text,
+                Parameters = new List<TTQueryParameter>() { situation },
+                Queries = new List<TTQuery>() { policy }
+            };
+            new TTServerDataModel() { Queries = new List<TTQuery>() { risk } }.SaveToXMLFile(Path.Combine(folder, AisWord.RELATIONAL_MODEL_FILE_NAME), Encoding.UTF8, true);
+            string template = Path.Combine(folder, "risks.docx");
+            using (WordprocessingDocument document = WordprocessingDocument.Create(template, WordprocessingDocumentType.Document))
+            {
+                document.AddMainDocumentPart().Document = new W.Document(new W.Body(
+                    new W.Paragraph(Field("TableStart:Risk")), new W.Paragraph(Text("Risque "), Field("Risk_riss_number")),
+                    new W.Paragraph(Field("TableStart:Policy")), new W.Paragraph(Text("Police "), Field("Policy_pols_number")), new W.Paragraph(Field("TableEnd:Policy")),
+                    new W.Paragraph(Field("TableEnd:Risk"))));
+            }
+
+            using (DBDatabase db = AisHost.Database())
+            {
+                AddPolicy(db, 6500, "P-6500");
+                PridalinWordDocumentParams wordParams = Params(db, folder, template, 6500);
+                new AisWord().MailMergeTTServer(wordParams);
+
+                Assert.Equal(new[] { "Risque R1", "Police P-6500", "Risque R2", "Police P-6500" }, Paragraphs(wordParams.DocOutputFilePath));
+            }
+        }
+
         private static LanvoRo_Cmd WordCmd(TTServerRequest request)
         {
             return AisHost.Cmd(AisCommandTypesEnum.OFFICE_WORD, LanvoRoCmdOperationTypesEnum.UNKNOWN, "word", request);

@@ -1419,9 +1419,9 @@ namespace MelvoRix.Word
 
                                 if (!DataSet.Relations.Contains(relationName))
                                 {
-                                    // True creates constraints, so each child key must exist in
-                                    // the parent table or Add throws.
-                                    DataRelation dr = new DataRelation(relationName, parentCols, childCols, true);
+                                    // False creates no constraints, so parent keys need not be
+                                    // unique and child keys need not exist in the parent table.
+                                    DataRelation dr = new DataRelation(relationName, parentCols, childCols, false);
                                     DataSet.Relations.Add(dr);
                                 }
                             }
