@@ -109,8 +109,24 @@ namespace LanvoRo
                 _tablesUpdateCommands.TryAdd(key, tableCommands);
             }
 
-            return tableCommands;
+            return CloneTableUpdateCommands(tableCommands);
         }
+
+        /// <summary>
+        /// Clone the given table update commands
+        /// </summary>
+        /// <param name="source">Commands to be cloned</param>
+        /// <returns>The cloned commands</returns>
+        private static TableUpdateCommands CloneTableUpdateCommands(TableUpdateCommands source)
+        {
+            TableUpdateCommands target = new TableUpdateCommands();
+            target.SelectCommand = CloneCommand(source.SelectCommand);
+            target.InsertCommand = CloneCommand(source.InsertCommand);
+            target.UpdateCommand = CloneCommand(source.UpdateCommand);
+            target.DeleteCommand = CloneCommand(source.DeleteCommand);
+            return target;
+        }
+
         /// <summary>
         /// Check internal for the parameters
         /// </summary>
