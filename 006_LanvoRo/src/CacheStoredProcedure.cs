@@ -206,6 +206,9 @@ namespace LanvoRo
                 }
                 catch
                 {
+                    command.Connection = _dbDatabase.DBConnection;
+                    command.Transaction = _dbDatabase.DbTransaction;
+                    throw;
                 }
             }
         }
@@ -215,9 +218,10 @@ namespace LanvoRo
         {
             // The cache returns clones, so values set on them here never reach the cached set.
             IDataParameter[] spParameters = CacheSql.GetCachedParameters(command);
+            command.Parameters.Clear();
             for(int i = 0, j = spParameters.Length; i < j; i++)
             {
-                // The parameters are appended to whatever the command already holds.
+                // The parameters replace whatever the command already held.
                 command.Parameters.Add(spParameters[i]);
             }
         }
