@@ -27,6 +27,7 @@ namespace LanvoRo
         private static Dictionary<string, SqlTableType> TablesTypes;
         private static ConcurrentDictionary<string, DataTable> _tablesInstances;
         private static Dictionary<string, Dictionary<string, string>> ChildrenForeignKeysTablesFields;
+        private static readonly object ChildrenForeignKeysLock = new object();
         /// <summary>table name by first column prefix ("a_" gives "acc_accounts"); empty until LoadTablesDefinitions</summary>
         public static Dictionary<string, string> TablesPrefixes = new Dictionary<string, string>();
         /// <summary>prefix by table name, the reverse of TablesPrefixes</summary>
@@ -207,20 +208,23 @@ namespace LanvoRo
         {
             // Example key: base table Orders and field Id give "Orders|Id".
             string key = string.Format("{0}|{1}", baseTableName, baseFieldName);
-            if(ChildrenForeignKeysTablesFields.ContainsKey(key))
+            lock (ChildrenForeignKeysLock)
             {
-                // The cached dictionary itself is returned, so a caller that changes it changes
-                // the result for every later caller.
-                return ChildrenForeignKeysTablesFields[key];
-            }
-            else
-            {
-                var allTablesFields = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                // This walks every level of references, not only direct children. The result maps
-                // each dependent table to its referencing field.
-                GetForeignKeysTablesFieldsLevel(baseTableName, baseFieldName, allTablesFields);
-                ChildrenForeignKeysTablesFields.Add(key, allTablesFields);
-                return allTablesFields;
+                if(ChildrenForeignKeysTablesFields.ContainsKey(key))
+                {
+                    // The cached dictionary itself is returned, so a caller that changes it changes
+                    // the result for every later caller.
+                    return ChildrenForeignKeysTablesFields[key];
+                }
+                else
+                {
+                    var allTablesFields = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    // This walks every level of references, not only direct children. The result maps
+                    // each dependent table to its referencing field.
+                    GetForeignKeysTablesFieldsLevel(baseTableName, baseFieldName, allTablesFields);
+                    ChildrenForeignKeysTablesFields.Add(key, allTablesFields);
+                    return allTablesFields;
+                }
             }
         }
 
