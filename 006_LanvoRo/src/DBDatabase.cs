@@ -260,8 +260,8 @@ namespace LanvoRo
         {
             if (this.DbTransaction != null)
             {
-                // A failed rollback is ignored and leaves DbTransaction set, so BeginTransaction
-                // will not start a new one until it is cleared.
+                // A failed rollback is ignored and DbTransaction is cleared either way, so
+                // BeginTransaction can start a new one.
                 try
                 {
                     this.DbTransaction.Rollback();
@@ -269,6 +269,7 @@ namespace LanvoRo
                 }
                 catch
                 {
+                    this.DbTransaction = null;
                 }
             }
         }
@@ -821,7 +822,7 @@ namespace LanvoRo
         public System.Data.DataTable ExecuteDataTable(string commandText, bool fillSchema)
         {
             var c = CreateCommand(CommandType.Text, commandText);
-            return (System.Data.DataTable)ExecuteCommand(ExecutionTypeEnum.ExecuteDataTableWithSchema, c);
+            return (System.Data.DataTable)ExecuteCommand(fillSchema ? ExecutionTypeEnum.ExecuteDataTableWithSchema : ExecutionTypeEnum.ExecuteDataTable, c);
         }
 
         /// <summary>
@@ -876,7 +877,7 @@ namespace LanvoRo
         public System.Data.DataSet ExecuteDataSet(string commandText, bool fillSchema)
         {
             var c = CreateCommand(CommandType.Text, commandText);
-            return (DataSet)ExecuteCommand(ExecutionTypeEnum.ExecuteDataSetWithSchema, c);
+            return (DataSet)ExecuteCommand(fillSchema ? ExecutionTypeEnum.ExecuteDataSetWithSchema : ExecutionTypeEnum.ExecuteDataSet, c);
         }
         /// <summary>
         /// Creates a DataTable and execute the specified  procedureName 
