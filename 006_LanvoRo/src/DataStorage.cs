@@ -167,7 +167,7 @@ namespace LanvoRo
 
         public bool HasError(string key)
         {
-            if (Error(key).Length > 0)
+            if (!string.IsNullOrEmpty(Error(key)))
                 return true;
             else
                 return false;
