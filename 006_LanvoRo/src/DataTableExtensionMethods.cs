@@ -312,7 +312,7 @@ namespace LanvoRo
                         DataRow drKeys = KeysTable.NewRow();
                         foreach (DataColumn keyCol in KeysTable.Columns)
                         {
-                            drKeys[keyCol.ColumnName] = dr[keyCol.ColumnName];
+                            drKeys[keyCol.ColumnName] = dr[keyCol.ColumnName, DataRowVersion.Original];
                         }
                         KeysTable.Rows.Add(drKeys);
                         drKeys.AcceptChanges();
@@ -597,9 +597,9 @@ namespace LanvoRo
                     var newColumnName = columnLangBased + "_lx";
                     var copyToColumnName = newColumnName + (forceCopyData ? "_computed" : "");
 
-                    // The copyToColumnName check skips bases that are already present, so calling
-                    // this twice does not add the column again.
-                    if (table.Columns.Contains(columnName_l2) && table.Columns.Contains(columnName_l3) && !table.Columns.Contains(copyToColumnName))
+                    // The copyToColumnName and newColumnName checks skip bases that are already
+                    // present, so calling this twice does not add the column again.
+                    if (table.Columns.Contains(columnName_l2) && table.Columns.Contains(columnName_l3) && !table.Columns.Contains(copyToColumnName) && !table.Columns.Contains(newColumnName))
                     {
                         //назначаем вычисляемое поле в выборке
 
