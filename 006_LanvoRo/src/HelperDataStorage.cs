@@ -368,6 +368,8 @@ namespace LanvoRo
                 // default string is converted to the matching type.
                 command = new SqlCommand("select " + fieldsList + " from " + TableName + " where 1 = 2", Database.DBConnection);
                 SetCommandTimeout(Database, command);
+                if (Database.DbTransaction != null)
+                    command.Transaction = Database.DbTransaction;
                 Reader = command.ExecuteReader();
 
                 count = Reader.FieldCount;
@@ -846,6 +848,7 @@ namespace LanvoRo
             SqlCommand fooCommand = new SqlCommand();
             SetCommandTimeout(Database, fooCommand);
             fooCommand.CommandText = insertCommand.CommandText;
+            fooCommand.Connection = Database.DBConnection;
             fooCommand.Transaction = Database.DbTransaction;
             foreach (SqlParameter myParam in insertCommand.Parameters)
             {
@@ -1031,8 +1034,8 @@ namespace LanvoRo
 
 
          /// <summary>
-         /// The statement is built from the table name and run on the connection without the
-         /// current transaction.
+         /// The statement is built from the table name and run on the connection within the
+         /// current transaction, if any.
          /// </summary>
          public static bool SetTableIdentityInsert(DBDatabase Database, string tableName, bool ON)
          {
@@ -1041,6 +1044,8 @@ namespace LanvoRo
              using (SqlCommand cmd = new SqlCommand(command, Database.DBConnection))
              {
                  SetCommandTimeout(Database, cmd);
+                 if (Database.DbTransaction != null)
+                     cmd.Transaction = Database.DbTransaction;
                  cmd.ExecuteNonQuery();
                
              }
@@ -1226,7 +1231,8 @@ namespace LanvoRo
 
         public static DataStorage GetTableRowDefinition(DBDatabase Database, string TableName, string[] PrimaryKeys, string IdentityColumn, string fieldsList)
         {
-            DataStorage tableDefinition = GetTableRowDefinition(Database, TableName, PrimaryKeys, IdentityColumn, fieldsList);
+            DataStorage tableDefinition = new DataStorage();
+            GetRowDefinitionEx(Database, SQLRowDefinition(TableName, fieldsList), tableDefinition);
             return tableDefinition;
         }
 
