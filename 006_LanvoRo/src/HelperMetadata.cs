@@ -37,7 +37,7 @@ namespace LanvoRo
             // Create a Command and Parameters to Insert into the Source Table
             //
             sql = "select * from [" + tableName.Replace("]", "]]") + "] where 1 = 2";
-            using (SqlCommand selectCommand = new SqlCommand(sql, Database.DBConnection))
+            using (SqlCommand selectCommand = new SqlCommand(sql, Database.DBConnection, Database.DbTransaction))
             {
                 using (SqlDataAdapter da = new SqlDataAdapter(selectCommand))
                 {
@@ -66,7 +66,7 @@ namespace LanvoRo
 
 
             //Creo un command para poder lanzar la sentencia SQL
-            using (SqlCommand cmd = new SqlCommand(sql, Database.DBConnection))
+            using (SqlCommand cmd = new SqlCommand(sql, Database.DBConnection, Database.DbTransaction))
             {
                 //Creo un parametro para poder enviar el nombre de la tabla
                 param = new SqlParameter("@TABLE_NAME", System.Data.SqlDbType.NVarChar, 128);
@@ -127,10 +127,19 @@ namespace LanvoRo
                             bdc.Sql_DbType = p.SqlDbType;
                             bdc.Db_Type = p.DbType;
                         }
+                        else if (DbTypeList.ContainsKey(bdc.DATA_TYPE.ToLower()))
+                        {
+                            // Identity, computed and timestamp columns have no insert parameter;
+                            // their types come from the metadata DATA_TYPE instead.
+                            SqlParameter p = new SqlParameter();
+                            p.SqlDbType = DbTypeList[bdc.DATA_TYPE.ToLower()];
+                            bdc.Sql_DbType = p.SqlDbType;
+                            bdc.Db_Type = p.DbType;
+                        }
                         else
                         {
-                            // Every column the metadata reports must have an insert parameter.
-                            // When one has none, loading fails as a whole and nothing is cached.
+                            // When a column has neither an insert parameter nor a known type,
+                            // loading fails as a whole and nothing is cached.
                             throw new Exception(string.Format("Param {0} does not have SQLParam", bdc.COLUMN_NAME));
                         }
                     }
@@ -150,7 +159,7 @@ namespace LanvoRo
                          "                                    where ccu.TABLE_NAME = @TABLE_NAME and CONSTRAINT_TYPE = 'PRIMARY KEY'\r\n" +
                          "                                ";
 
-                using (SqlCommand cmd = new SqlCommand(sql, Database.DBConnection))
+                using (SqlCommand cmd = new SqlCommand(sql, Database.DBConnection, Database.DbTransaction))
                 {
                     //Creo un parametro para poder enviar el nombre de la tabla
                     param = new SqlParameter("@TABLE_NAME", System.Data.SqlDbType.NVarChar, 128);
@@ -185,13 +194,13 @@ namespace LanvoRo
         {
             MetadataTable a = null;
             tableName = tableName.ToLower();
-            if (_MetadataTables.ContainsKey(tableName))
+            if (!forceReload && _MetadataTables.ContainsKey(tableName))
                 a = _MetadataTables[tableName];
             else
             {
                 a = LoadMetadataTable(Database, tableName, forceReload);
                 if (a != null)
-                    _MetadataTables.Add(tableName, a);
+                    _MetadataTables[tableName] = a;
             }
             return a;
         }
