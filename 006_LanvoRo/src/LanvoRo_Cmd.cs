@@ -458,7 +458,8 @@ namespace LanvoRo
                     switch (this.dataformat)
                     {
                         case LanvoRoExchangeFormatTypesEnum.DATASETBINARY:
-                            return FastSerializer.Serialization.AdoNetHelper.DeserializeDataSet(this.databinary);
+                            _dataSet = FastSerializer.Serialization.AdoNetHelper.DeserializeDataSet(this.databinary);
+                            return _dataSet;
                         case LanvoRoExchangeFormatTypesEnum.DATASETXML:
                             throw new PridalinException(LanvoRoErrorTypesEnum.TECHNICAL, "DATASETXML not implemented !");
                         default:
