@@ -54,9 +54,17 @@ namespace LanvoRo
 
             minNumberProrataDays++;
             // splitMonths must be positive, or the loop never ends. AddMonths clamps to the month
-            // end, so 31 Jan plus one month gives 28 or 29 Feb, and later steps keep that day.
+            // end, so 31 Jan plus one month gives 28 or 29 Feb, and each step goes back to the
+            // stated term day wherever the month has it.
+            DateTime firstTermDate = nextTermDate;
+            int      statedTermDay = Convert.ToInt32(termDateSplit[0]);
+            int      stepMonths = 0;
             while(nextTermDate.Subtract(policyMovementDate).Days <= minNumberProrataDays)
-                nextTermDate = nextTermDate.AddMonths(splitMonths);
+            {
+                stepMonths += splitMonths;
+                nextTermDate = firstTermDate.AddMonths(stepMonths);
+                nextTermDate = nextTermDate.AddDays(Math.Min(statedTermDay, DateTime.DaysInMonth(nextTermDate.Year, nextTermDate.Month)) - nextTermDate.Day);
+            }
 
             return nextTermDate;
         }
