@@ -181,6 +181,7 @@ namespace LanvoRo {
             if (reader.IsEmptyElement)
             {
                 Value = "";
+                reader.Read();
             }
             else
             {
@@ -197,6 +198,7 @@ namespace LanvoRo {
                     default:
                         throw new InvalidOperationException("Expected text/cdata");
                 }
+                reader.ReadEndElement();
             }
         }
 
