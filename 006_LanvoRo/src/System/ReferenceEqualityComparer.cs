@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace System
 {
@@ -35,7 +36,7 @@ namespace System
         {
             // The same instance always yields the same hash, which is all that reference equality
             // requires. Null hashes to 0.
-            return obj == null ? 0 : obj.GetHashCode();
+            return obj == null ? 0 : RuntimeHelpers.GetHashCode(obj);
         }
     }
 }
