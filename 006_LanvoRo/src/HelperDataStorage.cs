@@ -845,17 +845,17 @@ namespace LanvoRo
             // The builder's generated text and parameters are copied into a separate command that
             // carries the current transaction. Each copied parameter keeps its SourceColumn, so
             // the adapter still fills it from the matching DataRow column.
-            SqlCommand fooCommand = new SqlCommand();
-            SetCommandTimeout(Database, fooCommand);
-            fooCommand.CommandText = insertCommand.CommandText;
-            fooCommand.Connection = Database.DBConnection;
-            fooCommand.Transaction = Database.DbTransaction;
+            SqlCommand transactionInsertCommand = new SqlCommand();
+            SetCommandTimeout(Database, transactionInsertCommand);
+            transactionInsertCommand.CommandText = insertCommand.CommandText;
+            transactionInsertCommand.Connection = Database.DBConnection;
+            transactionInsertCommand.Transaction = Database.DbTransaction;
             foreach (SqlParameter myParam in insertCommand.Parameters)
             {
-                fooCommand.Parameters.Add(new SqlParameter(myParam.ParameterName, myParam.SqlDbType, myParam.Size, myParam.Direction, myParam.IsNullable, myParam.Precision, myParam.Scale, myParam.SourceColumn, myParam.SourceVersion, myParam.Value));
+                transactionInsertCommand.Parameters.Add(new SqlParameter(myParam.ParameterName, myParam.SqlDbType, myParam.Size, myParam.Direction, myParam.IsNullable, myParam.Precision, myParam.Scale, myParam.SourceColumn, myParam.SourceVersion, myParam.Value));
             }
 
-            da.InsertCommand = fooCommand;
+            da.InsertCommand = transactionInsertCommand;
 
             // if the table got an auto-increment column, we add an instruction to the SQL
             if (!string.IsNullOrEmpty(keyIdentity))

@@ -770,7 +770,7 @@ namespace MelvoRix.Word
 
             foreach (string token in tokens)
             {
-                string tmp = "";
+                string fieldName = "";
                 char[] chars = token.ToCharArray();
 
                 for (int i = 0; i < chars.Length; i++)
@@ -780,16 +780,16 @@ namespace MelvoRix.Word
                     // character ends it.
                     if (char.IsLetterOrDigit(c) || c.Equals('_'))
                     {
-                        tmp += c;
+                        fieldName += c;
                     }
                     else
                     {
                         break;
                     }
                 }
-                if (!string.IsNullOrEmpty(tmp))
+                if (!string.IsNullOrEmpty(fieldName))
                 {
-                    regionFilterSortExpressionFields.Add(regionKey + tmp);
+                    regionFilterSortExpressionFields.Add(regionKey + fieldName);
                 }
             }
         }

@@ -138,9 +138,9 @@ namespace QuateNo.Office
                     if (String.IsNullOrEmpty(cultureCode)) cultureCode = "en-US";
                     if (!values.ContainsKey(TTQueryParameterType.culture_code)) values.Add(TTQueryParameterType.culture_code, cultureCode);
 
-                    const char charRepleacement = '_';
+                    const char charReplacement = '_';
                     var policyNumber = GetPolicyNumberFromParams(doc.Parameters, Database);
-                    string zipNameFile = !string.IsNullOrEmpty(policyNumber) ? Path.GetInvalidFileNameChars().Aggregate(policyNumber, (current, c) => current.Replace(c, charRepleacement)) : Guid.NewGuid().ToString();
+                    string zipNameFile = !string.IsNullOrEmpty(policyNumber) ? Path.GetInvalidFileNameChars().Aggregate(policyNumber, (current, c) => current.Replace(c, charReplacement)) : Guid.NewGuid().ToString();
                     string inputWordFilePath = Path.GetFullPath(Path.Combine(wordTemplateBasePath, doc.RelativePath));
                     string templateRootPath = Path.GetFullPath(wordTemplateBasePath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
                     if (!inputWordFilePath.StartsWith(templateRootPath, StringComparison.OrdinalIgnoreCase))
