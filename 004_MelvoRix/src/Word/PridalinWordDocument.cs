@@ -358,7 +358,7 @@ namespace MelvoRix.Word
             // pour chaque champ on a son identifiant (position dans le tableau) et le nom du champ.
             string[] fieldNames = Document.MailMerge.GetFieldNames();
 
-            //pour chaque champs on extrait ses données . CL999 REF 10072015 - Patch.
+            //pour chaque champs on extrait ses données .
             foreach (string fieldName in fieldNames)
             {
                 // A field name can be both start and end only in theory; start is tested first and
@@ -496,7 +496,7 @@ namespace MelvoRix.Word
                         {
                             tTQuery.AddWordField(wordField);
                         }
-                        // CL999 REF 10252015 - mapping word LinkedTables : test if the current field name ends with a valid Linked Tables Values field label  
+                        // mapping word LinkedTables : test if the current field name ends with a valid Linked Tables Values field label  
                         // a valid LinkedTable Values Flied name is made of "_ltv". All other choice : "_P0id", "_P1id", "_P2id" do not raise foreign keys.
                         if (tTQuery != null && wordField.WordFullName.EndsWith(LinkedTableField.LINKED_TABLE_LABEL_FIELD, StringComparison.InvariantCultureIgnoreCase))
                         {
@@ -524,7 +524,7 @@ namespace MelvoRix.Word
             else
             {
                 UnNamedRegion = unNamedRegion;
-                //168: les zones enfants doivent prendre comme parent la zone non nommée par défaut pour que l'on puisse faire les requête sur les zones nommées ayant des sous requête sur le document
+                //les zones enfants doivent prendre comme parent la zone non nommée par défaut pour que l'on puisse faire les requête sur les zones nommées ayant des sous requête sur le document
                 foreach (PridalinWordDocumentRegion y in Regions)
                 {
                     // When the unnamed region is kept, every other top level region gets it as
@@ -632,7 +632,7 @@ namespace MelvoRix.Word
         /// <param name="regionFilterSortExpressionFields"></param>
         private void ParseRegionTokens(PridalinWordDocumentRegion currentRegion, CaseInsenzitiveStringDictionary<string> fieldsNamesToChange, List<string> regionFilterSortExpressionFields)
         {
-            // CL999 REF 07072015 : convert unsafe mergefields (field names that contains dots are not accessible) so we replace field name with dots by field name with pipe.
+            // convert unsafe mergefields (field names that contains dots are not accessible) so we replace field name with dots by field name with pipe.
             // later when filling data into word structure we will split field names with pipe in queries fields in columns pieces so that later accessind table data will be managed as datatable/sql query multipart columns access
             // thishelps in having  merge field mapping child only tables model structure.
             string regionFullName = PridalinWordField.GetOriginalMergeFieldNameFromSafeName(currentRegion.RegionText).Replace("TableStart:", "").Trim();
@@ -904,7 +904,6 @@ namespace MelvoRix.Word
         {
             List<PridalinWordWordField> fieldsToDelete = new List<PridalinWordWordField>();
 
-            //CL999 REF 00786 - MelvoRix
             if (HasFieldNumPages || HasFieldPage)
             {
                 Node[] allFieldsStart = Document.GetChildNodes(NodeType.FieldStart, true).ToArray();
@@ -984,10 +983,8 @@ namespace MelvoRix.Word
                 Document.MailMerge.ExecuteWithRegions(DataSet);
             }
 
-            //CL999 REF 10016 - MelvoRix
             RemoveTablesRowsWithToken();
 
-            //CL999 REF 00786 - MelvoRix
             PatchMajNumPageFields();
         }
 
@@ -1433,7 +1430,7 @@ namespace MelvoRix.Word
             foreach (PridalinWordDocumentRegion reg in Regions)
             {
                 region = reg;
-                //CL999 REF 07072015 : dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
+                //dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
                 // au point ou on acceder aux données de la datatable.
                 if (region.FunctionFields.Count > 0)
                 {
@@ -1610,7 +1607,7 @@ namespace MelvoRix.Word
                             sumDataTable.Columns.Add(new DataColumn(f.WordFullName, typeof(decimal)));
                         }
 
-                        //CL999 REF 07072015 : dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
+                        //dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
                         // au point ou on acceder aux données de la datatable.
                         PridalinWordDocumentRegionDataRelation wordDocumentRegionDataRelation =
                             region.DataRelations.FirstOrDefault(d => d.OtherRegion.RegionName.Equals(rn));
@@ -1628,7 +1625,7 @@ namespace MelvoRix.Word
 
                                 foreach (DataRow row in sumDataTable.Rows)
                                 {
-                                    //CL999 REF 07072015 : dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
+                                    //dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
                                     // au point ou on acceder aux données de la datatable.
                                     int parentKey = row.ValueInt(parentColonName, -1);
                                     if (parentKey >= 0)
@@ -1652,7 +1649,7 @@ namespace MelvoRix.Word
                         }
                         else
                         {
-                            //CL999 REF 07072015 : dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
+                            //dans le cas des requêtes on doit á ce stade acceder au champs des tableaux via une notation multipartite c'est à dire à travers des colonnes splittées en morceaux
                             // au point ou on acceder aux données de la datatable.
                             Dictionary<string, decimal> sums = sumRegion.FilteredAndSortedDataTable.Sum(sumColumnNames);
 

@@ -8,7 +8,6 @@ using QuateNo;
 
 namespace QuateNo.Database
 {
-    // #1778
     internal class BOTableUpdateIdentity : IAisBusinessObject
     {
         /// <summary>
@@ -48,7 +47,7 @@ namespace QuateNo.Database
             TableKeys dbKeys = DBC_PK_FK.TablesKeys[t.TableName];
             if (dbKeys.PrimaryKey.Value.Count == 0)                  // pnly PK needed
                 return;
-            string pkColumn = dbKeys.PrimaryKey.Value[0];            // #1778 for primary key choose only one column
+            string pkColumn = dbKeys.PrimaryKey.Value[0];            // for primary key choose only one column
 
             // One NextId call reserves a block of toAddCount keys. With 3 new rows and nextId 100,
             // the rows get 100, 101 and 102. Only the first primary key column is filled.

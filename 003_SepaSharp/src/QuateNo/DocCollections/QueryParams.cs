@@ -27,8 +27,8 @@ namespace QuateNo.DocCollections
         public TTDataLanguageTypesEnum Language { get { return _language; } }
 
         /// <summary>
-        /// #1132 SP/FORMS v2: parametrize and unificate stored procedures 
-        /// moved here, used also for DP #1275
+        /// SP/FORMS v2: parametrize and unificate stored procedures 
+        /// moved here, used also for DP
         /// </summary>
         public string Number { get; set; }
 
