@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The rules the parameter export and import rest on (002_DrariNo), run directly on the
+    /// The rules the parameter export and import rest on (DrariNo), run directly on the
     /// database of ParametersDatabase.
     /// </summary>
     [Collection("ParametersDatabase")]

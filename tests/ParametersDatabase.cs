@@ -14,7 +14,7 @@ namespace Tests
     /// The parameter export and import make the destination's parameter tables equal to the
     /// snapshot, and the import asks for a database with exactly one branch. Their tests therefore
     /// run on a database of their own: a second SQL Server stand-in, built from the same
-    /// 006_LanvoRo/Database, and the program started again under mono-service from a copy of its
+    /// LanvoRo/Database, and the program started again under mono-service from a copy of its
     /// folder whose configuration points at that database and at another endpoint.
     /// </summary>
     public class ParametersDatabase : IDisposable
@@ -56,7 +56,7 @@ namespace Tests
             if (!File.Exists(standIn))
                 standIn = Path.Combine(RootPath, "stubs", "SqlServer", "bin", "Debug", "SqlServer.dll");
             _sqlServer = Process.Start(new ProcessStartInfo("dotnet",
-                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" --database Ais", standIn, sqlPort, Path.Combine(RootPath, "006_LanvoRo", "Database"), Path.Combine(runFolder, name + ".db")))
+                string.Format("\"{0}\" {1} \"{2}\" \"{3}\" --database Ais", standIn, sqlPort, Path.Combine(RootPath, "LanvoRo", "Database"), Path.Combine(runFolder, name + ".db")))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

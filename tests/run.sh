@@ -12,8 +12,8 @@ dotnet build Backend.sln -c Release -nologo -v q || exit 1
 
 wait_port() { for i in $(seq 1 150); do (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.2; done; echo "port $1 not open"; return 1; }
 
-# SQL Server stand-in on 14330 (the host's App.config points at it), built from 006_LanvoRo/Database
-dotnet stubs/SqlServer/bin/Release/SqlServer.dll 14330 006_LanvoRo/Database "$RUN/ais.sqlite" > "$RUN/sqlserver.log" 2>&1 &
+# SQL Server stand-in on 14330 (the host's App.config points at it), built from LanvoRo/Database
+dotnet stubs/SqlServer/bin/Release/SqlServer.dll 14330 LanvoRo/Database "$RUN/ais.sqlite" > "$RUN/sqlserver.log" 2>&1 &
 SQL_PID=$!
 
 # SMTP stand-in on 2525, writing each mail under run/tests/mails (nm_smtp_servers rows point at it)
