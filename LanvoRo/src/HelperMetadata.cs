@@ -192,17 +192,17 @@ namespace LanvoRo
         //Devuelve los metadatos de la tabla
         public static MetadataTable GetMetadataTable(DBDatabase Database, string tableName, bool forceReload)
         {
-            MetadataTable a = null;
+            MetadataTable metadataTable = null;
             tableName = tableName.ToLower();
             if (!forceReload && _MetadataTables.ContainsKey(tableName))
-                a = _MetadataTables[tableName];
+                metadataTable = _MetadataTables[tableName];
             else
             {
-                a = LoadMetadataTable(Database, tableName, forceReload);
-                if (a != null)
-                    _MetadataTables[tableName] = a;
+                metadataTable = LoadMetadataTable(Database, tableName, forceReload);
+                if (metadataTable != null)
+                    _MetadataTables[tableName] = metadataTable;
             }
-            return a;
+            return metadataTable;
         }
 
 
