@@ -63,7 +63,7 @@ namespace FastSerializer.Serialization
 
             using (MemoryStream ms = new MemoryStream(buffer))
             {
-                return new BinaryFormatter().Deserialize(ms);
+                return new BinaryFormatter { Binder = new KnownTypesBinder() }.Deserialize(ms);
             }
         }
     }

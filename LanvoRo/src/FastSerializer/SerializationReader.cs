@@ -259,7 +259,7 @@ namespace FastSerializer
                     return ReadObjectArray();
 
                 case ObjType.otherType:
-                    return new BinaryFormatter().Deserialize(BaseStream);
+                    return new BinaryFormatter { Binder = new KnownTypesBinder() }.Deserialize(BaseStream);
 
                 case ObjType.guidType:
                     return ReadGuid();
