@@ -132,7 +132,7 @@ namespace Tests
             string address = code.ToLowerInvariant() + "@example.test";
             byte[] first = Encoding.ASCII.GetBytes("%PDF-1.4 first document " + code);
             byte[] second = Encoding.ASCII.GetBytes("%PDF-1.4 second document, stored compressed " + code);
-            int[] documentIds = new int[2];
+            int[] documentIds = new int[3];
             int[] objectIds = new int[2];
             AddUserWithSmtpServer(code);
             AisHost.Exec("insert into nm_mails (mail_mail_code, mail_l1, mail_lx, mail_from, mail_from_display, mail_subject_l1, mail_subject_l2, mail_subject_l3, mail_body_l1, mail_body_l2, mail_body_l3) " +
@@ -149,9 +149,11 @@ namespace Tests
                 objectIds[1], SevenZip.Compression.LZMA.SevenZipHelper.Compress(second), true, "7zip");
             int collectionId = Convert.ToInt32(AisHost.Select("insert into doc_collections (dc_type_code, dc_user_code, dc_operation_utc_date) values (@p2, @p0, @p1); select scope_identity()",
                 code, DateTime.UtcNow, "CTS").Rows[0][0]);
-            for (int i = 0; i < 2; i++)
+            // The first document has an output type that is none: it stays to mail with its error,
+            // and the next ones are sent.
+            for (int i = 0; i < 3; i++)
                 documentIds[i] = Convert.ToInt32(AisHost.Select("insert into doc_collections_docs (dcd_collection_id, dcd_status_code, dcd_output_type_code, dcd_mail_code, dcd_object_id, dcd_actor_id) " +
-                    "values (@p0, @p4, @p5, @p1, @p2, @p3); select scope_identity()", collectionId, code, objectIds[i], clientId, "M", "PDF").Rows[0][0]);
+                    "values (@p0, @p4, @p5, @p1, @p2, @p3); select scope_identity()", collectionId, code, objectIds[Math.Max(i - 1, 0)], clientId, "M", i == 0 ? "XYZ" : "PDF").Rows[0][0]);
 
             DataTable mailing = new DataTable("mailing");
             mailing.Columns.Add("name", typeof(string));
@@ -164,20 +166,20 @@ namespace Tests
             LanvoRo_CmdResponse response = AisHost.Call(code, AisHost.DataSetCmd(AisCommandTypesEnum.DOC_COLLECTIONS, LanvoRoCmdOperationTypesEnum.SpPolTrans_BeforeCommit, code, mailing, ids)).cmds[0];
 
             AisHost.Ok(response);
-            Assert.Equal(2, Convert.ToInt32(AdoNetHelper.DeserializeDataSet(response.databinary).Tables[0].Rows[0][0]));
+            Assert.Equal(3, Convert.ToInt32(AdoNetHelper.DeserializeDataSet(response.databinary).Tables[0].Rows[0][0]));
 
             // The mails go out on a thread pool job: wait for the documents' statuses.
-            string[] statuses = null;
+            DataTable docs = null;
             DateTime end = DateTime.UtcNow.AddSeconds(30);
             while (DateTime.UtcNow < end)
             {
-                statuses = AisHost.Select("select dcd_status_code from doc_collections_docs where dcd_collection_id = (select dcd_collection_id from doc_collections_docs where dcd_document_id = @p0) order by dcd_document_id",
-                    documentIds[0]).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
-                if (statuses.All(s => s == DocCollectionsStatuses.S.ToString()))
+                docs = AisHost.Select("select dcd_status_code, dcd_obs from doc_collections_docs where dcd_collection_id = @p0 order by dcd_document_id", collectionId);
+                if (docs.Rows.Cast<DataRow>().Skip(1).All(r => Convert.ToString(r[0]) == DocCollectionsStatuses.S.ToString()) && docs.Rows[0][1] != DBNull.Value)
                     break;
                 Thread.Sleep(200);
             }
-            Assert.Equal(new[] { "S", "S" }, statuses);
+            Assert.Equal(new[] { "M", "S", "S" }, docs.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray());
+            Assert.Contains("XYZ", Convert.ToString(docs.Rows[0][1]));
 
             List<string> mails = MailsTo(address, 2);
             Assert.Equal(2, mails.Count);

@@ -112,30 +112,30 @@ namespace QuateNo.DocCollections
                     db.Open(p.CustomData.DefaultDatabaseConfig.connectionstring);
                     foreach (DataRow r in p.TableDetails.Rows)
                     {
-                        DocumentsOutputTypes outputType = r.AsString("dcd_output_type_code").ToEnum<DocumentsOutputTypes>();
-                        LanvoRoLanguageTypesEnum language = r.ValueString("lng_language_code", "").ToEnum<LanvoRoLanguageTypesEnum>();
-
-                        RowObjObjects rowObj = new RowObjObjects(r);
                         int documentId = r.AsInt("dcd_document_id");
 
-                        string internalRef = r.AsString("act_internal_reference");
-
-                        // The attachment is written to a temp file before sending, one file per
-                        // row.
-                        string filePath = SaveObjToFile(rowObj, internalRef, outputType);
-
-                        // Subject and body are each picked from three language variants by the
-                        // row's language.
-                        string mailSubject = HelperString.GetStringByLanguage(language,
-                            r.ValueString("mail_subject_l1", ""), r.ValueString("mail_subject_l2", ""), r.ValueString("mail_subject_l3", ""));
-                        string mailBody = HelperString.GetStringByLanguage(language,
-                            r.ValueString("mail_body_l1", ""), r.ValueString("mail_body_l2", ""), r.ValueString("mail_body_l3", ""));
-
-                        // A failed send leaves that document in M (to mail) with the error text,
-                        // and the loop goes on with the next row. One failure does not stop the
-                        // batch.
+                        // A row that fails, from its output type to its send, leaves that document
+                        // in M (to mail) with the error text, and the loop goes on with the next
+                        // row. One failure does not stop the batch.
                         try
                         {
+                            DocumentsOutputTypes outputType = r.AsString("dcd_output_type_code").ToEnum<DocumentsOutputTypes>();
+                            LanvoRoLanguageTypesEnum language = r.ValueString("lng_language_code", "").ToEnum<LanvoRoLanguageTypesEnum>();
+
+                            RowObjObjects rowObj = new RowObjObjects(r);
+
+                            string internalRef = r.AsString("act_internal_reference");
+
+                            // The attachment is written to a temp file before sending, one file per
+                            // row.
+                            string filePath = SaveObjToFile(rowObj, internalRef, outputType);
+
+                            // Subject and body are each picked from three language variants by the
+                            // row's language.
+                            string mailSubject = HelperString.GetStringByLanguage(language,
+                                r.ValueString("mail_subject_l1", ""), r.ValueString("mail_subject_l2", ""), r.ValueString("mail_subject_l3", ""));
+                            string mailBody = HelperString.GetStringByLanguage(language,
+                                r.ValueString("mail_body_l1", ""), r.ValueString("mail_body_l2", ""), r.ValueString("mail_body_l3", ""));
 
                             aisMail.SendMessage(
                                 mailSubject,
