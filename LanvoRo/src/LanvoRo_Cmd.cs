@@ -488,7 +488,6 @@ namespace LanvoRo
             if (dataformat == LanvoRoExchangeFormatTypesEnum.UNKNOWN)
                 dataformat = LanvoRoExchangeFormatTypesEnum.DATASETBINARY;
             
-            databinary = null;
             if (_dataSet != null)
             {
                 switch (dataformat)
